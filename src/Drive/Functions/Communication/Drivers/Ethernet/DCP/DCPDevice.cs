@@ -1,0 +1,138 @@
+using System;
+using System.Text;
+
+namespace MotionControlInterface.Drive.Functions.Communication.Drivers.Ethernet.DCP
+{
+    /// <summary>
+    /// One device found by discovery. Values are kept as raw wire bytes; the string getters and
+    /// setters convert them.
+    /// </summary>
+    public class DCPDevice
+    {
+        public byte[] DeviceName;
+        public byte[] DeviceType;
+
+        public byte[] DeviceMAC = new byte[6];
+        public byte[] DeviceIpAddress = new byte[4];
+        public byte[] DeviceSubnetmask = new byte[4];
+        public byte[] DeviceStandardGateway = new byte[4];
+
+        public DCPDevice(byte[] NewDeviceMAC, byte[] NewDeviceIpAddress, byte[] NewDeviceSubnetMask, byte[] NewDeviceStandardGateWay, byte[] NewDeviceName, byte[] NewDeviceType)
+        {
+
+            // The arrays are stored by reference, so the setters below also change the caller's
+            // arrays, and the field initializers above are replaced.
+            DeviceMAC = NewDeviceMAC;
+            DeviceIpAddress = NewDeviceIpAddress;
+            DeviceSubnetmask = NewDeviceSubnetMask;
+            DeviceStandardGateway = NewDeviceStandardGateWay;
+            DeviceName = NewDeviceName;
+            DeviceType = NewDeviceType;
+        }
+
+        public string GetDeviceNameString()
+        {
+            string temp = Encoding.ASCII.GetString(DeviceName);
+            return temp;
+        }
+
+        public string GetDeviceTypeString()
+        {
+            string temp = Encoding.ASCII.GetString(DeviceType);
+            return temp;
+        }
+
+        public string GetIpAddressString()
+        {
+            // Expects at least four bytes; each byte is printed in decimal, e.g. 192.168.0.10.
+            string temp = DeviceIpAddress[0] + "." + DeviceIpAddress[1] + "." + DeviceIpAddress[2] + "." + DeviceIpAddress[3];
+            return temp;
+        }
+
+        public string GetSubnetMaskString()
+        {
+            string temp = DeviceSubnetmask[0] + "." + DeviceSubnetmask[1] + "." + DeviceSubnetmask[2] + "." + DeviceSubnetmask[3];
+            return temp;
+        }
+
+        public string GetStandardGatewayString()
+        {
+            string temp = DeviceStandardGateway[0] + "." + DeviceStandardGateway[1] + "." + DeviceStandardGateway[2] + "." + DeviceStandardGateway[3];
+            return temp;
+        }
+
+        public string GetDeviceMacString()
+        {
+
+            // Gives dash-separated hex such as 00-1B-1B-22-33-44, which GetMacArray parses back.
+            string temp = BitConverter.ToString(this.DeviceMAC);
+            return temp;
+        }
+
+        public void SetDeviceNameString(string Name)
+        {
+            // ASCII turns characters outside 0 to 127 into '?'.
+            DeviceName = Encoding.ASCII.GetBytes(Name);
+        }
+
+        public void SetIpAddressString(string IpAddress)
+        {
+            string[] temp = IpAddress.Split('.');
+            // Anything other than four dot-separated parts leaves the address unchanged.
+            if (temp.Length != 4)
+            {
+                return;
+            }
+            try
+            {
+                // A part that is empty, not a number or above 255 makes Convert.ToByte throw; the
+                // catch below hides that from the caller.
+                DeviceIpAddress[0] = Convert.ToByte(temp[0]);
+                DeviceIpAddress[1] = Convert.ToByte(temp[1]);
+                DeviceIpAddress[2] = Convert.ToByte(temp[2]);
+                DeviceIpAddress[3] = Convert.ToByte(temp[3]);
+            }
+            catch
+            {
+            }       
+        }
+
+        public void SetSubnetMaskString(string SubnetMask)
+        {
+            string[] temp = SubnetMask.Split('.');
+            if (temp.Length != 4)
+            {
+                return;
+            }
+            try
+            {
+                DeviceSubnetmask[0] = Convert.ToByte(temp[0]);
+                DeviceSubnetmask[1] = Convert.ToByte(temp[1]);
+                DeviceSubnetmask[2] = Convert.ToByte(temp[2]);
+                DeviceSubnetmask[3] = Convert.ToByte(temp[3]);
+            }
+            catch
+            {
+            }  
+        }
+
+        public void SetStandardGatewayString(string StandardGateway)
+        {
+            string[] temp = StandardGateway.Split('.');
+            if (temp.Length != 4)
+            {
+                return;
+            }
+            try
+            {
+                DeviceStandardGateway[0] = Convert.ToByte(temp[0]);
+                DeviceStandardGateway[1] = Convert.ToByte(temp[1]);
+                DeviceStandardGateway[2] = Convert.ToByte(temp[2]);
+                DeviceStandardGateway[3] = Convert.ToByte(temp[3]);
+            }
+            catch
+            {
+            }  
+        }
+    }
+}
