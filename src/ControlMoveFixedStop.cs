@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using MotionControlInterface.driver;
 using MotionControlInterface.driver.can;
-using MotionControlInterface.driver.exceptions;
 using MotionControlInterface.utils.canopen;
 using MotionControlInterface.Drive.Utilities.GUI;
 using MotionControlInterface.Units;

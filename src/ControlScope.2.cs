@@ -23,11 +23,6 @@ namespace MotionControlInterface
                                       , IUnitListener
                                       , CANListenerItf
     {
-        enum StatesUpload { STATE_UPLOAD_IDLE
-                          , STATE_UPLOAD_REQUESTED
-                          , STATE_UPLOAD_RECEIVING
-                          , STATE_UPLOAD_RECEIVED
-                          , STATE_UPLOAD_CONTINUOUS};
 
 
         private void initUI()

@@ -8,17 +8,14 @@ using MotionControlInterface.Drive;
 using MotionControlInterface.Drive.Utilities.GUI;
 
 using MotionControlInterface.Drive.Utilities;
-using MotionControlInterface.Drive.Com;
 
 using MotionControlInterface.driver;
 using MotionControlInterface.driver.can;
 using MotionControlInterface.Units;
 
-using CPP_TL2.Comm;
 
 using Message = MotionControlInterface.driver.CommMessage;
 using MotionControlInterface.GlobalResources.LocalizedText;
-using MotionControlInterface.Drive.Utilities.GUI.ZedGraph;
 
 namespace MotionControlInterface
 {

@@ -10,7 +10,6 @@ using MotionControlInterface.driver.can;
 using ZedGraph;
 
 using MotionControlInterface.Drive.Utilities.GUI;
-using MotionControlInterface.Drive.Utilities.Sercos;
 using MotionControlInterface.Units;
 
 namespace MotionControlInterface

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.IO;
 using System.Windows.Forms;
 using ZedGraph;
+using Label = System.Windows.Forms.Label;
 using ColorComboTestApp;
 using MotionControlInterface.Units;
 using MotionControlInterface.driver;
@@ -253,7 +254,7 @@ namespace MotionControlInterface
         private ComboBox comboBoxTriggerSourceUnit;
         private TabPage tabPageSettings;
         private Button buttonControlParameter;
-        private Button buttonCymex;
+        private Button buttonElvinor;
         private GroupBox groupBoxPresets;
         private Button buttonThermalValues;
         private Button buttonDigitalSignals;

@@ -1,13 +1,8 @@
 using System;
 using System.Windows.Forms;
-using MotionControlInterface.Drive.DataframeComponents;
 using MotionControlInterface.Drive.Utilities;
 using MotionControlInterface.Drive.Utilities.GUI;
-using MotionControlInterface.MotionFunctionBlocs;
-using MotionControlInterface.Drive.DataframeComponents.CoEObjects;
-using MotionControlInterface.Drive.DriveParameters;
 using MotionControlInterface.GlobalResources.LocalizedText;
-using MotionControlInterface.Drive.Utilities.Charts;
 
 namespace MotionControlInterface
 {

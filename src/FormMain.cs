@@ -14,7 +14,6 @@ using System.Data;
 
 using MotionControlInterface.driver;
 using MotionControlInterface.driver.can;
-using MotionControlInterface.driver.hid;
 using MotionControlInterface.driver.ads;
 
 using MotionControlInterface.Drive;
@@ -22,10 +21,8 @@ using MotionControlInterface.Drive.Functions.Test;
 using MotionControlInterface.Drive.Functions.Communication.Drivers.Ethernet;
 using MotionControlInterface.Drive.Functions.CAM;
 using MotionControlInterface.Drive.Functions.SyncronizedMotion;
-using MotionControlInterface.Drive.General;
 using MotionControlInterface.Drive.Utilities;
 using MotionControlInterface.Drive.Utilities.GUI;
-using MotionControlInterface.Drive.Run;
 using MotionControlInterface.Drive.Control.Functions.FaultsAndWarnings;
 using MotionControlInterface.Drive.Settings;
 using MotionControlInterface.Properties;

@@ -96,7 +96,7 @@ namespace MotionControlInterface
         /// connection is "&lt;port&gt;_&lt;baud&gt;", e.g. "COM3_115200". Any other number of '_'
         /// parts is rejected without touching the port.
         /// </summary>
-        public override CommPortState connect(String connection, bool logCommunication, ref string errorMessage)
+        public CommPortState connect(String connection, bool logCommunication, ref string errorMessage)
         {
 
             // connect serial
@@ -155,7 +155,7 @@ namespace MotionControlInterface
         /// Only signals the worker. The worker closes the port itself after its loop ends, and this
         /// call waits no longer than the 100 ms sleep.
         /// </summary>
-        public override void close()
+        public void close()
         {
             if (this.logFile != null)
             {
@@ -168,7 +168,7 @@ namespace MotionControlInterface
             System.Threading.Thread.Sleep(100);
         }
 
-        public override void registerListener(CANListenerItf l)
+        public void registerListener(CANListenerItf l)
         {
             this.msgListenerList.add(l);
         }
@@ -189,7 +189,7 @@ namespace MotionControlInterface
         /// len is not used. msg must hold at least 2 bytes for PDO0, 8 for PDO1, and 6 for PDO2 and
         /// PDO3.
         /// </summary>
-        public override void write(int id, int len, byte[] msg)
+        public void write(int id, int len, byte[] msg)
         {
             String msgTmp = String.Empty;
             String strFormat = String.Empty;
@@ -257,7 +257,7 @@ namespace MotionControlInterface
         /// <summary>
         /// id is not used. Uploads make the worker wait for a reply; downloads do not.
         /// </summary>
-        public override void write(int id, int command, int key, int val)
+        public void write(int id, int command, int key, int val)
         {
             String msgTmp = String.Empty;
 
@@ -293,7 +293,7 @@ namespace MotionControlInterface
         /// Sends the header line with the byte count, then the raw bytes as a separate queue entry.
         /// The worker writes them back to back because a download does not wait for a reply.
         /// </summary>
-        public override void write(int id, int command, int key, byte[] values)
+        public void write(int id, int command, int key, byte[] values)
         {
             try
             {
@@ -316,7 +316,7 @@ namespace MotionControlInterface
         /// <summary>
         /// The value is a count compared with replyPending, not a time in milliseconds.
         /// </summary>
-        public override void setTimeout(int to)
+        public void setTimeout(int to)
         {
             this.NO_REPLY_DISCONNECTED = to;
         }
@@ -324,7 +324,7 @@ namespace MotionControlInterface
         /// <summary>
         /// Returns false when not running or when replyPending has reached NO_REPLY_DISCONNECTED.
         /// </summary>
-        public override bool getCommStatus(ref CommBufferState state)
+        public bool getCommStatus(ref CommBufferState state)
         {
             int sum = 0;
 
@@ -373,7 +373,7 @@ namespace MotionControlInterface
         /// Discards only bytes already handed to the port driver; entries still in transmitMsgQueue
         /// are still sent.
         /// </summary>
-        public override void clearMessageQueue()
+        public void clearMessageQueue()
         {
             if (this.running)
                 this.serialPort.DiscardOutBuffer();
@@ -382,11 +382,11 @@ namespace MotionControlInterface
         /// <summary>
         /// This transport does no packet counting; the counter is always 0.
         /// </summary>
-        public override void resetPacketCounter()
+        public void resetPacketCounter()
         {
         }
 
-        public override int getPacketCounter()
+        public int getPacketCounter()
         {
             return 0;
         }

@@ -525,31 +525,25 @@ namespace MotionControlInterface.Units
             result = Math.Round(result, 4);
             break;
           }
-        case ((int)PositionUnits.Steps):
-          {
-            result = currentPos / StandardCountsPerRevolution;
-            result = Math.Round(result, 4);
-            break;
-          }
-        case ((int)PositionUnits.Millimetres):
+        case ((int)PositionUnits.Millimeter):
           {
             result = (currentPos / StandardCountsPerRevolution) * LinearSpindlePitch;
             result = Math.Round(result, 4);
             break;
           }
-        case ((int)PositionUnits.Metres):
+        case ((int)PositionUnits.Meter):
           {
             result = (currentPos / StandardCountsPerRevolution) * LinearSpindlePitch / 1000;
             result = Math.Round(result, 4);
             break;
           }
-        case ((int)PositionUnits.Micrometres):
+        case ((int)PositionUnits.Micrometer):
           {
             result = (currentPos / StandardCountsPerRevolution) * LinearSpindlePitch / 1000000;
             result = Math.Round(result, 4);
             break;
           }
-        case ((int)PositionUnits.Inches):
+        case ((int)PositionUnits.Inch):
           {
             result = (currentPos / StandardCountsPerRevolution) * LinearSpindlePitch / 1000000 * OneMetreInInches;
             result = Math.Round(result, 4);
@@ -603,27 +597,22 @@ namespace MotionControlInterface.Units
             result = (v * StandardCountsPerRevolution) / (2 * Math.PI);
             break;
           }
-        case ((int)PositionUnits.Steps):
-          {
-            result = v * StandardCountsPerRevolution;
-            break;
-          }
-        case ((int)PositionUnits.Millimetres):
+        case ((int)PositionUnits.Millimeter):
           {
             result = (v * StandardCountsPerRevolution) / LinearSpindlePitch;
             break;
           }
-        case ((int)PositionUnits.Metres):
+        case ((int)PositionUnits.Meter):
           {
             result = (v * StandardCountsPerRevolution) / LinearSpindlePitch * 1000;
             break;
           }
-        case ((int)PositionUnits.Micrometres):
+        case ((int)PositionUnits.Micrometer):
           {
             result = (v * StandardCountsPerRevolution) / LinearSpindlePitch * 1000000;
             break;
           }
-        case ((int)PositionUnits.Inches):
+        case ((int)PositionUnits.Inch):
           {
             result = ((v * StandardCountsPerRevolution) / LinearSpindlePitch * 1000000) / OneMetreInInches;
             break;
@@ -655,7 +644,7 @@ namespace MotionControlInterface.Units
             result = currentVelocity;
             break;
           }
-        case ((int)VelocityUnits.CountsPerMinute):
+        case ((int)VelocityUnits.RevolutionsPerMinute):
           {
             // This branch divides by the counts per revolution as well as multiplying by 60, so
             // the result is not simply counts multiplied by 60.
@@ -663,61 +652,55 @@ namespace MotionControlInterface.Units
             result = Math.Round(result, 2);
             break;
           }
-        case ((int)VelocityUnits.RevPerSecond):
+        case ((int)VelocityUnits.RevolutionsPerSecond):
           {
             result = currentVelocity / StandardCountsPerRevolution;
             result = Math.Round(result, 4);
             break;
           }
-        case ((int)VelocityUnits.DegPerSecond):
+        case ((int)VelocityUnits.DegreesPerSecond):
           {
             result = (currentVelocity * 360) / StandardCountsPerRevolution;
             result = Math.Round(result, 2);
             break;
           }
-        case ((int)VelocityUnits.RadPerSecond):
+        case ((int)VelocityUnits.RadiansPerSecond):
           {
             result = currentVelocity * 2 * Math.PI / StandardCountsPerRevolution;
             result = Math.Round(result, 4);
             break;
           }
-        case ((int)VelocityUnits.StepPerSecond):
-          {
-            result = currentVelocity / StandardCountsPerRevolution;
-            result = Math.Round(result, 4);
-            break;
-          }
-        case ((int)VelocityUnits.MillimetrePerSecond):
+        case ((int)VelocityUnits.MillimeterPerSecond):
           {
             result = (currentVelocity / StandardCountsPerRevolution) * LinearSpindlePitch;
             result = Math.Round(result, 4);
             break;
           }
-        case ((int)VelocityUnits.MillimetrePerMinute):
+        case ((int)VelocityUnits.MillimeterPerMinute):
           {
             result = (currentVelocity * 60 / StandardCountsPerRevolution) * LinearSpindlePitch;
             result = Math.Round(result, 4);
             break;
           }
-        case ((int)VelocityUnits.MetrePerSecond):
+        case ((int)VelocityUnits.MeterPerSecond):
           {
             result = (currentVelocity / StandardCountsPerRevolution) * LinearSpindlePitch / 1000;
             result = Math.Round(result, 4);
             break;
           }
-        case ((int)VelocityUnits.MetrePerMinute):
+        case ((int)VelocityUnits.MeterPerMinute):
           {
             result = (currentVelocity * 60 / StandardCountsPerRevolution) * LinearSpindlePitch / 1000;
             result = Math.Round(result, 4);
             break;
           }
-        case ((int)VelocityUnits.MicrometrePerSecond):
+        case ((int)VelocityUnits.MicrometerPerSecond):
           {
             result = (currentVelocity / StandardCountsPerRevolution) * LinearSpindlePitch / 1000000;
             result = Math.Round(result, 4);
             break;
           }
-        case ((int)VelocityUnits.MicroMetrePerMinute):
+        case ((int)VelocityUnits.MicrometerPerMinute):
           {
             result = (currentVelocity * 60 / StandardCountsPerRevolution) * LinearSpindlePitch / 1000000;
             result = Math.Round(result, 4);
@@ -760,59 +743,54 @@ namespace MotionControlInterface.Units
             result = vel;
             break;
           }
-        case ((int)VelocityUnits.CountsPerMinute):
+        case ((int)VelocityUnits.RevolutionsPerMinute):
           {
             // For example, 60 in this unit gives 60 * 65535 / 60 = 65535 counts per second before
             // the gear ratio is applied.
             result = (vel * StandardCountsPerRevolution) / 60;
             break;
           }
-        case ((int)VelocityUnits.RevPerSecond):
+        case ((int)VelocityUnits.RevolutionsPerSecond):
           {
             result = vel * StandardCountsPerRevolution;
             break;
           }
-        case ((int)VelocityUnits.DegPerSecond):
+        case ((int)VelocityUnits.DegreesPerSecond):
           {
             result = (vel * StandardCountsPerRevolution) / 360;
             break;
           }
-        case ((int)VelocityUnits.RadPerSecond):
+        case ((int)VelocityUnits.RadiansPerSecond):
           {
             result = (vel * StandardCountsPerRevolution) / (2 * Math.PI);
             break;
           }
-        case ((int)VelocityUnits.StepPerSecond):
-          {
-            result = vel * StandardCountsPerRevolution;
-            break;
-          }
-        case ((int)VelocityUnits.MillimetrePerSecond):
+        case ((int)VelocityUnits.MillimeterPerSecond):
           {
             result = (vel * StandardCountsPerRevolution) / LinearSpindlePitch;
             break;
           }
-        case ((int)VelocityUnits.MillimetrePerMinute):
+        case ((int)VelocityUnits.MillimeterPerMinute):
           {
             result = ((vel * StandardCountsPerRevolution) / LinearSpindlePitch) / 60;
             break;
           }
-        case ((int)VelocityUnits.MetrePerSecond):
+        case ((int)VelocityUnits.MeterPerSecond):
           {
             result = ((vel * StandardCountsPerRevolution) / LinearSpindlePitch) * 1000;
             break;
           }
-        case ((int)VelocityUnits.MetrePerMinute):
+        case ((int)VelocityUnits.MeterPerMinute):
           {
             result = ((vel * StandardCountsPerRevolution) / LinearSpindlePitch) * 1000 / 60;
             break;
           }
-        case ((int)VelocityUnits.MicrometrePerSecond):
+        case ((int)VelocityUnits.MicrometerPerSecond):
           {
             result = (vel * StandardCountsPerRevolution) / LinearSpindlePitch * 1000000;
             break;
           }
-        case ((int)VelocityUnits.MicroMetrePerMinute):
+        case ((int)VelocityUnits.MicrometerPerMinute):
           {
             result = (vel * StandardCountsPerRevolution) / LinearSpindlePitch * 1000000 / 60;
             break;
@@ -871,31 +849,25 @@ namespace MotionControlInterface.Units
             result = Math.Round(result, 4);
             break;
           }
-        case ((int)AccelerationUnits.StepsPerSecondSquared):
-          {
-            result = currentAcceleration / StandardCountsPerRevolution;
-            result = Math.Round(result, 4);
-            break;
-          }
-        case ((int)AccelerationUnits.MillimetrePerSecondSquared):
+        case ((int)AccelerationUnits.MillimeterPerSecondSquared):
           {
             result = (currentAcceleration / StandardCountsPerRevolution) * LinearSpindlePitch;
             result = Math.Round(result, 4);
             break;
           }
-        case ((int)AccelerationUnits.MetrePerSecondSquared):
+        case ((int)AccelerationUnits.MeterPerSecondSquared):
           {
             result = (currentAcceleration / StandardCountsPerRevolution) * LinearSpindlePitch / 1000;
             result = Math.Round(result, 4);
             break;
           }
-        case ((int)AccelerationUnits.MicrometrePerSecondSquared):
+        case ((int)AccelerationUnits.MicrometerPerSecondSquared):
           {
             result = (currentAcceleration / StandardCountsPerRevolution) * LinearSpindlePitch / 1000000;
             result = Math.Round(result, 4);
             break;
           }
-        case ((int)AccelerationUnits.InchesPerSecondSquared):
+        case ((int)AccelerationUnits.InchPerSecondSquared):
           {
             result = (currentAcceleration / StandardCountsPerRevolution) * LinearSpindlePitch / 1000000 * OneMetreInInches;
             result = Math.Round(result, 4);
@@ -940,27 +912,22 @@ namespace MotionControlInterface.Units
             result = acc * StandardCountsPerRevolution;
             break;
           }
-        case ((int)AccelerationUnits.StepsPerSecondSquared):
-          {
-            result = (acc * StandardCountsPerRevolution);
-            break;
-          }
-        case ((int)AccelerationUnits.MillimetrePerSecondSquared):
+        case ((int)AccelerationUnits.MillimeterPerSecondSquared):
           {
             result = (acc * StandardCountsPerRevolution) / LinearSpindlePitch;
             break;
           }
-        case ((int)AccelerationUnits.MetrePerSecondSquared):
+        case ((int)AccelerationUnits.MeterPerSecondSquared):
           {
             result = ((acc * StandardCountsPerRevolution) / LinearSpindlePitch) * 1000;
             break;
           }
-        case ((int)AccelerationUnits.MicrometrePerSecondSquared):
+        case ((int)AccelerationUnits.MicrometerPerSecondSquared):
           {
             result = (acc * StandardCountsPerRevolution) / LinearSpindlePitch * 1000000;
             break;
           }
-        case ((int)AccelerationUnits.InchesPerSecondSquared):
+        case ((int)AccelerationUnits.InchPerSecondSquared):
           {
             result = ((acc * StandardCountsPerRevolution) / LinearSpindlePitch * 1000000) / OneMetreInInches;
             break;
@@ -994,7 +961,7 @@ namespace MotionControlInterface.Units
             break;
           }
 
-        case ((int)VoltageUnits.MilliVolts):
+        case ((int)VoltageUnits.Millivolts):
           {
             result = v;
             break;
@@ -1024,7 +991,7 @@ namespace MotionControlInterface.Units
             break;
           }
 
-        case ((int)VoltageUnits.MilliVolts):
+        case ((int)VoltageUnits.Millivolts):
           {
             result = (int)volt;
             break;

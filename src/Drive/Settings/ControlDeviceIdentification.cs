@@ -5,7 +5,6 @@ using System.Linq;
 using System.Net;
 using System.Text;
 using System.Windows.Forms;
-using MotionControlInterface.GlobalResources.GUI;
 using MotionControlInterface.driver;
 using MotionControlInterface.Drive.Utilities.GUI;
 using MotionControlInterface.GlobalResources.LocalizedText;

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Threading;
 using MotionControlInterface.driver;
 using MotionControlInterface.driver.can;
-using MotionControlInterface.Drive.Diagnostics.Scope;
 
 namespace MotionControlInterface.Drive.Settings
 {

@@ -2,9 +2,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using MotionControlInterface.driver;
-using MotionControlInterface.Drive.Diagnostics.Scope;
-using MotionControlInterface.Drive.dialog;
-using MotionControlInterface.Drive.Firmware_Manager.ViewModels;
 using MotionControlInterface.Drive.Utilities.GUI;
 using MotionControlInterface.driver.can;
 

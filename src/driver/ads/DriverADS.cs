@@ -6,7 +6,6 @@ using System.Threading;
 using TwinCAT.Ads;
 using System.Security.Cryptography;
 using MotionControlInterface.driver.can;
-using MotionControlInterface.Drive.dialog;
 using MotionControlInterface.Drive.Utilities;
 
 namespace MotionControlInterface.driver.ads

@@ -21,6 +21,11 @@ namespace MotionControlInterface.driver.can
         public int syncID = 128;
         public double currentLoopFrequHz = 8000;
 
+        /// <summary>
+        /// Scope upload modes written to 0x3C03:06 to start a recording.
+        /// </summary>
+        public enum UploadModes { NONE = 0, SINGLE = 1, CONTINUOUS = 2 }
+
         public DriveParameter()
         {
             CANopenID = DEFAULT_DRIVE_CAN_OPEN_ID;

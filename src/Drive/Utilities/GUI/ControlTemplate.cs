@@ -53,7 +53,7 @@ namespace MotionControlInterface.Drive.Utilities.GUI
         }
 
 
-        public void SetToolTip(Control cont, string caption)
+        public void SetToolTip(System.Windows.Forms.Control cont, string caption)
         {
             // toolTip and helpProvider are public fields left null here; a screen must assign them
             // or these calls do nothing.
@@ -64,7 +64,7 @@ namespace MotionControlInterface.Drive.Utilities.GUI
         }
 
 
-        public void SetControlHelp(Control cont,int objectKey)
+        public void SetControlHelp(System.Windows.Forms.Control cont,int objectKey)
         {
 
             // Without a help provider nothing is attached, not even the tooltip, even when toolTip

@@ -1,7 +1,5 @@
 using System;
 using System.IO;
-using ATF.GUI.GrDiagramm;
-using ATF.utils;
 using MotionControlInterface.utils.canopen;
 
 namespace MotionControlInterface.Drive.Utilities.GUI {

@@ -4,7 +4,7 @@ using System.Drawing;
 
 namespace MotionControlInterface.Drive.Utilities.GUI
 {
-    class ZedGraphExt
+    static class ZedGraphExt
     {
         public enum AxisLocation
         {
@@ -20,7 +20,7 @@ namespace MotionControlInterface.Drive.Utilities.GUI
         /// side. Each new axis auto-scales, uses 10 pt title and scale text, and shows only major
         /// grid lines, with tics drawn on its own side.
         /// </summary>
-        public static void addAxis(ZedGraphControl scopeGraph, bool left, string channelName)
+        public static void addAxis(this ZedGraphControl scopeGraph, bool left, string channelName)
         {
             if (left)
             {
@@ -95,7 +95,7 @@ namespace MotionControlInterface.Drive.Utilities.GUI
         /// Binds a curve to the most recently added axis on the chosen side. A curve that is not
         /// tied to a new axis therefore shares the last one added.
         /// </summary>
-        public static void assignCurveToAxis(ZedGraphControl scopeGraph, LineItem curve, bool left, string channelName)
+        public static void assignCurveToAxis(this ZedGraphControl scopeGraph, LineItem curve, bool left, string channelName)
         {
 
             // A left axis is created even for a right-side curve, so the pane always has at least

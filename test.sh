@@ -1,0 +1,8 @@
+#!/usr/bin/env bash
+# Builds the program and its tests, then runs the tests under Mono with a virtual display.
+set -e
+cd "$(dirname "$0")"
+export MONO_IOMAP=all
+dotnet build tests/MotionControlInterface.Tests/MotionControlInterface.Tests.csproj -nologo -v q
+xvfb-run -a mono "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
+  tests/MotionControlInterface.Tests/bin/MotionControlInterface.Tests.dll -parallel none

@@ -1,0 +1,14 @@
+using MotionControlInterface.utils.canopen;
+using Xunit;
+
+namespace MotionControlInterface.Tests
+{
+    public class DriveStateTests
+    {
+        [Fact]
+        public void Placeholder()
+        {
+            Assert.True(true);
+        }
+    }
+}
