@@ -4,5 +4,7 @@ set -e
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
 dotnet build tests/MotionControlInterface.Tests/MotionControlInterface.Tests.csproj -nologo -v q
+# The drive stand-in the driver tests start (stubs/DriveStandIn).
+dotnet build stubs/DriveStandIn/DriveStandIn.csproj -nologo -v q
 xvfb-run -a mono "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
   tests/MotionControlInterface.Tests/bin/MotionControlInterface.Tests.dll -parallel none
