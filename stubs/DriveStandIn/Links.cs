@@ -240,10 +240,15 @@ namespace DriveStandIn
             }) { IsBackground = true }.Start();
         }
 
+        /// <summary>
+        /// A DCP block: option, suboption, length (block info and data), block info, data, and a
+        /// padding byte after an odd length.
+        /// </summary>
         private static byte[] block(int option, int suboption, int info, byte[] data)
         {
             int len = 2 + data.Length;
-            return new byte[] { (byte)option, (byte)suboption, (byte)(len >> 8), (byte)len, (byte)(info >> 8), (byte)info }.Concat(data).ToArray();
+            return new byte[] { (byte)option, (byte)suboption, (byte)(len >> 8), (byte)len, (byte)(info >> 8), (byte)info }
+                .Concat(data).Concat(new byte[len % 2]).ToArray();
         }
 
         private static byte[] dcpFrame(byte[] f, Station st)
@@ -253,8 +258,8 @@ namespace DriveStandIn
             if (f.Length < p + 14 || f[p] != 0x88 || f[p + 1] != 0x92) return null;
             int frameId = f[p + 2] << 8 | f[p + 3];
             int service = f[p + 4];
-            int dataLength = f[p + 10] << 8 | f[p + 11];
-            int b = p + 12, end = Math.Min(f.Length, b + dataLength);
+            int dataLength = f[p + 12] << 8 | f[p + 13];
+            int b = p + 14, end = Math.Min(f.Length, b + dataLength);
             bool toMe = f.Take(6).SequenceEqual(st.mac);
             List<byte[]> blocks = new List<byte[]>();
             if (frameId == 0xFEFE && service == 5)
@@ -264,9 +269,7 @@ namespace DriveStandIn
                     if (f[b] == 2 && f[b + 1] == 2 && Encoding.ASCII.GetString(f, b + 4, f[b + 2] << 8 | f[b + 3]) != st.name)
                         return null;
                 blocks.Add(block(1, 2, 1, st.ip.Concat(st.mask).Concat(st.gateway).ToArray()));
-                byte[] type = Encoding.ASCII.GetBytes(st.type);
-                if (type.Length % 2 != 0) type = type.Concat(new byte[1]).ToArray();
-                blocks.Add(block(2, 1, 0, type));
+                blocks.Add(block(2, 1, 0, Encoding.ASCII.GetBytes(st.type)));
                 blocks.Add(block(2, 2, 0, Encoding.ASCII.GetBytes(st.name)));
                 frameId = 0xFEFF;
             }
@@ -290,7 +293,7 @@ namespace DriveStandIn
                     }
                     else if (option == 5 && sub == 3)
                         Console.WriteLine("DCP: signal (the station's LED flashes)");
-                    blocks.Add(block(5, 4, option << 8 | sub, new byte[] { 0 }).Concat(new byte[1]).ToArray());
+                    blocks.Add(block(5, 4, option << 8 | sub, new byte[] { 0 }));
                     b += 4 + len + (len % 2);
                 }
             }

@@ -1,8 +1,8 @@
 // Stand-in for the Pcap.Net library (PcapDotNet.Core over WinPcap, PcapDotNet.Packets): only the
 // members ControlTCPIPCommunicationStartup and the DCP classes use. The device list holds this
-// machine's loopback adapter; its communicator exchanges raw Ethernet frames with the drive
-// stand-in (stubs/DriveStandIn), one frame per UDP datagram to 127.0.0.1 at port
-// DRIVE_STANDIN_DCP_PORT (default 29013).
+// machine's Ethernet adapters that are up; a communicator does not put frames on the adapter's
+// wire but exchanges them with the drive stand-in (stubs/DriveStandIn), one frame per UDP
+// datagram to 127.0.0.1 at port DRIVE_STANDIN_DCP_PORT (default 29013).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -77,14 +77,14 @@ namespace PcapDotNet.Core
         }
 
         /// <summary>
-        /// The loopback adapter; its name holds the interface id, as WinPcap names hold it.
+        /// The Ethernet adapters that are up; a name holds the interface id, as WinPcap names hold it.
         /// </summary>
         public static IList<LivePacketDevice> AllLocalMachine
         {
             get
             {
                 return NetworkInterface.GetAllNetworkInterfaces()
-                    .Where(ni => ni.NetworkInterfaceType == NetworkInterfaceType.Loopback)
+                    .Where(ni => ni.OperationalStatus == OperationalStatus.Up && ni.GetPhysicalAddress().GetAddressBytes().Length == 6)
                     .Select(ni => new LivePacketDevice("rpcap://" + ni.Id, ni.Description))
                     .ToList();
             }

@@ -5,6 +5,7 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using MotionControlInterface.Drive.Communication.Drivers.CAN;
 using MotionControlInterface.Drive.Functions.Communication.Drivers.Ethernet;
 using MotionControlInterface.driver;
 using MotionControlInterface.driver.ads;
@@ -98,6 +99,18 @@ namespace MotionControlInterface.Tests
             {
                 driver.close();
             }
+        }
+
+        [Fact]
+        public void SegmentedDownloadIndicatesItsSize()
+        {
+            bool expedited = true, sizeIndicated = false;
+            int size = 0;
+            CANopenComm.getParaInitSDODownloadInd(CANopenComm.getMsgInitSDODownloadInd(0x60A, 0x1023, 1, new byte[10]),
+                ref expedited, ref sizeIndicated, ref size);
+            Assert.False(expedited);
+            Assert.True(sizeIndicated);
+            Assert.Equal(10, size);
         }
 
         [Fact]

@@ -291,14 +291,14 @@ namespace MotionControlInterface.Drive.Communication.Drivers.CAN
                 expedited = false;
                 numberOfBytes = msg.DATA[4] | msg.DATA[5] << 8 | msg.DATA[6] << 16 | msg.DATA[7] << 24;
             }
-            // dataSetSizeIndicated is true when bit 0 is clear.
+            // dataSetSizeIndicated is true when bit 0 is set.
             if ((msg.DATA[0] & 1) != 0)
             {
-                dataSetSizeIndicated = false;
+                dataSetSizeIndicated = true;
             }
             else
             {
-                dataSetSizeIndicated = true;
+                dataSetSizeIndicated = false;
             }
         }
 

@@ -150,9 +150,10 @@ namespace MotionControlInterface.Drive.Functions.Communication.Drivers.Ethernet.
                 }
                 else if (Message[cur_pos] == BlockIdentifier1 && Message[cur_pos + 1] == BlockIdentifier2)
                 {
-                    // Plus 6 skips option, suboption, length and the 2-byte block info.
+                    // Plus 6 skips option, suboption, length and the 2-byte block info, which
+                    // the block length also counts.
                     startIndex = cur_pos + 6;
-                    length = blockLength;
+                    length = blockLength - 2;
                     break;
                 }
                 else
