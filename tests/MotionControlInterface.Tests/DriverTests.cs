@@ -138,5 +138,18 @@ namespace MotionControlInterface.Tests
             using (new StandIn("text=" + port))
                 writeAndReadBack(new EthernetComm(new DriveParameter()), "127.0.0.1_" + port, true);
         }
+
+        /// <summary>
+        /// The stand-in serves a pseudo-terminal; test.sh preloads stubs/serialpty so that Mono's
+        /// SerialPort can open it.
+        /// </summary>
+        [Fact]
+        public void SerialReachesDrive()
+        {
+            string link = Path.Combine(Path.GetTempPath(), "drive-tty-" + StandIn.FreePort());
+            using (new StandIn("serial=" + link))
+                writeAndReadBack(new SerialCom(new DriveParameter()), link + "_115200", true);
+            File.Delete(link);
+        }
     }
 }
