@@ -373,7 +373,12 @@ namespace DriveStandIn
             tcgetattr(keep, termios);
             cfmakeraw(termios);
             tcsetattr(keep, 0, termios);
-            File.Delete(link);
+            try
+            {
+                if ((File.GetAttributes(link) & FileAttributes.ReparsePoint) != 0)
+                    File.Delete(link);                              // a link of an earlier run
+            }
+            catch (FileNotFoundException) { }
             if (symlink(slave, link) != 0)
                 throw new IOException("cannot link " + link + " to " + slave);
             Console.WriteLine("serial: " + link + " -> " + slave);
