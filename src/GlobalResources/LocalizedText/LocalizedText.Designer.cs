@@ -1219,5 +1219,70 @@ namespace MotionControlInterface.GlobalResources.LocalizedText
         {
             get { return ResourceManager.GetString("ComboBox_Txt_OpModes_Velocityopenloop", resourceCulture); }
         }
+    
+        public static string Button_Txt_Menu_Motor
+        {
+            get { return ResourceManager.GetString("Button_Txt_Menu_Motor", resourceCulture); }
+        }
+    
+        public static string Button_Txt_Menu_Feedback
+        {
+            get { return ResourceManager.GetString("Button_Txt_Menu_Feedback", resourceCulture); }
+        }
+    
+        public static string Button_Txt_Menu_Homing
+        {
+            get { return ResourceManager.GetString("Button_Txt_Menu_Homing", resourceCulture); }
+        }
+    
+        public static string Button_Txt_Menu_CurrentLoop
+        {
+            get { return ResourceManager.GetString("Button_Txt_Menu_CurrentLoop", resourceCulture); }
+        }
+    
+        public static string Button_Txt_Menu_VelocityLoop
+        {
+            get { return ResourceManager.GetString("Button_Txt_Menu_VelocityLoop", resourceCulture); }
+        }
+    
+        public static string Button_Txt_Menu_DigitalIO
+        {
+            get { return ResourceManager.GetString("Button_Txt_Menu_DigitalIO", resourceCulture); }
+        }
+    
+        public static string Button_Txt_Menu_ServiceMotion
+        {
+            get { return ResourceManager.GetString("Button_Txt_Menu_ServiceMotion", resourceCulture); }
+        }
+    
+        public static string Button_Txt_Menu_Terminal
+        {
+            get { return ResourceManager.GetString("Button_Txt_Menu_Terminal", resourceCulture); }
+        }
+    
+        public static string Button_Txt_Menu_ProfiDSettings
+        {
+            get { return ResourceManager.GetString("Button_Txt_Menu_ProfiDSettings", resourceCulture); }
+        }
+    
+        public static string Button_Txt_Menu_Monitor
+        {
+            get { return ResourceManager.GetString("Button_Txt_Menu_Monitor", resourceCulture); }
+        }
+    
+        public static string Button_Txt_Menu_Test
+        {
+            get { return ResourceManager.GetString("Button_Txt_Menu_Test", resourceCulture); }
+        }
+    
+        public static string Button_Txt_Menu_InterpolatedMotion
+        {
+            get { return ResourceManager.GetString("Button_Txt_Menu_InterpolatedMotion", resourceCulture); }
+        }
+    
+        public static string Button_Txt_Menu_SyncMotion
+        {
+            get { return ResourceManager.GetString("Button_Txt_Menu_SyncMotion", resourceCulture); }
+        }
     }
 }

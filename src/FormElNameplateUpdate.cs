@@ -1,0 +1,39 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using MotionControlInterface.driver;
+using MotionControlInterface.driver.can;
+using MotionControlInterface.GlobalResources.LocalizedText;
+
+namespace MotionControlInterface
+{
+    /// <summary>
+    /// Motor database update (0x3B08 data, 0x3B09 control).
+    /// </summary>
+    public class FormElNameplateUpdate : Form, CANListenerItf
+    {
+        private CommInterface commDriver;
+        private DriveParameter drvParam;
+        private FormMain formMain;
+
+        public FormElNameplateUpdate(CommInterface dr, DriveParameter dp, FormMain fm)
+        {
+            commDriver = dr;
+            drvParam = dp;
+            formMain = fm;
+            Icon = Properties.Resources.iconTALVIDEXLogo;
+            StartPosition = FormStartPosition.CenterParent;
+            Size = new Size(500, 300);
+            Localize();
+        }
+
+        public void Localize()
+        {
+            Text = LocalizedText.MenuStrip_Txt_FormMain_MenuItemFirmwareUpdate;
+        }
+
+        public void receiveMessage(CommMessage msg)
+        {
+        }
+    }
+}
