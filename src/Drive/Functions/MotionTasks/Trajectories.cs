@@ -99,9 +99,6 @@ namespace MotionControlInterface.Drive.Functions.MotionTasks
 
         }
 
-        /// <summary>
-        /// Unlike the constant-acceleration profile, start here writes state directly.
-        /// </summary>
         public class TRAJJERKLIMITED_TrajPara
         {
             public int frequency;             // [Hz]
@@ -157,9 +154,7 @@ namespace MotionControlInterface.Drive.Functions.MotionTasks
             int whileCounter;
             int newVP = 0;
 
-            // Results go out through nextState and the return value; state is not changed by this
-            // method.
-            parac.nextState = TRAJECTORY_States.TRAJECTORY_STATE_IDLE;
+            parac.state = TRAJECTORY_States.TRAJECTORY_STATE_IDLE;
 
             // Non-positive rates are rejected before any of them is used as a divisor.
             if (profileAcc <= 0 || profileDec <= 0 || profileVel <= 0)
@@ -191,7 +186,7 @@ namespace MotionControlInterface.Drive.Functions.MotionTasks
             // do not move if profile is to short (no motion required)
             if (parac.dltPos < ROFILEPOSMNG_COUNTS_NO_MOTION)
             {
-                parac.nextState = TRAJECTORY_States.TRAJECTORY_STATE_FINISHED;                                                              // switch directly to finished state
+                parac.state = TRAJECTORY_States.TRAJECTORY_STATE_FINISHED;                                                              // switch directly to finished state
                 return DriveErrors.DRIVEERRORS_All.ERROR_WARNING_NO;
             }
 
@@ -328,7 +323,7 @@ namespace MotionControlInterface.Drive.Functions.MotionTasks
 
             parac.t = 0;
 
-            parac.nextState = TRAJECTORY_States.TRAJECTORY_STATE_RUNNING;
+            parac.state = TRAJECTORY_States.TRAJECTORY_STATE_RUNNING;
 
             return DriveErrors.DRIVEERRORS_All.ERROR_WARNING_NO;
         }

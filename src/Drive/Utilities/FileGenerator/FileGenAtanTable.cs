@@ -48,9 +48,9 @@ namespace MotionControlInterface.Drive.Utilities.FileGenerator
                 // values as the C array.
                 secondOutFile.WriteLine(i + "\t" + (int)Math.Round(cur));
             }
-            firstOutFile.WriteLine("}");
-            firstOutFile.Flush();
-            secondOutFile.Flush();
+            firstOutFile.WriteLine("};");
+            firstOutFile.Close();
+            secondOutFile.Close();
         }
     }
 }

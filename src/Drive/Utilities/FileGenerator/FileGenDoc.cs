@@ -162,7 +162,7 @@ namespace MotionControlInterface.Drive.Utilities.FileGenerator
 
                     info.CreateNoWindow = false;
                     info.UseShellExecute = false;
-                    info.FileName = "dot.exe";
+                    info.FileName = "dot";
                     info.WindowStyle = ProcessWindowStyle.Hidden;
 
                     // "gv" is replaced everywhere in the path. These output paths contain it only
@@ -173,7 +173,7 @@ namespace MotionControlInterface.Drive.Utilities.FileGenerator
 
                     try
                     {
-                        // Any failure starting dot.exe or copying the image is swallowed. The .gv
+                        // Any failure starting dot or copying the image is swallowed. The .gv
                         // file is still kept, and the loop goes on to the next file.
                         using (Process exeProcess = Process.Start(info))
                         {
@@ -201,7 +201,7 @@ namespace MotionControlInterface.Drive.Utilities.FileGenerator
 
         public static void makeSequenceDocFiles(string fileName, string imgOutPath)
         {
-            string rootPath = "C:/Data/CALBETIA_Syvevan/Nios/dev";
+            string rootPath = "../../Nios/dev";
             List<MessageSequence> seqList = new List<MessageSequence>();
             List<string> fileNames = new List<string>();
 
