@@ -285,6 +285,7 @@ namespace MotionControlInterface.Drive.Utilities.FileGenerator
                                         else if (newMessage.direction == MessageDirection.START)
                                         {
                                             curMsg.sender = newMessage.sender;
+                                            curMsg.msgName = newMessage.msgName;
                                         }
                                     }
                                 }
