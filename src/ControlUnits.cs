@@ -1,5 +1,9 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
+using MotionControlInterface.driver;
+using MotionControlInterface.driver.can;
+using MotionControlInterface.Units;
 using MotionControlInterface.Drive.Utilities;
 using MotionControlInterface.Drive.Utilities.GUI;
 using MotionControlInterface.GlobalResources.LocalizedText;
@@ -13,10 +17,11 @@ namespace MotionControlInterface
     public class ControlUnits : ControlCyclicCommunication
     {
         // Local class objects
-        private DriveUnitMng driveUnitMng;
+        private CommInterface commDriver;
+        private DriveParameter driveParam;
     
         // Class constructor
-        public ControlUnits(DriveUnitMng um) : base(um)
+        public ControlUnits(CommInterface dr, DriveParameter drvParam)
         {
             InitializeComponent();
             // Runs after InitializeComponent because it needs the labels to exist, and its texts
@@ -27,15 +32,17 @@ namespace MotionControlInterface
             Dock = DockStyle.Fill;
 
             // Store local reference
-            this.driveUnitMng = um;
+            this.commDriver = dr;
+            this.driveParam = drvParam;
 
 
-            // Populate combobox items
-            this.comboBoxPositionUnits.Items.AddRange(um.positionUnitNames);
-            this.comboBoxVelocityUnits.Items.AddRange(um.velocityUnitNames);
-            this.comboBoxAccelerationUnits.Items.AddRange(um.accelerationUnitNames);
-            this.comboBoxCurrentUnits.Items.AddRange(um.currentUnitNames);
-            this.comboBoxVoltageUnits.Items.AddRange(um.voltageUnitNames);
+            // Populate combobox items: the unit texts in enum order, so an item's index is its
+            // enum value
+            this.comboBoxPositionUnits.Items.AddRange(UnitManager.PositionUnitsStrings.Select(u => (object)Unit.GetUnitDescription(u)).ToArray());
+            this.comboBoxVelocityUnits.Items.AddRange(UnitManager.VelocityUnitsStrings.Select(u => (object)Unit.GetUnitDescription(u)).ToArray());
+            this.comboBoxAccelerationUnits.Items.AddRange(UnitManager.AccelerationUnitsStrings.Select(u => (object)Unit.GetUnitDescription(u)).ToArray());
+            this.comboBoxCurrentUnits.Items.AddRange(UnitManager.CurrentUnitsStrings.Select(u => (object)Unit.GetUnitDescription(u)).ToArray());
+            this.comboBoxVoltageUnits.Items.AddRange(UnitManager.VoltageUnitsStrings.Select(u => (object)Unit.GetUnitDescription(u)).ToArray());
 
         }
 
@@ -68,7 +75,7 @@ namespace MotionControlInterface
         /// Needs the combo items filled by the constructor; a stored index outside 0..Count-1
         /// throws ArgumentOutOfRangeException.
         /// </summary>
-        public void initUnits()
+        public void InitUnits()
         {
             // Init the combobox index
             this.comboBoxPositionUnits.SelectedIndex = ApplicationSettings.positionUnits;
@@ -87,29 +94,28 @@ namespace MotionControlInterface
         #region Event handlers
         private void comboBoxPositionUnits_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // The first argument tags the quantity: 0 position, 1 velocity, 2 acceleration, 3
-            // current, 4 voltage.
-            this.driveUnitMng.unitChanged(0, this.comboBoxPositionUnits.SelectedIndex);
+            // The first argument tags the quantity with its UnitType value.
+            UnitManager.UManager.UnitChanged((int)UnitType.Position, this.comboBoxPositionUnits.SelectedIndex);
         }
 
         private void comboBoxVelocityUnits_SelectedIndexChanged(object sender, EventArgs e)
         {
-            this.driveUnitMng.unitChanged(1, this.comboBoxVelocityUnits.SelectedIndex);
+            UnitManager.UManager.UnitChanged((int)UnitType.Velocity, this.comboBoxVelocityUnits.SelectedIndex);
         }
 
         private void comboBoxAccelerationUnits_SelectedIndexChanged(object sender, EventArgs e)
         {
-            this.driveUnitMng.unitChanged(2, this.comboBoxAccelerationUnits.SelectedIndex);
+            UnitManager.UManager.UnitChanged((int)UnitType.Acceleration, this.comboBoxAccelerationUnits.SelectedIndex);
         }
 
         private void comboBoxCurrentUnits_SelectedIndexChanged(object sender, EventArgs e)
         {
-            this.driveUnitMng.unitChanged(3, this.comboBoxCurrentUnits.SelectedIndex);
+            UnitManager.UManager.UnitChanged((int)UnitType.Current, this.comboBoxCurrentUnits.SelectedIndex);
         }
 
         private void comboBoxVoltageUnits_SelectedIndexChanged(object sender, EventArgs e)
         {
-            this.driveUnitMng.unitChanged(4, this.comboBoxVoltageUnits.SelectedIndex);
+            UnitManager.UManager.UnitChanged((int)UnitType.Voltage, this.comboBoxVoltageUnits.SelectedIndex);
         }
 
         private void buttonSet_Click(object sender, EventArgs e)
@@ -123,11 +129,11 @@ namespace MotionControlInterface
                 double gRLin = Convert.ToDouble(textBoxGearRatioLinear.Text);
 
                 // Reached only when both boxes parse, so a bad entry applies neither value.
-                driveUnitMng.gearRatioChanged(gRRot,gRLin);
+                UnitManager.UManager.GearRatioChanged(gRRot,gRLin);
             }
             catch(Exception exception)
             {
-                // Any failure, including one thrown inside gearRatioChanged, is shown to the
+                // Any failure, including one thrown inside GearRatioChanged, is shown to the
                 // operator instead of propagating.
                 MessageBox.Show(exception.Message,"Error",MessageBoxButtons.OK,MessageBoxIcon.Hand);
             }
