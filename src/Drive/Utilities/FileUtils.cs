@@ -6,9 +6,8 @@ namespace MotionControlInterface.Drive.Utilities
     public static class FileUtils
     {
         /// <summary>
-        /// Adds to fileList every file matching pattern in all subdirectories of root, at any
-        /// depth; the files directly in root are not added (the caller lists those itself). Paths
-        /// use '/' as separator, like the caller's list.
+        /// Adds the files matching pattern in every folder below root (recursively, not root
+        /// itself) to fileList, with '/' as separator.
         /// </summary>
         public static void getFileLists(string root, string pattern, ref List<string> fileList)
         {
