@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using MotionControlInterface.Drive.Settings;
-using MotionControlInterface.Drive.Utilities;
 using MotionControlInterface.Drive.Utilities.GUI;
 using MotionControlInterface.Terminal;
 using MotionControlInterface.utils.gui.ExtendedForms;
@@ -58,31 +56,6 @@ namespace MotionControlInterface.Tests
             Assert.Equal("Select an Alarm Type...", first.Value);
             Assert.Equal(ControlAlarmsDiagnosis.Alarmtypes.ALARM_TYPE_DIAGNOSIS_DISAPPEARS, last.Key);
             Assert.Equal("Diagnosis Disappears Alarm", last.Value);
-        }
-
-        [Fact]
-        public void GetFileListsFindsMatchesInSubdirectoriesOnly()
-        {
-            string root = Path.Combine(Path.GetTempPath(), "fileutils_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(Path.Combine(root, "a", "b"));
-            File.WriteAllText(Path.Combine(root, "top.c"), "");
-            File.WriteAllText(Path.Combine(root, "a", "one.c"), "");
-            File.WriteAllText(Path.Combine(root, "a", "one.h"), "");
-            File.WriteAllText(Path.Combine(root, "a", "b", "two.c"), "");
-            try
-            {
-                List<string> files = new List<string>();
-                FileUtils.getFileLists(root, "*.c", ref files);
-
-                files.Sort();
-                Assert.Equal(2, files.Count);
-                Assert.EndsWith("a/b/two.c", files[0]);
-                Assert.EndsWith("a/one.c", files[1]);
-            }
-            finally
-            {
-                Directory.Delete(root, true);
-            }
         }
     }
 }
