@@ -505,7 +505,7 @@ namespace MotionControlInterface.Properties
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("20")]
         public string scopeTimeHorizontalTriggerPosition
         {
             get { return ((string)(this["scopeTimeHorizontalTriggerPosition"])); }
@@ -513,7 +513,7 @@ namespace MotionControlInterface.Properties
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("1000")]
+        [global::System.Configuration.DefaultSettingValueAttribute("100")]
         public decimal scopeTimeNoSamples
         {
             get { return ((decimal)(this["scopeTimeNoSamples"])); }
@@ -521,7 +521,7 @@ namespace MotionControlInterface.Properties
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("6")]
         public int scopeTimeSampleTime
         {
             get { return ((int)(this["scopeTimeSampleTime"])); }
@@ -529,7 +529,7 @@ namespace MotionControlInterface.Properties
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("0.0")]
         public string scopeTimeTriggerLevel
         {
             get { return ((string)(this["scopeTimeTriggerLevel"])); }
