@@ -73,8 +73,8 @@ namespace MotionControlInterface.utils.canopen
             int entryCounter = 0;
             int index = 0;
             int subindex = 0;
-            // These hold over from one object to the next: an object or subobject that lacks an
-            // attribute reuses the value of the one read before it.
+            // Reset for every object and subobject: one that lacks an attribute gets an empty
+            // text, which the conversion below refuses, and keeps the entry's own zero.
             string defaultValue = string.Empty;
             string lowLimit = string.Empty;
             string highLimit = string.Empty;
@@ -118,6 +118,7 @@ namespace MotionControlInterface.utils.canopen
                     // Objects without a subNumber attribute have zero and are stored as a single
                     // entry with subindex 0.
                     entry.maxSubIndex = 0;
+                    defaultValue = lowLimit = highLimit = string.Empty;
                     for (int i = 0; i < xmlReader.AttributeCount; i++)
                     {
                         xmlReader.MoveToNextAttribute();
@@ -229,6 +230,7 @@ namespace MotionControlInterface.utils.canopen
 
                             CANopenObjectDictionary.CANopenDictEntry subEntry = new CANopenObjectDictionary.CANopenDictEntry();
                             subEntry.objName = entry.objName;
+                            defaultValue = lowLimit = highLimit = string.Empty;
 
                             for (int j = 0; j < xmlReader.AttributeCount; j++)
                             {
@@ -277,9 +279,7 @@ namespace MotionControlInterface.utils.canopen
                                     subEntry.lowLimit = Convert.ToInt32(dummy);
 
 
-                                // The high limit is converted with the parent object's data type,
-                                // not the subobject's.
-                                dummy = xddEntryToValue(highLimit, entry.dataType, true);
+                                dummy = xddEntryToValue(highLimit, subEntry.dataType, true);
                                 if (dummy is string)
                                     subEntry.highLimit = 0;
                                 else
