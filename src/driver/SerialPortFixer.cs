@@ -1,47 +1,32 @@
 using System;
+using System.ComponentModel;
 using System.Runtime.InteropServices;
 using Microsoft.Win32.SafeHandles;
 
 namespace MotionControlInterface.driver
 {
     /// <summary>
-    /// Run before SerialPort.Open. On Windows a port can be left with the DCB flag fAbortOnError
-    /// set (by the driver or an earlier program); .NET's SerialPort does not clear it, so after the
-    /// first line error every read and write fails with an IOException until ClearCommError is
-    /// called. Execute clears the flag. Under Mono on Linux/macOS the port is a tty driven through
-    /// termios, which has no such flag and never aborts transfers on errors, so there is nothing to
-    /// do there.
+    /// Clears the fAbortOnError flag in a Windows COM port's DCB before SerialPort opens it; with
+    /// the flag set, one line error makes every later read and write fail until the error is
+    /// cleared. Other platforms have no such flag, so nothing is done there.
     /// </summary>
     public static class SerialPortFixer
     {
         private const uint GENERIC_READ_WRITE = 0xC0000000;
         private const uint OPEN_EXISTING = 3;
-        private const uint FILE_ATTRIBUTE_NORMAL = 0x80;
-        private const uint DCB_ABORT_ON_ERROR = 1 << 14;
+        private const int ABORT_ON_ERROR_BIT = 14;
 
         [StructLayout(LayoutKind.Sequential)]
         private struct Dcb
         {
-            public uint DCBlength;
-            public uint BaudRate;
-            public uint Flags;
-            public ushort wReserved;
-            public ushort XonLim;
-            public ushort XoffLim;
-            public byte ByteSize;
-            public byte Parity;
-            public byte StopBits;
-            public byte XonChar;
-            public byte XoffChar;
-            public byte ErrorChar;
-            public byte EofChar;
-            public byte EvtChar;
+            public uint DCBlength, BaudRate, Flags;
+            public ushort wReserved, XonLim, XoffLim;
+            public byte ByteSize, Parity, StopBits, XonChar, XoffChar, ErrorChar, EofChar, EvtChar;
             public ushort wReserved1;
         }
 
-        [DllImport("kernel32.dll", CharSet = CharSet.Auto, SetLastError = true)]
-        private static extern SafeFileHandle CreateFile(string fileName, uint access, uint shareMode,
-            IntPtr security, uint creation, uint flags, IntPtr template);
+        [DllImport("kernel32.dll", SetLastError = true, CharSet = CharSet.Auto)]
+        private static extern SafeFileHandle CreateFile(string name, uint access, uint share, IntPtr security, uint creation, uint flags, IntPtr template);
 
         [DllImport("kernel32.dll", SetLastError = true)]
         private static extern bool GetCommState(SafeFileHandle handle, ref Dcb dcb);
@@ -53,20 +38,17 @@ namespace MotionControlInterface.driver
         {
             if (Environment.OSVersion.Platform != PlatformID.Win32NT)
                 return;
-
-            // A port that cannot be opened here is left alone; SerialPort.Open then reports why.
-            using (SafeFileHandle handle = CreateFile(@"\\.\" + portName, GENERIC_READ_WRITE, 0, IntPtr.Zero,
-                OPEN_EXISTING, FILE_ATTRIBUTE_NORMAL, IntPtr.Zero))
+            using (SafeFileHandle handle = CreateFile(@"\\.\" + portName, GENERIC_READ_WRITE, 0, IntPtr.Zero, OPEN_EXISTING, 0, IntPtr.Zero))
             {
                 if (handle.IsInvalid)
-                    return;
+                    throw new Win32Exception();
                 Dcb dcb = new Dcb();
-                dcb.DCBlength = (uint)Marshal.SizeOf(typeof(Dcb));
-                if (GetCommState(handle, ref dcb) && (dcb.Flags & DCB_ABORT_ON_ERROR) != 0)
-                {
-                    dcb.Flags &= ~DCB_ABORT_ON_ERROR;
-                    SetCommState(handle, ref dcb);
-                }
+                dcb.DCBlength = (uint)Marshal.SizeOf(dcb);
+                if (!GetCommState(handle, ref dcb))
+                    throw new Win32Exception();
+                dcb.Flags &= ~(1u << ABORT_ON_ERROR_BIT);
+                if (!SetCommState(handle, ref dcb))
+                    throw new Win32Exception();
             }
         }
     }
