@@ -1,8 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Forms;
 using MotionControlInterface.Drive.Settings;
 using MotionControlInterface.Drive.Utilities.GUI;
 using MotionControlInterface.Terminal;
+using MotionControlInterface.Units;
 using MotionControlInterface.utils.gui.ExtendedForms;
 using Xunit;
 
@@ -56,6 +59,41 @@ namespace MotionControlInterface.Tests
             Assert.Equal("Select an Alarm Type...", first.Value);
             Assert.Equal(ControlAlarmsDiagnosis.Alarmtypes.ALARM_TYPE_DIAGNOSIS_DISAPPEARS, last.Key);
             Assert.Equal("Diagnosis Disappears Alarm", last.Value);
+        }
+
+        private class UnitListener : IUnitListener
+        {
+            public List<KeyValuePair<UnitType, int>> Changes = new List<KeyValuePair<UnitType, int>>();
+
+            public void NotifyUnitChanged(UnitType type, int value)
+            {
+                Changes.Add(new KeyValuePair<UnitType, int>(type, value));
+            }
+        }
+
+        [Fact]
+        public void ControlUnitsPositionChoiceSetsUnitManagerAndNotifiesListener()
+        {
+            PositionUnits before = UnitManager.UManager.ActualPositionUnit;
+            UnitListener listener = new UnitListener();
+            UnitManager.UManager.RegisterListener(listener);
+            try
+            {
+                using (ControlUnits units = new ControlUnits(null, null))
+                {
+                    ComboBox positionCombo = (ComboBox)typeof(ControlUnits)
+                        .GetField("comboBoxPositionUnits", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(units);
+
+                    positionCombo.SelectedIndex = (int)PositionUnits.Degrees;
+
+                    Assert.Equal(PositionUnits.Degrees, UnitManager.UManager.ActualPositionUnit);
+                    Assert.Contains(new KeyValuePair<UnitType, int>(UnitType.Position, (int)PositionUnits.Degrees), listener.Changes);
+                }
+            }
+            finally
+            {
+                UnitManager.UManager.ActualPositionUnit = before;
+            }
         }
     }
 }
