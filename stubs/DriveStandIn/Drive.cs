@@ -22,6 +22,8 @@ namespace DriveStandIn
 
         private readonly Dictionary<int, Entry> objects = new Dictionary<int, Entry>();
         private readonly Dictionary<int, List<byte>> updateData = new Dictionary<int, List<byte>>();
+        private readonly List<uint[]> faults = new List<uint[]>();
+        private readonly System.Diagnostics.Stopwatch clock = System.Diagnostics.Stopwatch.StartNew();
         public readonly object Sync = new object();
 
         /// <summary>
@@ -190,6 +192,12 @@ namespace DriveStandIn
                 case 0x3B090001:
                     updateCommand(key, value);
                     break;
+                case 0x03EF0000:
+                    alarmControl(value);
+                    break;
+                case 0x03F40000:
+                    faultBufferControl(value);
+                    break;
             }
         }
 
@@ -258,6 +266,41 @@ namespace DriveStandIn
             int control = commandKey - 1;
             updateData[control] = new List<byte>();
             WriteInt(control + 3, command == 1 ? 1 : 0);
+        }
+    
+        /// <summary>
+        /// PROFIdrive alarms: command 1 / 2 on 0x03EF0000 sends the high / low alarm (its status
+        /// 0x03F20001 / 0x03F00001 becomes 2, sent), 0x10 / 0x20 resets it (status 1, waiting).
+        /// Each sent alarm is logged in the fault buffer with its type (sub 8) as fault code.
+        /// </summary>
+        private void alarmControl(int command)
+        {
+            int settings = (command == 1 || command == 0x10) ? 0x03F20000 : (command == 2 || command == 0x20) ? 0x03F00000 : 0;
+            if (settings == 0) return;
+            bool send = command < 0x10;
+            WriteInt(settings + 1, send ? 2 : 1);
+            if (send && faults.Count < 64)
+                faults.Add(new uint[] { (uint)faults.Count + 1, (uint)ReadInt(settings + 8), (uint)command, (uint)clock.ElapsedMilliseconds });
+        }
+
+        /// <summary>
+        /// Fault buffer: command 1 on 0x03F40000 copies the log into 0x03B30000 (64 fault numbers
+        /// and 64 codes of 16 bit, 64 values and 64 times of 32 bit, little-endian), command 2
+        /// clears the log.
+        /// </summary>
+        private void faultBufferControl(int command)
+        {
+            if (command == 2) faults.Clear();
+            if (command != 1 || !objects.ContainsKey(0x03B30000)) return;
+            byte[] buffer = new byte[64 * 12];
+            for (int i = 0; i < faults.Count; i++)
+            {
+                BitConverter.GetBytes((ushort)faults[i][0]).CopyTo(buffer, i * 2);
+                BitConverter.GetBytes((ushort)faults[i][1]).CopyTo(buffer, 128 + i * 2);
+                BitConverter.GetBytes(faults[i][2]).CopyTo(buffer, 256 + i * 4);
+                BitConverter.GetBytes(faults[i][3]).CopyTo(buffer, 512 + i * 4);
+            }
+            objects[0x03B30000].value = buffer;
         }
     }
 }

@@ -87,10 +87,10 @@ namespace MotionControlInterface.Drive.Settings
                 // seconds.
                 this.commDriver.write(0, 0x22, 0x3F40000, 1);        //Upload PN Fault buffer from PLC
                 Thread.Sleep(2000);
-                this.commDriver.write(0, 0x40, 0x3B30000, 0);        //Read PN Fault buffer from PLC
-                // The state is set after both writes are queued. The reply arrives on the driver
+                // The state is set before the read is queued. The reply arrives on the driver
                 // thread and is only accepted while the state is STARTED.
                 this.stateUpload = StateUpload.UPLOAD_STARTED;      //Wait until the buffer is received
+                this.commDriver.write(0, 0x40, 0x3B30000, 0);        //Read PN Fault buffer from PLC
             }
         }
 
@@ -98,7 +98,7 @@ namespace MotionControlInterface.Drive.Settings
         private void buttonResetFaultBuffer_Click(object sender, EventArgs e)
         {
             //Reset PN Fault buffer on PLC
-            this.commDriver.write(0, 0x21, 0x3F40000, 2);
+            this.commDriver.write(0, 0x22, 0x3F40000, 2);
         }
 
         /// <summary>

@@ -10,7 +10,8 @@ using MotionControlInterface.utils.canopen;
 namespace MotionControlInterface.Drive.Settings
 {
     /// <summary>
-    /// PROFIdrive settings: hosts the alarm and fault-buffer panels.
+    /// PROFIdrive settings: hosts the alarm and fault-buffer panels and forwards driver messages
+    /// to them, as ControlPNSettings does with its device identification.
     /// </summary>
     public class ControlProfiDSettings : ControlTemplate, CANListenerItf
     {
@@ -18,6 +19,9 @@ namespace MotionControlInterface.Drive.Settings
         private DriveParameter drvParam;
         private Label labelTitle;
         private Button buttonBack;
+        private GroupBox groupBoxFaultBuffer;
+        private ControlAlarmsDiagnosis controlAlarmsDiagnosis;
+        private ControlFaultMechanism controlFaultMechanism;
 
         public ControlProfiDSettings(CommInterface dr, DriveParameter dp, CANopenObjectDictionary od)
         {
@@ -26,7 +30,12 @@ namespace MotionControlInterface.Drive.Settings
             PictureBox pictureBox = new PictureBox { Location = new Point(10, 10), Size = new Size(45, 45), BackgroundImage = Properties.Resources.iconSettings, BackgroundImageLayout = ImageLayout.Zoom };
             labelTitle = new Label { Location = new Point(65, 20), AutoSize = true, Font = new Font("Arial", 12F, FontStyle.Bold) };
             buttonBack = new Button { Name = "buttonBack", Location = new Point(360, 17), Size = new Size(140, 40), Image = Properties.Resources.iconBack, ImageAlign = ContentAlignment.MiddleLeft, TextAlign = ContentAlignment.MiddleRight };
-            Controls.AddRange(new System.Windows.Forms.Control[] { pictureBox, labelTitle, buttonBack });
+            controlAlarmsDiagnosis = new ControlAlarmsDiagnosis { Location = new Point(10, 70) };
+            controlFaultMechanism = new ControlFaultMechanism { Location = new Point(6, 20) };
+            groupBoxFaultBuffer = new GroupBox { Location = new Point(13, 220), Size = new Size(584, 770) };
+            groupBoxFaultBuffer.Controls.Add(controlFaultMechanism);
+            Controls.AddRange(new System.Windows.Forms.Control[] { pictureBox, labelTitle, buttonBack, controlAlarmsDiagnosis, groupBoxFaultBuffer });
+            AutoScroll = true;
             Dock = DockStyle.Fill;
             Localize();
         }
@@ -35,16 +44,30 @@ namespace MotionControlInterface.Drive.Settings
         {
             labelTitle.Text = LocalizedText.Button_Txt_Menu_ProfiDSettings;
             buttonBack.Text = LocalizedText.Button_Txt_SelectionMenu;
+            groupBoxFaultBuffer.Text = LocalizedText.GroupBox_Txt_ProfiD_FaultBuffer;
         }
 
         public override void start()
         {
             buttonBack.Click -= backButtonClick;
             buttonBack.Click += backButtonClick;
+
+            // The panels get the driver here and poll only between start and stop.
+            controlAlarmsDiagnosis.InitialiseControl(commDriver);
+            controlFaultMechanism.InitialiseControl(commDriver);
+        }
+
+        public override void stop()
+        {
+            controlAlarmsDiagnosis.DeInitialiseControl();
+            controlFaultMechanism.DeInitialiseControl();
         }
 
         public void receiveMessage(CommMessage msg)
         {
+            // Every reply goes to both panels; each picks its own keys.
+            controlAlarmsDiagnosis.ReceiveMessage(msg);
+            controlFaultMechanism.ReceiveMessage(msg);
         }
     }
 }

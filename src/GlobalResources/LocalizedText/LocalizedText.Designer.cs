@@ -1284,5 +1284,75 @@ namespace MotionControlInterface.GlobalResources.LocalizedText
         {
             get { return ResourceManager.GetString("Button_Txt_Menu_SyncMotion", resourceCulture); }
         }
+    
+        public static string GroupBox_Txt_ProfiD_FaultBuffer
+        {
+            get { return ResourceManager.GetString("GroupBox_Txt_ProfiD_FaultBuffer", resourceCulture); }
+        }
+    
+        public static string Label_Txt_FirmwareUpdate_File
+        {
+            get { return ResourceManager.GetString("Label_Txt_FirmwareUpdate_File", resourceCulture); }
+        }
+    
+        public static string Button_Txt_Update_Browse
+        {
+            get { return ResourceManager.GetString("Button_Txt_Update_Browse", resourceCulture); }
+        }
+    
+        public static string Button_Txt_FirmwareUpdate_Generator
+        {
+            get { return ResourceManager.GetString("Button_Txt_FirmwareUpdate_Generator", resourceCulture); }
+        }
+    
+        public static string Button_Txt_Update_Start
+        {
+            get { return ResourceManager.GetString("Button_Txt_Update_Start", resourceCulture); }
+        }
+    
+        public static string MsgBox_Update_FileNotFound
+        {
+            get { return ResourceManager.GetString("MsgBox_Update_FileNotFound", resourceCulture); }
+        }
+    
+        public static string Txt_Update_State_Aborted
+        {
+            get { return ResourceManager.GetString("Txt_Update_State_Aborted", resourceCulture); }
+        }
+    
+        public static string Txt_Update_State_Receiving
+        {
+            get { return ResourceManager.GetString("Txt_Update_State_Receiving", resourceCulture); }
+        }
+    
+        public static string Txt_Update_State_Complete
+        {
+            get { return ResourceManager.GetString("Txt_Update_State_Complete", resourceCulture); }
+        }
+    
+        public static string Txt_BatchUpdate_Title
+        {
+            get { return ResourceManager.GetString("Txt_BatchUpdate_Title", resourceCulture); }
+        }
+    
+        public static string Txt_BatchUpdate_NoConnection
+        {
+            get { return ResourceManager.GetString("Txt_BatchUpdate_NoConnection", resourceCulture); }
+        }
+    
+        public static string Txt_MotorDatabaseUpdate_Title
+        {
+            get { return ResourceManager.GetString("Txt_MotorDatabaseUpdate_Title", resourceCulture); }
+        }
+    
+        public static string Txt_MotorDatabaseUpdate_MotorId
+        {
+            get { return ResourceManager.GetString("Txt_MotorDatabaseUpdate_MotorId", resourceCulture); }
+        }
+    
+        public static string Txt_MotorDatabaseUpdate_MotorName
+        {
+            get { return ResourceManager.GetString("Txt_MotorDatabaseUpdate_MotorName", resourceCulture); }
+        }
     }
 }
