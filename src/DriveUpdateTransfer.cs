@@ -7,7 +7,7 @@ namespace MotionControlInterface
     /// <summary>
     /// Sends a file to the drive through an update data object (firmware 0x3B05, motor database
     /// 0x3B08) and its control record (0x3B06 / 0x3B09: sub 1 command, sub 2 size, sub 3 state),
-    /// one block per tick, and follows the drive's update state.
+    /// one block per answered state request, and follows the drive's update state.
     /// </summary>
     public class DriveUpdateTransfer
     {
@@ -29,6 +29,7 @@ namespace MotionControlInterface
         public int Sent;
         /// <summary>Last update state read from the drive; -1 until a reply arrives.</summary>
         public volatile int State = -1;
+        private volatile bool replyPending;
 
         public DriveUpdateTransfer(CommInterface dr, DriveParameter dp, int dataKey, int controlKey)
         {
@@ -52,16 +53,23 @@ namespace MotionControlInterface
             data = file;
             Sent = 0;
             State = -1;
+            replyPending = false;
             int id = drvParam.getCANopenSDOID(0);
             commDriver.write(id, 0x22, controlKey + 2, data.Length);
             commDriver.write(id, 0x22, controlKey + 1, 1);
         }
 
         /// <summary>
-        /// Sends the next block (if any) and asks for the update state.
+        /// Sends the next block (if any) and asks for the update state, once the previous request
+        /// has been answered: the driver's queue does not grow and Sent follows the drive.
         /// </summary>
         public void Tick()
         {
+            if (replyPending)
+            {
+                return;
+            }
+            replyPending = true;
             int id = drvParam.getCANopenSDOID(0);
             if (Sent < data.Length)
             {
@@ -78,6 +86,7 @@ namespace MotionControlInterface
             if (msg.key == controlKey + 3)
             {
                 State = msg.data;
+                replyPending = false;
             }
         }
 

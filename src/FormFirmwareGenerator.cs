@@ -219,14 +219,14 @@ namespace MotionControlInterface
                         writer.WriteLine("#");
                         writer.WriteLine("\n");
                         writer.WriteLine("#");
-                        writer.WriteLine("# Converting SOF File: " + hardwareFile + "to: " + hardwareFlashFileName);
+                        writer.WriteLine("# Converting SOF File: " + hardwareFile + " to: " + hardwareFlashFileName);
                         writer.WriteLine("#");
                         // Step order matters. The hardware flash file must exist before elf2flash
                         // runs, because elf2flash reads it through --after.
                         writer.WriteLine("$SOPC_KIT_NIOS2/bin/sof2flash --input=\"" + hardwareFile + "\" --output=\"" + hardwareFlashFileName + "\" --epcs --verbose");
                         writer.WriteLine("\n");
                         writer.WriteLine("#");
-                        writer.WriteLine("# Converting ELF File: " + softwareFile + "to: " + directoryName + "/" + softwareFlashFileName);
+                        writer.WriteLine("# Converting ELF File: " + softwareFile + " to: " + softwareFlashFileName);
                         writer.WriteLine("#");
                         // --after places the software image directly behind the hardware image in
                         // the EPCS address space, so the two images do not overlap.
@@ -250,8 +250,8 @@ namespace MotionControlInterface
                         // Hardware comes first and software second in the joined file, matching
                         // the layout set up by --after.
                         writer.WriteLine("cat " + hardwareBinFileName + " " + softwareBinFileName + " > " + firmwareBinFileName);
-                        writer.WriteLine("del " + hardwareBinFileName);
-                        writer.WriteLine("del " + softwareBinFileName);                        
+                        writer.WriteLine("rm " + hardwareBinFileName);
+                        writer.WriteLine("rm " + softwareBinFileName);                        
                         // The joined binary is turned back into one flash file placed at address
                         // 0x0.
                         writer.WriteLine("$SOPC_KIT_NIOS2/bin/bin2flash --input=\"" + firmwareBinFileName + "\" --output=\"" + firmwareFlashFileName + "\" --location=0x0 --verbose");

@@ -165,15 +165,16 @@ namespace MotionControlInterface.Drive.Settings
                         this.ListFaultBuffer.Add(row);
                     }
 
-                    //Assign data source
-                    dataGridViewFaultBuffer.DataSource = this.ListFaultBuffer;
-
-                    //Assign DataPropertyName for DataGridView to read
+                    //Assign DataPropertyName for DataGridView to read (before the data source: Mono's
+                    //grid binds the columns when the source is set)
                     dataGridViewFaultBuffer.Columns[0].DataPropertyName = "FaultSerialNumber";
                     dataGridViewFaultBuffer.Columns[1].DataPropertyName = "FaultNumber";
                     dataGridViewFaultBuffer.Columns[2].DataPropertyName = "FaultCode";
                     dataGridViewFaultBuffer.Columns[3].DataPropertyName = "FaultTime";
                     dataGridViewFaultBuffer.Columns[4].DataPropertyName = "FaultValue";
+
+                    //Assign data source
+                    dataGridViewFaultBuffer.DataSource = this.ListFaultBuffer;
 
                     // Only a fully decoded reply re-enables the Read button path.
                     stateUpload = StateUpload.UPLOAD_FINISHED;

@@ -30,11 +30,14 @@ namespace MotionControlInterface.Drive.Settings
             PictureBox pictureBox = new PictureBox { Location = new Point(10, 10), Size = new Size(45, 45), BackgroundImage = Properties.Resources.iconSettings, BackgroundImageLayout = ImageLayout.Zoom };
             labelTitle = new Label { Location = new Point(65, 20), AutoSize = true, Font = new Font("Arial", 12F, FontStyle.Bold) };
             buttonBack = new Button { Name = "buttonBack", Location = new Point(360, 17), Size = new Size(140, 40), Image = Properties.Resources.iconBack, ImageAlign = ContentAlignment.MiddleLeft, TextAlign = ContentAlignment.MiddleRight };
-            controlAlarmsDiagnosis = new ControlAlarmsDiagnosis { Location = new Point(10, 70) };
+            controlAlarmsDiagnosis = new ControlAlarmsDiagnosis();
             controlFaultMechanism = new ControlFaultMechanism { Location = new Point(6, 20) };
-            groupBoxFaultBuffer = new GroupBox { Location = new Point(13, 220), Size = new Size(584, 770) };
+            groupBoxFaultBuffer = new GroupBox { AutoSize = true };
             groupBoxFaultBuffer.Controls.Add(controlFaultMechanism);
-            Controls.AddRange(new System.Windows.Forms.Control[] { pictureBox, labelTitle, buttonBack, controlAlarmsDiagnosis, groupBoxFaultBuffer });
+            // The panels scale with their fonts: the flow panel keeps the fault buffer below the alarms.
+            FlowLayoutPanel panels = new FlowLayoutPanel { Location = new Point(10, 65), AutoSize = true, FlowDirection = FlowDirection.TopDown, WrapContents = false };
+            panels.Controls.AddRange(new System.Windows.Forms.Control[] { controlAlarmsDiagnosis, groupBoxFaultBuffer });
+            Controls.AddRange(new System.Windows.Forms.Control[] { pictureBox, labelTitle, buttonBack, panels });
             AutoScroll = true;
             Dock = DockStyle.Fill;
             Localize();
