@@ -158,54 +158,32 @@ namespace MotionControlInterface
         }
 
         /// <summary>
-        /// Puts the command in bold on the first line and pastes the earlier formatted content back
-        /// below it, so history reads newest first.
+        /// Puts the command in bold on the first line above the earlier content, so history reads
+        /// newest first. The text is inserted in place: copying the content out and back as RTF
+        /// loses line breaks in Mono's RichTextBox.
         /// </summary>
         private void WriteCommandToConsole(string command)
         {
-
-            rtbMessageArea.SelectAll();
-            string temp = rtbMessageArea.SelectedRtf;
-            rtbMessageArea.Text = command + "\n";
+            rtbMessageArea.Select(0, 0);
+            rtbMessageArea.SelectedText = command + "\n";
             rtbMessageArea.Select(0, command.Length);
             rtbMessageArea.SelectionFont = new Font(rtbMessageArea.Font, FontStyle.Bold);
-            rtbMessageArea.DeselectAll();
-
-            rtbMessageArea.SelectionStart = rtbMessageArea.TextLength;
-            rtbMessageArea.SelectedRtf = temp;
             rtbMessageArea.DeselectAll();
         }
 
         /// <summary>
-        /// Splits the text at the first newline into the latest command line and the rest, then
-        /// rebuilds it with the response between them. If there is no newline, IndexOf gives -1, so
-        /// the command part is empty and everything counts as the rest.
+        /// Inserts the response in regular type right below the latest command line (the text up to
+        /// the first newline). Lines of the response end in '\r' (the RichEdit paragraph mark on
+        /// Windows); Mono's RichTextBox drops '\r', so they become '\n' here.
         /// </summary>
         private void WriteResponseToConsole(string response)
         {
-
-            rtbMessageArea.Select(0, rtbMessageArea.Text.IndexOf('\n') + 1);
-            string temp1 = rtbMessageArea.SelectedRtf;
-
-            rtbMessageArea.Select(rtbMessageArea.Text.IndexOf('\n') + 1, rtbMessageArea.TextLength);
-            string temp2 = rtbMessageArea.SelectedRtf;
-
-            rtbMessageArea.Clear();
-            rtbMessageArea.SelectionStart = 0;
-
-            //Add command
-            rtbMessageArea.SelectedRtf = temp1;
-
-            //Add response
-            rtbMessageArea.SelectionStart = rtbMessageArea.TextLength + 1;
-            rtbMessageArea.AppendText(response + '\n');
-            rtbMessageArea.Select(rtbMessageArea.Text.IndexOf('\n') + 1, response.Length);
+            response = response.Replace('\r', '\n');
+            int start = rtbMessageArea.Text.IndexOf('\n') + 1;
+            rtbMessageArea.Select(start, 0);
+            rtbMessageArea.SelectedText = response + '\n';
+            rtbMessageArea.Select(start, response.Length);
             rtbMessageArea.SelectionFont = new Font(rtbMessageArea.Font, FontStyle.Regular);
-            rtbMessageArea.DeselectAll();
-
-            //Prompt
-            rtbMessageArea.SelectionStart = rtbMessageArea.TextLength;
-            rtbMessageArea.SelectedRtf = temp2;
             rtbMessageArea.DeselectAll();
         }
 

@@ -334,6 +334,7 @@ namespace MotionControlInterface.Drive.Settings
                 if (newNode == 0)
                 {
                     MessageBox.Show("CAN Node ID cannot be zero", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
                 }
                 this.textBoxCANNodeID.BackColor = System.Drawing.Color.Yellow;
                 if (IsCommunicationActive)
