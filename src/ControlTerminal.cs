@@ -169,6 +169,8 @@ namespace MotionControlInterface
             rtbMessageArea.Select(0, command.Length);
             rtbMessageArea.SelectionFont = new Font(rtbMessageArea.Font, FontStyle.Bold);
             rtbMessageArea.DeselectAll();
+            // Mono repaints only the changed line; the lines below have moved.
+            rtbMessageArea.Invalidate();
         }
 
         /// <summary>
@@ -185,6 +187,7 @@ namespace MotionControlInterface
             rtbMessageArea.Select(start, response.Length);
             rtbMessageArea.SelectionFont = new Font(rtbMessageArea.Font, FontStyle.Regular);
             rtbMessageArea.DeselectAll();
+            rtbMessageArea.Invalidate();
         }
 
         /// <summary>

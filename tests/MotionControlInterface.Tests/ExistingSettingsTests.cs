@@ -119,6 +119,17 @@ namespace MotionControlInterface.Tests
                 prompt.Text = "Terminal>help";
                 Call(terminal, "txtCommandPrompt_KeyDown", prompt, new KeyEventArgs(Keys.Return));
                 Console.WriteLine("[" + area.Text.Replace("\n", "|").Replace("\r", "~") + "]");
+                Form f = new Form(); f.Controls.Add(terminal); f.Show(); Application.DoEvents();
+                prompt.Text = "Terminal>status";
+                Call(terminal, "txtCommandPrompt_KeyDown", prompt, new KeyEventArgs(Keys.Return));
+                Call(terminal, "timerTerminal_Tick", null, EventArgs.Empty);
+                comm.Reply(0x10230002, 2);
+                comm.Reply(0x10230003, 0, Encoding.ASCII.GetBytes("status\n"));
+                Call(terminal, "timerTerminal_Tick", null, EventArgs.Empty);
+                Console.WriteLine("[" + area.Text.Replace("\n", "|").Replace("\r", "~") + "]");
+                prompt.Text = "Terminal>help";
+                Call(terminal, "txtCommandPrompt_KeyDown", prompt, new KeyEventArgs(Keys.Return));
+                Console.WriteLine("[" + area.Text.Replace("\n", "|").Replace("\r", "~") + "]");
             }
         }
     }
