@@ -20,9 +20,9 @@ namespace MotionControlInterface
         private static readonly string[] BAUDRATES = { "1 MBaud", "500 kBaud", "250 kBaud", "125 kBaud", "100 kBaud" };
 
         private DriveParameter driveParameter;
-        private Label labelBaudrate = new Label { Text = "Baud rate" };
+        private Label labelBaudrate = new Label();
         private ComboBox comboBoxBaudrate = new ComboBox { Name = "comboBoxBaudrate", DropDownStyle = ComboBoxStyle.DropDownList };
-        private Label labelNodeID = new Label { Text = "Node ID" };
+        private Label labelNodeID = new Label();
         private NumericUpDown numericUpDownNodeID = new NumericUpDown { Name = "numericUpDownNodeID", Minimum = 1, Maximum = 127 };
 
         public ControlCANopenCommunicationStartup(CommInterface commDrv, DriveParameter dp, CANopenObjectDictionary dict)
@@ -43,6 +43,8 @@ namespace MotionControlInterface
         {
             base.Localize();
             labelTitle.Text = LocalizedText.Label_Txt_CAN_CanopenCommunication;
+            labelBaudrate.Text = LocalizedText.Label_Txt_CAN_Baudrate;
+            labelNodeID.Text = LocalizedText.Label_Txt_CAN_NodeID;
         }
 
         protected override string ConnectionString

@@ -16,9 +16,9 @@ namespace MotionControlInterface
     {
         private static readonly string[] BAUDRATES = { "9600", "19200", "38400", "57600", "115200" };
 
-        private Label labelPort = new Label { Text = "Port" };
+        private Label labelPort = new Label();
         private ComboBox comboBoxPort = new ComboBox { Name = "comboBoxPort", DropDownStyle = ComboBoxStyle.DropDown };
-        private Label labelBaudrate = new Label { Text = "Baud rate" };
+        private Label labelBaudrate = new Label();
         private ComboBox comboBoxBaudrate = new ComboBox { Name = "comboBoxBaudrate", DropDownStyle = ComboBoxStyle.DropDown };
 
         public ControlSerialCommunicationStartup(CommInterface commDrv, CANopenObjectDictionary dict)
@@ -37,6 +37,8 @@ namespace MotionControlInterface
         {
             base.Localize();
             labelTitle.Text = LocalizedText.Label_Txt_Serial_SerialComm;
+            labelPort.Text = LocalizedText.Label_Txt_Serial_Port;
+            labelBaudrate.Text = LocalizedText.Label_Txt_Serial_Baudrate;
         }
 
         protected override string ConnectionString

@@ -1284,5 +1284,25 @@ namespace MotionControlInterface.GlobalResources.LocalizedText
         {
             get { return ResourceManager.GetString("Button_Txt_Menu_SyncMotion", resourceCulture); }
         }
+    
+        public static string Label_Txt_CAN_Baudrate
+        {
+            get { return ResourceManager.GetString("Label_Txt_CAN_Baudrate", resourceCulture); }
+        }
+    
+        public static string Label_Txt_CAN_NodeID
+        {
+            get { return ResourceManager.GetString("Label_Txt_CAN_NodeID", resourceCulture); }
+        }
+    
+        public static string Label_Txt_Serial_Port
+        {
+            get { return ResourceManager.GetString("Label_Txt_Serial_Port", resourceCulture); }
+        }
+    
+        public static string Label_Txt_Serial_Baudrate
+        {
+            get { return ResourceManager.GetString("Label_Txt_Serial_Baudrate", resourceCulture); }
+        }
     }
 }

@@ -37,7 +37,7 @@ namespace MotionControlInterface.Drive.Utilities.GUI
             commDriver = commDrv;
             objectDict = dict;
 
-            labelTitle = new Label { Location = new Point(65, 20), AutoSize = true, Font = new Font("Arial", 12F, FontStyle.Bold) };
+            labelTitle = new Label { Location = new Point(65, 25), AutoSize = true, Font = new Font("Arial", 12F, FontStyle.Bold) };
             PictureBox pictureBox = new PictureBox { Location = new Point(10, 10), Size = new Size(45, 45), BackgroundImage = Properties.Resources.iconCommunication, BackgroundImageLayout = ImageLayout.Zoom };
             buttonBack = new Button { Name = "buttonBack", Location = new Point(400, 17), Size = new Size(140, 40), Image = Properties.Resources.iconBack, ImageAlign = ContentAlignment.MiddleLeft, TextAlign = ContentAlignment.MiddleRight };
             tableLayoutPanelParameters = new TableLayoutPanel { Location = new Point(10, 70), Size = new Size(530, 100), ColumnCount = 3 };
