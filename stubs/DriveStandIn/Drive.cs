@@ -174,7 +174,11 @@ namespace DriveStandIn
                     WriteInt(0x3B030002, status);
                     break;
                 case 0x10230001:
-                    // Terminal: the stand-in runs no commands; it echoes each one as its reply.
+                    // Terminal: the state-machine commands the main window sends on ADS (sd, so,
+                    // eo) act as the matching controlword; every command is echoed as its reply.
+                    int command = Array.IndexOf(new[] { "sd", "so", "eo" }, Encoding.ASCII.GetString(data).Trim('\0', '\n', '\r', ' '));
+                    if (command >= 0)
+                        react(0x60400000, new[] { 0x06, 0x07, 0x0F }[command], null);
                     if (objects.ContainsKey(0x10230003))
                         objects[0x10230003].value = (byte[])data.Clone();
                     WriteInt(0x10230002, ReadInt(0x10230002) + 1);
