@@ -104,5 +104,14 @@ namespace MotionControlInterface.Tests
                 Assert.Equal(32, icon.Width);
             }
         }
+
+        [Fact]
+        public void FormReadsItsIconFromItsResx()
+        {
+            using (FormFirmwareGenerator form = new FormFirmwareGenerator())
+            {
+                Assert.Equal(32, form.Icon.Width);
+            }
+        }
     }
 }
