@@ -20,42 +20,42 @@ using Xunit;
 
 namespace MotionControlInterface.Tests
 {
-    /// <summary>
-    /// A driver that records what the screens send; the test answers through Reply, as the
-    /// driver's receive thread would.
-    /// </summary>
-    class RecordingComm : CommInterface
-    {
-        public class Request { public int command, key, val; public byte[] bytes; }
-        public readonly List<Request> Sent = new List<Request>();
-        private readonly List<CANListenerItf> listeners = new List<CANListenerItf>();
-
-        public CommPortState connect(string connection, bool logCommunication, ref string errorMessage) { return CommPortState.OPEN_SUCCESS; }
-        public void close() { }
-        public void registerListener(CANListenerItf l) { listeners.Add(l); }
-        public void write(int id, int len, byte[] data) { }
-        public void write(int id, int command, int key, int val) { lock (Sent) Sent.Add(new Request { command = command, key = key, val = val }); }
-        public void write(int id, int command, int key, byte[] values) { lock (Sent) Sent.Add(new Request { command = command, key = key, bytes = values }); }
-        public void clearMessageQueue() { }
-        public void setTimeout(int to) { }
-        public void resetPacketCounter() { }
-        public int getPacketCounter() { return 0; }
-        public bool getCommStatus(ref CommBufferState state) { return true; }
-
-        public void Reply(int key, int data, byte[] bytes = null)
-        {
-            CommMessage msg = new CommMessage { command = 0x40, key = key, data = bytes == null ? data : bytes.Length,
-                bytes = new List<byte>(bytes ?? BitConverter.GetBytes(data)) };
-            foreach (CANListenerItf l in listeners.ToList())
-                l.receiveMessage(msg);
-        }
-
-        public List<int> Reads() { lock (Sent) return Sent.Where(r => r.command == 0x40).Select(r => r.key).ToList(); }
-        public Request Last(int key) { lock (Sent) return Sent.LastOrDefault(r => r.key == key && r.command != 0x40); }
-    }
-
     public class ExistingSettingsTests : IDisposable
     {
+        /// <summary>
+        /// A driver that records what the screens send; the test answers through Reply, as the
+        /// driver's receive thread would.
+        /// </summary>
+        class RecordingComm : CommInterface
+        {
+            public class Request { public int command, key, val; public byte[] bytes; }
+            public readonly List<Request> Sent = new List<Request>();
+            private readonly List<CANListenerItf> listeners = new List<CANListenerItf>();
+
+            public CommPortState connect(string connection, bool logCommunication, ref string errorMessage) { return CommPortState.OPEN_SUCCESS; }
+            public void close() { }
+            public void registerListener(CANListenerItf l) { listeners.Add(l); }
+            public void write(int id, int len, byte[] data) { }
+            public void write(int id, int command, int key, int val) { lock (Sent) Sent.Add(new Request { command = command, key = key, val = val }); }
+            public void write(int id, int command, int key, byte[] values) { lock (Sent) Sent.Add(new Request { command = command, key = key, bytes = values }); }
+            public void clearMessageQueue() { }
+            public void setTimeout(int to) { }
+            public void resetPacketCounter() { }
+            public int getPacketCounter() { return 0; }
+            public bool getCommStatus(ref CommBufferState state) { return true; }
+
+            public void Reply(int key, int data, byte[] bytes = null)
+            {
+                CommMessage msg = new CommMessage { command = 0x40, key = key, data = bytes == null ? data : bytes.Length,
+                    bytes = new List<byte>(bytes ?? BitConverter.GetBytes(data)) };
+                foreach (CANListenerItf l in listeners.ToList())
+                    l.receiveMessage(msg);
+            }
+
+            public List<int> Reads() { lock (Sent) return Sent.Where(r => r.command == 0x40).Select(r => r.key).ToList(); }
+            public Request Last(int key) { lock (Sent) return Sent.LastOrDefault(r => r.key == key && r.command != 0x40); }
+        }
+
         readonly string oldDir = Environment.CurrentDirectory;
         readonly CultureInfo oldCulture = Thread.CurrentThread.CurrentUICulture;
         readonly RecordingComm comm = new RecordingComm();
