@@ -1284,5 +1284,155 @@ namespace MotionControlInterface.GlobalResources.LocalizedText
         {
             get { return ResourceManager.GetString("Button_Txt_Menu_SyncMotion", resourceCulture); }
         }
+    
+        public static string Label_Txt_DriveMonitor_PositionActual
+        {
+            get { return ResourceManager.GetString("Label_Txt_DriveMonitor_PositionActual", resourceCulture); }
+        }
+    
+        public static string Label_Txt_DriveMonitor_VelocityActual
+        {
+            get { return ResourceManager.GetString("Label_Txt_DriveMonitor_VelocityActual", resourceCulture); }
+        }
+    
+        public static string Label_Txt_DriveMonitor_TorqueActual
+        {
+            get { return ResourceManager.GetString("Label_Txt_DriveMonitor_TorqueActual", resourceCulture); }
+        }
+    
+        public static string Label_Txt_DriveMonitor_CurrentActual
+        {
+            get { return ResourceManager.GetString("Label_Txt_DriveMonitor_CurrentActual", resourceCulture); }
+        }
+    
+        public static string Label_Txt_DriveMonitor_DCLinkVoltage
+        {
+            get { return ResourceManager.GetString("Label_Txt_DriveMonitor_DCLinkVoltage", resourceCulture); }
+        }
+    
+        public static string Label_Txt_DriveMonitor_AmplifierTemperature
+        {
+            get { return ResourceManager.GetString("Label_Txt_DriveMonitor_AmplifierTemperature", resourceCulture); }
+        }
+    
+        public static string Label_Txt_DriveMonitor_MotorTemperature
+        {
+            get { return ResourceManager.GetString("Label_Txt_DriveMonitor_MotorTemperature", resourceCulture); }
+        }
+    
+        public static string Label_Txt_MotionTasks_Index
+        {
+            get { return ResourceManager.GetString("Label_Txt_MotionTasks_Index", resourceCulture); }
+        }
+    
+        public static string Label_Txt_MotionTasks_Command
+        {
+            get { return ResourceManager.GetString("Label_Txt_MotionTasks_Command", resourceCulture); }
+        }
+    
+        public static string Label_Txt_MotionTasks_State
+        {
+            get { return ResourceManager.GetString("Label_Txt_MotionTasks_State", resourceCulture); }
+        }
+    
+        public static string Label_Txt_MotionTasks_Error
+        {
+            get { return ResourceManager.GetString("Label_Txt_MotionTasks_Error", resourceCulture); }
+        }
+    
+        public static string Label_Txt_MotionTasks_Position
+        {
+            get { return ResourceManager.GetString("Label_Txt_MotionTasks_Position", resourceCulture); }
+        }
+    
+        public static string Label_Txt_MotionTasks_Velocity
+        {
+            get { return ResourceManager.GetString("Label_Txt_MotionTasks_Velocity", resourceCulture); }
+        }
+    
+        public static string Label_Txt_MotionTasks_Acceleration
+        {
+            get { return ResourceManager.GetString("Label_Txt_MotionTasks_Acceleration", resourceCulture); }
+        }
+    
+        public static string Label_Txt_MotionTasks_Deceleration
+        {
+            get { return ResourceManager.GetString("Label_Txt_MotionTasks_Deceleration", resourceCulture); }
+        }
+    
+        public static string Label_Txt_MotionTasks_Jerk
+        {
+            get { return ResourceManager.GetString("Label_Txt_MotionTasks_Jerk", resourceCulture); }
+        }
+    
+        public static string Button_Txt_MotionTasks_Start
+        {
+            get { return ResourceManager.GetString("Button_Txt_MotionTasks_Start", resourceCulture); }
+        }
+    
+        public static string Label_Txt_CAM_Control
+        {
+            get { return ResourceManager.GetString("Label_Txt_CAM_Control", resourceCulture); }
+        }
+    
+        public static string Label_Txt_CAM_Status
+        {
+            get { return ResourceManager.GetString("Label_Txt_CAM_Status", resourceCulture); }
+        }
+    
+        public static string Label_Txt_CAM_Offset
+        {
+            get { return ResourceManager.GetString("Label_Txt_CAM_Offset", resourceCulture); }
+        }
+    
+        public static string Button_Txt_Parameters_ReadAll
+        {
+            get { return ResourceManager.GetString("Button_Txt_Parameters_ReadAll", resourceCulture); }
+        }
+    
+        public static string Column_Txt_Parameters_Index
+        {
+            get { return ResourceManager.GetString("Column_Txt_Parameters_Index", resourceCulture); }
+        }
+    
+        public static string Column_Txt_Parameters_Name
+        {
+            get { return ResourceManager.GetString("Column_Txt_Parameters_Name", resourceCulture); }
+        }
+    
+        public static string Column_Txt_Parameters_Value
+        {
+            get { return ResourceManager.GetString("Column_Txt_Parameters_Value", resourceCulture); }
+        }
+    
+        public static string Label_Txt_Faults_GroupErrors
+        {
+            get { return ResourceManager.GetString("Label_Txt_Faults_GroupErrors", resourceCulture); }
+        }
+    
+        public static string Label_Txt_Faults_GroupWarnings
+        {
+            get { return ResourceManager.GetString("Label_Txt_Faults_GroupWarnings", resourceCulture); }
+        }
+    
+        public static string Column_Txt_Faults_Number
+        {
+            get { return ResourceManager.GetString("Column_Txt_Faults_Number", resourceCulture); }
+        }
+    
+        public static string Column_Txt_Faults_Code
+        {
+            get { return ResourceManager.GetString("Column_Txt_Faults_Code", resourceCulture); }
+        }
+    
+        public static string Column_Txt_Faults_Message
+        {
+            get { return ResourceManager.GetString("Column_Txt_Faults_Message", resourceCulture); }
+        }
+    
+        public static string Column_Txt_Faults_Timestamp
+        {
+            get { return ResourceManager.GetString("Column_Txt_Faults_Timestamp", resourceCulture); }
+        }
     }
 }
