@@ -63,8 +63,9 @@ namespace MotionControlInterface.Drive.Utilities.GUI
             tableLayoutPanelObjects.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 120F));
             timerUpdate = new Timer();
             timerUpdate.Tick += timerUpdate_Tick;
+            // The size the table's anchors keep: it fills the screen down to 10 pixels above the bottom.
+            Size = new Size(520, 640);
             Controls.AddRange(new System.Windows.Forms.Control[] { pictureBox, labelTitle, buttonBack, tableLayoutPanelObjects });
-            Width = 520;
             Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             Dock = DockStyle.Fill;
         }
@@ -86,6 +87,8 @@ namespace MotionControlInterface.Drive.Utilities.GUI
             tableLayoutPanelObjects.Controls.Add(row.Label, 0, index);
             tableLayoutPanelObjects.Controls.Add(row.TextBox, 1, index);
             tableLayoutPanelObjects.Controls.Add(row.UnitLabel, 2, index);
+            // One empty row more takes up the height the rows leave free.
+            tableLayoutPanelObjects.RowCount = index + 2;
             List<Label> unitLabels = UnitLabels(unitType);
             if (unitLabels != null)
                 unitLabels.Add(row.UnitLabel);
