@@ -59,8 +59,8 @@ namespace MotionControlInterface
             buttonReadAll = new Button { Name = "buttonReadAll", Location = new Point(10, 70), Size = new Size(140, 30) };
             buttonReadAll.Click += buttonReadAll_Click;
             columnIndex = new ColumnHeader { Width = 70 };
-            columnName = new ColumnHeader { Width = 280 };
-            columnValue = new ColumnHeader { Width = 120 };
+            columnName = new ColumnHeader { Width = 270 };
+            columnValue = new ColumnHeader { Width = 110 };
             listViewParameters = new ListViewEx { Location = new Point(10, 110), Size = new Size(500, 520), View = View.Details, FullRowSelect = true, GridLines = true, MultiSelect = false, Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left };
             listViewParameters.Columns.AddRange(new ColumnHeader[] { columnIndex, columnName, columnValue });
             listViewParameters.ListViewItemSorter = columnSorter;
@@ -72,6 +72,10 @@ namespace MotionControlInterface
             textBoxEdit.LostFocus += (sender, e) => textBoxEdit.Visible = false;
             listViewParameters.Controls.Add(textBoxEdit);
             timerUpdate.Tick += timerUpdate_Tick;
+            // The list sorts by index until a column is clicked.
+            columnSorter.Order = SortOrder.Ascending;
+            // The size the list's anchors keep: it fills the screen down to 10 pixels above the bottom.
+            Size = new Size(520, 640);
             Controls.AddRange(new System.Windows.Forms.Control[] { pictureBox, labelTitle, buttonBack, buttonReadAll, listViewParameters });
             Dock = DockStyle.Fill;
             Localize();

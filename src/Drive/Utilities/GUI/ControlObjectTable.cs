@@ -160,6 +160,9 @@ namespace MotionControlInterface.Drive.Utilities.GUI
 
         private void textBox_KeyUp(object sender, KeyEventArgs e)
         {
+            // Read-only rows (actual values, states) are never written.
+            if (((TextBox)sender).ReadOnly)
+                return;
             if (e.KeyCode == Keys.Enter || e.KeyCode == Keys.Tab && e.Modifiers != Keys.Shift)
             {
                 ((TextBox)sender).BackColor = this.downloadAndReadBack(sender, commDriver, drvParam) ? Color.White : Color.Red;

@@ -51,10 +51,10 @@ namespace MotionControlInterface.Drive.Control.Functions.FaultsAndWarnings
             buttonClear = new Button { Name = "buttonClear", Location = new Point(10, 70), Size = new Size(140, 30) };
             buttonClear.Click += buttonClear_Click;
             labelErrors = new Label { Location = new Point(10, 115), AutoSize = true, Font = new Font("Arial", 9F, FontStyle.Bold) };
-            labelGroupErrors = new Label { Location = new Point(120, 112), Size = new Size(390, 20), TextAlign = ContentAlignment.MiddleLeft };
+            labelGroupErrors = new Label { Location = new Point(120, 112), Size = new Size(380, 20), TextAlign = ContentAlignment.MiddleLeft };
             listViewErrors = createList(new Point(10, 140));
             labelWarnings = new Label { Location = new Point(10, 365), AutoSize = true, Font = new Font("Arial", 9F, FontStyle.Bold) };
-            labelGroupWarnings = new Label { Location = new Point(120, 362), Size = new Size(390, 20), TextAlign = ContentAlignment.MiddleLeft };
+            labelGroupWarnings = new Label { Location = new Point(120, 362), Size = new Size(380, 20), TextAlign = ContentAlignment.MiddleLeft };
             listViewWarnings = createList(new Point(10, 390));
             timerUpdate.Tick += timerUpdate_Tick;
             Controls.AddRange(new System.Windows.Forms.Control[] { pictureBox, labelTitle, buttonBack, buttonClear, labelErrors, labelGroupErrors, listViewErrors, labelWarnings, labelGroupWarnings, listViewWarnings });
@@ -67,7 +67,7 @@ namespace MotionControlInterface.Drive.Control.Functions.FaultsAndWarnings
             ListView list = new ListView { Location = location, Size = new Size(500, 210), View = View.Details, FullRowSelect = true, GridLines = true };
             list.Columns.Add("", 35);
             list.Columns.Add("", 85);
-            list.Columns.Add("", 270);
+            list.Columns.Add("", 250);
             list.Columns.Add("", 85);
             for (int k = 1; k <= LIST_ENTRIES; k++)
                 list.Items.Add(new ListViewItem(new string[] { k.ToString(), "", "", "" }));
