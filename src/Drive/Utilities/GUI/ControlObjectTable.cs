@@ -172,7 +172,7 @@ namespace MotionControlInterface.Drive.Utilities.GUI
         private void textBox_TextChanged(object sender, EventArgs e)
         {
             TextBox textBox = (TextBox)sender;
-            if (textBox.Focused)
+            if (textBox.Focused && !textBox.ReadOnly)
                 textBox.BackColor = Color.Yellow;
         }
 
