@@ -1285,6 +1285,26 @@ namespace MotionControlInterface.GlobalResources.LocalizedText
             get { return ResourceManager.GetString("Button_Txt_Menu_SyncMotion", resourceCulture); }
         }
     
+        public static string Label_Txt_CAN_Baudrate
+        {
+            get { return ResourceManager.GetString("Label_Txt_CAN_Baudrate", resourceCulture); }
+        }
+    
+        public static string Label_Txt_CAN_NodeID
+        {
+            get { return ResourceManager.GetString("Label_Txt_CAN_NodeID", resourceCulture); }
+        }
+    
+        public static string Label_Txt_Serial_Port
+        {
+            get { return ResourceManager.GetString("Label_Txt_Serial_Port", resourceCulture); }
+        }
+    
+        public static string Label_Txt_Serial_Baudrate
+        {
+            get { return ResourceManager.GetString("Label_Txt_Serial_Baudrate", resourceCulture); }
+        }
+    
         public static string Label_Txt_DriveMonitor_PositionActual
         {
             get { return ResourceManager.GetString("Label_Txt_DriveMonitor_PositionActual", resourceCulture); }
