@@ -67,7 +67,7 @@ namespace MotionControlInterface.Drive.Control.Functions.FaultsAndWarnings
             ListView list = new ListView { Location = location, Size = new Size(500, 210), View = View.Details, FullRowSelect = true, GridLines = true };
             list.Columns.Add("", 35);
             list.Columns.Add("", 85);
-            list.Columns.Add("", 250);
+            list.Columns.Add("", 230);
             list.Columns.Add("", 85);
             for (int k = 1; k <= LIST_ENTRIES; k++)
                 list.Items.Add(new ListViewItem(new string[] { k.ToString(), "", "", "" }));
