@@ -35,7 +35,7 @@ namespace MotionControlInterface.Tests
         public bool getCommStatus(ref CommBufferState state) { return true; }
     }
 
-    public class ToolScreensTests
+    public class ToolScreensTests : IDisposable
     {
         private readonly RecordingDriver driver = new RecordingDriver();
         private readonly CANopenObjectDictionary dict = new CANopenObjectDictionary();
@@ -46,6 +46,11 @@ namespace MotionControlInterface.Tests
             CANopenDictionaryHandler.readFromXMLFile("GlobalResources/Files/syvevan.xdd", dict, false);
             FormMain.CommConnectionActive = true;
             FormMain.StopCyclicRequests = false;
+        }
+
+        public void Dispose()
+        {
+            FormMain.CommConnectionActive = false;
         }
 
         /// <summary>
