@@ -22,7 +22,7 @@ namespace MotionControlInterface.Tests
 
             int objects = CANopenDictionaryHandler.readFromXMLFile(ApplicationSettings.EdsFile, dict, false);
 
-            Assert.Equal(System.Xml.Linq.XDocument.Load(ApplicationSettings.EdsFile).Descendants("CANopenObject").Count(), objects);
+            Assert.Equal(System.Xml.Linq.XDocument.Load(ApplicationSettings.EdsFile).Descendants().Count(e => e.Name.LocalName == "CANopenObject"), objects);
             Assert.True(dict.list.ContainsKey(0x60410000) && dict.list.ContainsKey(0x60610000));
             CANopenObjectDictionary.CANopenDictEntry range = dict.list[0x3A120004]; // acceleration sensor range setting
             Assert.Equal((int)CANopenObjectDictionary.ObjectDataType.DATATYPE_UNSIGNED_INTEGER8, range.dataType);
