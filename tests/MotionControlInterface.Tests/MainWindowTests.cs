@@ -77,13 +77,17 @@ namespace MotionControlInterface.Tests
 
         public void Connect()
         {
-            if (!FormMain.CommConnectionActive)
-                Call(Form, "buttonConnect_Click", null, EventArgs.Empty);
-            WaitFor(() => Text("statusLabelDriveState") != "", "the drive state");
+            if (FormMain.CommConnectionActive)
+                return;
+            WaitFor(() => Text("buttonConnect") == "Connect", "the start state");
+            Call(Form, "buttonConnect_Click", null, EventArgs.Empty);
+            WaitFor(() => FormMain.CommConnectionActive && Text("statusLabelDriveState") != "", "the drive state");
         }
 
         public void Dispose()
         {
+            if (FormMain.CommConnectionActive)
+                Call(Form, "buttonConnect_Click", null, EventArgs.Empty);
             Form.Dispose();
             Drive.Dispose();
         }

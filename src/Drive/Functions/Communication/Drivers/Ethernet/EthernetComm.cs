@@ -32,6 +32,7 @@ namespace MotionControlInterface.Drive.Functions.Communication.Drivers.Ethernet
     private int bytesBuffered = 0;         //number of bytes to transmit in buffer
 
     private bool running = false;
+    private Thread receiveThread;
     private const int ETH_CONNECT_TIMEOUT = 5000;   //timout for connecting to server
     
     private DriveParameter driveParameter;
@@ -88,8 +89,8 @@ namespace MotionControlInterface.Drive.Functions.Communication.Drivers.Ethernet
           }
           replyPending = 0;
           running = true;
-          Thread t = new Thread(run) { Name = "EthernetComm", Priority = ThreadPriority.AboveNormal };
-          t.Start();
+          receiveThread = new Thread(run) { Name = "EthernetComm", Priority = ThreadPriority.AboveNormal };
+          receiveThread.Start();
         }
         catch (Exception e)
         {
@@ -109,6 +110,10 @@ namespace MotionControlInterface.Drive.Functions.Communication.Drivers.Ethernet
     public void close()
     {
       running = false;
+      // The link's thread ends and its socket closes before a new connect can start another
+      // thread on the next socket.
+      if (receiveThread != null && receiveThread != Thread.CurrentThread && receiveThread.Join(1000))
+        tcpClient.Close();
       if (logFile != null)
       {
         logFile.close();
