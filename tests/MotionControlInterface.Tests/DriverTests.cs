@@ -28,7 +28,7 @@ namespace MotionControlInterface.Tests
             Environment.CurrentDirectory = Bin;
             process = Process.Start(new ProcessStartInfo("mono",
                 "\"" + Path.Combine(Root, "stubs/DriveStandIn/bin/DriveStandIn.exe") + "\" GlobalResources/Files/syvevan.xdd " + links)
-            { UseShellExecute = false, RedirectStandardOutput = true });
+            { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
             string line;
             while ((line = process.StandardOutput.ReadLine()) != "ready")
                 Assert.NotNull(line);
