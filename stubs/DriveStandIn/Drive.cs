@@ -159,6 +159,14 @@ namespace DriveStandIn
             {
                 case 0x60400000:
                     WriteInt(0x60410000, nextStatusword(ReadInt(0x60410000), value));
+                    // Homing (mode 6): the start bit (4) while the operation is enabled homes at
+                    // once: the position becomes the home offset, homing attained (bit 12) and
+                    // target reached (bit 10) are set.
+                    if (ReadInt(0x60610000) == 6 && (value & 0x10) != 0 && (ReadInt(0x60410000) & 0x6F) == 0x27)
+                    {
+                        WriteInt(0x60640000, ReadInt(0x607C0000));
+                        WriteInt(0x60410000, ReadInt(0x60410000) | 0x1400);
+                    }
                     break;
                 case 0x60600000:
                     WriteInt(0x60610000, value);

@@ -1284,5 +1284,460 @@ namespace MotionControlInterface.GlobalResources.LocalizedText
         {
             get { return ResourceManager.GetString("Button_Txt_Menu_SyncMotion", resourceCulture); }
         }
+    
+        public static string Label_Txt_Motor_PolePairs
+        {
+            get { return ResourceManager.GetString("Label_Txt_Motor_PolePairs", resourceCulture); }
+        }
+    
+        public static string Label_Txt_Motor_Phase
+        {
+            get { return ResourceManager.GetString("Label_Txt_Motor_Phase", resourceCulture); }
+        }
+    
+        public static string Label_Txt_Motor_Resistance
+        {
+            get { return ResourceManager.GetString("Label_Txt_Motor_Resistance", resourceCulture); }
+        }
+    
+        public static string Label_Txt_Motor_Inductance
+        {
+            get { return ResourceManager.GetString("Label_Txt_Motor_Inductance", resourceCulture); }
+        }
+    
+        public static string Label_Txt_Motor_TorqueConstant
+        {
+            get { return ResourceManager.GetString("Label_Txt_Motor_TorqueConstant", resourceCulture); }
+        }
+    
+        public static string Label_Txt_Motor_Inertia
+        {
+            get { return ResourceManager.GetString("Label_Txt_Motor_Inertia", resourceCulture); }
+        }
+    
+        public static string Label_Txt_Motor_FrictionTorque
+        {
+            get { return ResourceManager.GetString("Label_Txt_Motor_FrictionTorque", resourceCulture); }
+        }
+    
+        public static string Label_Txt_Motor_ThermalTimeConstant
+        {
+            get { return ResourceManager.GetString("Label_Txt_Motor_ThermalTimeConstant", resourceCulture); }
+        }
+    
+        public static string Label_Txt_Motor_BrakeControl
+        {
+            get { return ResourceManager.GetString("Label_Txt_Motor_BrakeControl", resourceCulture); }
+        }
+    
+        public static string Label_Txt_Motor_BrakeEnableTime
+        {
+            get { return ResourceManager.GetString("Label_Txt_Motor_BrakeEnableTime", resourceCulture); }
+        }
+    
+        public static string Label_Txt_Motor_BrakeDisableTime
+        {
+            get { return ResourceManager.GetString("Label_Txt_Motor_BrakeDisableTime", resourceCulture); }
+        }
+    
+        public static string Label_Txt_Motor_BrakeStatus
+        {
+            get { return ResourceManager.GetString("Label_Txt_Motor_BrakeStatus", resourceCulture); }
+        }
+    
+        public static string Label_Txt_Motor_TemperatureSensor
+        {
+            get { return ResourceManager.GetString("Label_Txt_Motor_TemperatureSensor", resourceCulture); }
+        }
+    
+        public static string Label_Txt_Motor_Temperature
+        {
+            get { return ResourceManager.GetString("Label_Txt_Motor_Temperature", resourceCulture); }
+        }
+    
+        public static string Label_Txt_Motor_TemperatureLimit
+        {
+            get { return ResourceManager.GetString("Label_Txt_Motor_TemperatureLimit", resourceCulture); }
+        }
+    
+        public static string Label_Txt_Motor_ManualSelection
+        {
+            get { return ResourceManager.GetString("Label_Txt_Motor_ManualSelection", resourceCulture); }
+        }
+    
+        public static string Label_Txt_Motor_SpindlePitch
+        {
+            get { return ResourceManager.GetString("Label_Txt_Motor_SpindlePitch", resourceCulture); }
+        }
+    
+        public static string Label_Txt_Motor_MaximumStroke
+        {
+            get { return ResourceManager.GetString("Label_Txt_Motor_MaximumStroke", resourceCulture); }
+        }
+    
+        public static string Label_Txt_Motor_PositiveStrokeLimit
+        {
+            get { return ResourceManager.GetString("Label_Txt_Motor_PositiveStrokeLimit", resourceCulture); }
+        }
+    
+        public static string Label_Txt_Motor_NegativeStrokeLimit
+        {
+            get { return ResourceManager.GetString("Label_Txt_Motor_NegativeStrokeLimit", resourceCulture); }
+        }
+    
+        public static string Label_Txt_Motor_CatalogueNumber
+        {
+            get { return ResourceManager.GetString("Label_Txt_Motor_CatalogueNumber", resourceCulture); }
+        }
+    
+        public static string Label_Txt_Motor_Manufacturer
+        {
+            get { return ResourceManager.GetString("Label_Txt_Motor_Manufacturer", resourceCulture); }
+        }
+    
+        public static string Label_Txt_Feedback_EncoderType
+        {
+            get { return ResourceManager.GetString("Label_Txt_Feedback_EncoderType", resourceCulture); }
+        }
+    
+        public static string Label_Txt_Feedback_SingleturnPosition
+        {
+            get { return ResourceManager.GetString("Label_Txt_Feedback_SingleturnPosition", resourceCulture); }
+        }
+    
+        public static string Label_Txt_Feedback_Position
+        {
+            get { return ResourceManager.GetString("Label_Txt_Feedback_Position", resourceCulture); }
+        }
+    
+        public static string Label_Txt_Feedback_MultiturnRevolutions
+        {
+            get { return ResourceManager.GetString("Label_Txt_Feedback_MultiturnRevolutions", resourceCulture); }
+        }
+    
+        public static string Label_Txt_Feedback_SingleturnBits
+        {
+            get { return ResourceManager.GetString("Label_Txt_Feedback_SingleturnBits", resourceCulture); }
+        }
+    
+        public static string Label_Txt_Feedback_MultiturnBits
+        {
+            get { return ResourceManager.GetString("Label_Txt_Feedback_MultiturnBits", resourceCulture); }
+        }
+    
+        public static string Label_Txt_Feedback_EndatVersion
+        {
+            get { return ResourceManager.GetString("Label_Txt_Feedback_EndatVersion", resourceCulture); }
+        }
+    
+        public static string Label_Txt_Feedback_EndatDeviceId
+        {
+            get { return ResourceManager.GetString("Label_Txt_Feedback_EndatDeviceId", resourceCulture); }
+        }
+    
+        public static string Label_Txt_Feedback_EndatSerialNumber
+        {
+            get { return ResourceManager.GetString("Label_Txt_Feedback_EndatSerialNumber", resourceCulture); }
+        }
+    
+        public static string Label_Txt_Feedback_BissDeviceId
+        {
+            get { return ResourceManager.GetString("Label_Txt_Feedback_BissDeviceId", resourceCulture); }
+        }
+    
+        public static string Label_Txt_Feedback_NameplateMotorSerial
+        {
+            get { return ResourceManager.GetString("Label_Txt_Feedback_NameplateMotorSerial", resourceCulture); }
+        }
+    
+        public static string Label_Txt_Feedback_NameplateMotorId
+        {
+            get { return ResourceManager.GetString("Label_Txt_Feedback_NameplateMotorId", resourceCulture); }
+        }
+    
+        public static string Label_Txt_Feedback_CommunicationErrors
+        {
+            get { return ResourceManager.GetString("Label_Txt_Feedback_CommunicationErrors", resourceCulture); }
+        }
+    
+        public static string Label_Txt_Feedback_Errors
+        {
+            get { return ResourceManager.GetString("Label_Txt_Feedback_Errors", resourceCulture); }
+        }
+    
+        public static string Label_Txt_Feedback_Warnings
+        {
+            get { return ResourceManager.GetString("Label_Txt_Feedback_Warnings", resourceCulture); }
+        }
+    
+        public static string Label_Txt_Feedback_Temperature
+        {
+            get { return ResourceManager.GetString("Label_Txt_Feedback_Temperature", resourceCulture); }
+        }
+    
+        public static string Label_Txt_Feedback_HallConfig
+        {
+            get { return ResourceManager.GetString("Label_Txt_Feedback_HallConfig", resourceCulture); }
+        }
+    
+        public static string Label_Txt_Feedback_ResolverExcitation
+        {
+            get { return ResourceManager.GetString("Label_Txt_Feedback_ResolverExcitation", resourceCulture); }
+        }
+    
+        public static string Label_Txt_Feedback_ResolverMinimumAmplitude
+        {
+            get { return ResourceManager.GetString("Label_Txt_Feedback_ResolverMinimumAmplitude", resourceCulture); }
+        }
+    
+        public static string Label_Txt_Feedback_ResolverMaximumAmplitude
+        {
+            get { return ResourceManager.GetString("Label_Txt_Feedback_ResolverMaximumAmplitude", resourceCulture); }
+        }
+    
+        public static string Label_Txt_Feedback_ResolverPhaseShift
+        {
+            get { return ResourceManager.GetString("Label_Txt_Feedback_ResolverPhaseShift", resourceCulture); }
+        }
+    
+        public static string Label_Txt_Feedback_ResolverSineActual
+        {
+            get { return ResourceManager.GetString("Label_Txt_Feedback_ResolverSineActual", resourceCulture); }
+        }
+    
+        public static string Label_Txt_Feedback_ResolverCosineActual
+        {
+            get { return ResourceManager.GetString("Label_Txt_Feedback_ResolverCosineActual", resourceCulture); }
+        }
+    
+        public static string Label_Txt_Feedback_AutoDetect
+        {
+            get { return ResourceManager.GetString("Label_Txt_Feedback_AutoDetect", resourceCulture); }
+        }
+    
+        public static string Label_Txt_Feedback_Emulation
+        {
+            get { return ResourceManager.GetString("Label_Txt_Feedback_Emulation", resourceCulture); }
+        }
+    
+        public static string Label_Txt_CurrentLoop_KpIq
+        {
+            get { return ResourceManager.GetString("Label_Txt_CurrentLoop_KpIq", resourceCulture); }
+        }
+    
+        public static string Label_Txt_CurrentLoop_KiIq
+        {
+            get { return ResourceManager.GetString("Label_Txt_CurrentLoop_KiIq", resourceCulture); }
+        }
+    
+        public static string Label_Txt_CurrentLoop_TnIq
+        {
+            get { return ResourceManager.GetString("Label_Txt_CurrentLoop_TnIq", resourceCulture); }
+        }
+    
+        public static string Label_Txt_CurrentLoop_KpId
+        {
+            get { return ResourceManager.GetString("Label_Txt_CurrentLoop_KpId", resourceCulture); }
+        }
+    
+        public static string Label_Txt_CurrentLoop_KiId
+        {
+            get { return ResourceManager.GetString("Label_Txt_CurrentLoop_KiId", resourceCulture); }
+        }
+    
+        public static string Label_Txt_CurrentLoop_TnId
+        {
+            get { return ResourceManager.GetString("Label_Txt_CurrentLoop_TnId", resourceCulture); }
+        }
+    
+        public static string Label_Txt_CurrentLoop_AntiWindup
+        {
+            get { return ResourceManager.GetString("Label_Txt_CurrentLoop_AntiWindup", resourceCulture); }
+        }
+    
+        public static string Label_Txt_CurrentLoop_CurrentLimit
+        {
+            get { return ResourceManager.GetString("Label_Txt_CurrentLoop_CurrentLimit", resourceCulture); }
+        }
+    
+        public static string Label_Txt_CurrentLoop_VoltageLimit
+        {
+            get { return ResourceManager.GetString("Label_Txt_CurrentLoop_VoltageLimit", resourceCulture); }
+        }
+    
+        public static string Label_Txt_CurrentLoop_Window
+        {
+            get { return ResourceManager.GetString("Label_Txt_CurrentLoop_Window", resourceCulture); }
+        }
+    
+        public static string Label_Txt_CurrentLoop_WindowTime
+        {
+            get { return ResourceManager.GetString("Label_Txt_CurrentLoop_WindowTime", resourceCulture); }
+        }
+    
+        public static string Label_Txt_VelocityLoop_Kp
+        {
+            get { return ResourceManager.GetString("Label_Txt_VelocityLoop_Kp", resourceCulture); }
+        }
+    
+        public static string Label_Txt_VelocityLoop_Tn
+        {
+            get { return ResourceManager.GetString("Label_Txt_VelocityLoop_Tn", resourceCulture); }
+        }
+    
+        public static string Label_Txt_VelocityLoop_AccFeedForwardFactor
+        {
+            get { return ResourceManager.GetString("Label_Txt_VelocityLoop_AccFeedForwardFactor", resourceCulture); }
+        }
+    
+        public static string Label_Txt_VelocityLoop_AccFeedForward
+        {
+            get { return ResourceManager.GetString("Label_Txt_VelocityLoop_AccFeedForward", resourceCulture); }
+        }
+    
+        public static string Label_Txt_VelocityLoop_Overspeed
+        {
+            get { return ResourceManager.GetString("Label_Txt_VelocityLoop_Overspeed", resourceCulture); }
+        }
+    
+        public static string Label_Txt_VelocityLoop_ActualFilter
+        {
+            get { return ResourceManager.GetString("Label_Txt_VelocityLoop_ActualFilter", resourceCulture); }
+        }
+    
+        public static string Label_Txt_VelocityLoop_ActualFilterConfig
+        {
+            get { return ResourceManager.GetString("Label_Txt_VelocityLoop_ActualFilterConfig", resourceCulture); }
+        }
+    
+        public static string Label_Txt_VelocityLoop_Monitor
+        {
+            get { return ResourceManager.GetString("Label_Txt_VelocityLoop_Monitor", resourceCulture); }
+        }
+    
+        public static string Label_Txt_VelocityLoop_MonitorFilter
+        {
+            get { return ResourceManager.GetString("Label_Txt_VelocityLoop_MonitorFilter", resourceCulture); }
+        }
+    
+        public static string Label_Txt_VelocityLoop_MonitorFilterConfig
+        {
+            get { return ResourceManager.GetString("Label_Txt_VelocityLoop_MonitorFilterConfig", resourceCulture); }
+        }
+    
+        public static string Label_Txt_Homing_Method
+        {
+            get { return ResourceManager.GetString("Label_Txt_Homing_Method", resourceCulture); }
+        }
+    
+        public static string Label_Txt_Homing_SpeedSwitch
+        {
+            get { return ResourceManager.GetString("Label_Txt_Homing_SpeedSwitch", resourceCulture); }
+        }
+    
+        public static string Label_Txt_Homing_SpeedZero
+        {
+            get { return ResourceManager.GetString("Label_Txt_Homing_SpeedZero", resourceCulture); }
+        }
+    
+        public static string Label_Txt_Homing_Acceleration
+        {
+            get { return ResourceManager.GetString("Label_Txt_Homing_Acceleration", resourceCulture); }
+        }
+    
+        public static string Label_Txt_Homing_HomeOffset
+        {
+            get { return ResourceManager.GetString("Label_Txt_Homing_HomeOffset", resourceCulture); }
+        }
+    
+        public static string Label_Txt_Homing_State
+        {
+            get { return ResourceManager.GetString("Label_Txt_Homing_State", resourceCulture); }
+        }
+    
+        public static string Button_Txt_Homing_Start
+        {
+            get { return ResourceManager.GetString("Button_Txt_Homing_Start", resourceCulture); }
+        }
+    
+        public static string Txt_HomingState_HOMING_STATE_IDLE
+        {
+            get { return ResourceManager.GetString("Txt_HomingState_HOMING_STATE_IDLE", resourceCulture); }
+        }
+    
+        public static string Txt_HomingState_HOMING_STATE_START_SEARCH1
+        {
+            get { return ResourceManager.GetString("Txt_HomingState_HOMING_STATE_START_SEARCH1", resourceCulture); }
+        }
+    
+        public static string Txt_HomingState_HOMING_STATE_SUCCESS
+        {
+            get { return ResourceManager.GetString("Txt_HomingState_HOMING_STATE_SUCCESS", resourceCulture); }
+        }
+    
+        public static string Txt_HomingState_HOMING_STATE_ERROR_VEL_ZERO
+        {
+            get { return ResourceManager.GetString("Txt_HomingState_HOMING_STATE_ERROR_VEL_ZERO", resourceCulture); }
+        }
+    
+        public static string Label_Txt_ServiceMotion_Mode
+        {
+            get { return ResourceManager.GetString("Label_Txt_ServiceMotion_Mode", resourceCulture); }
+        }
+    
+        public static string Label_Txt_ServiceMotion_Velocity1
+        {
+            get { return ResourceManager.GetString("Label_Txt_ServiceMotion_Velocity1", resourceCulture); }
+        }
+    
+        public static string Label_Txt_ServiceMotion_Velocity2
+        {
+            get { return ResourceManager.GetString("Label_Txt_ServiceMotion_Velocity2", resourceCulture); }
+        }
+    
+        public static string Label_Txt_ServiceMotion_Time1
+        {
+            get { return ResourceManager.GetString("Label_Txt_ServiceMotion_Time1", resourceCulture); }
+        }
+    
+        public static string Label_Txt_ServiceMotion_Time2
+        {
+            get { return ResourceManager.GetString("Label_Txt_ServiceMotion_Time2", resourceCulture); }
+        }
+    
+        public static string Label_Txt_ServiceMotion_Start
+        {
+            get { return ResourceManager.GetString("Label_Txt_ServiceMotion_Start", resourceCulture); }
+        }
+    
+        public static string Label_Txt_DigitalIO_Input
+        {
+            get { return ResourceManager.GetString("Label_Txt_DigitalIO_Input", resourceCulture); }
+        }
+    
+        public static string Label_Txt_DigitalIO_Mode
+        {
+            get { return ResourceManager.GetString("Label_Txt_DigitalIO_Mode", resourceCulture); }
+        }
+    
+        public static string Label_Txt_DigitalIO_Polarity
+        {
+            get { return ResourceManager.GetString("Label_Txt_DigitalIO_Polarity", resourceCulture); }
+        }
+    
+        public static string Label_Txt_DigitalIO_InputValues
+        {
+            get { return ResourceManager.GetString("Label_Txt_DigitalIO_InputValues", resourceCulture); }
+        }
+    
+        public static string Label_Txt_DigitalIO_OutputConfig
+        {
+            get { return ResourceManager.GetString("Label_Txt_DigitalIO_OutputConfig", resourceCulture); }
+        }
+    
+        public static string Label_Txt_DigitalIO_OutputValues
+        {
+            get { return ResourceManager.GetString("Label_Txt_DigitalIO_OutputValues", resourceCulture); }
+        }
     }
 }

@@ -63,8 +63,10 @@ namespace MotionControlInterface.Drive.Utilities.GUI
             tableLayoutPanelObjects.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 120F));
             timerUpdate = new Timer();
             timerUpdate.Tick += timerUpdate_Tick;
+            // The size is set before the rows' panel is added, so its bottom anchor keeps the
+            // panel inside the screen when the screen is docked.
+            Size = new Size(520, 640);
             Controls.AddRange(new System.Windows.Forms.Control[] { pictureBox, labelTitle, buttonBack, tableLayoutPanelObjects });
-            Width = 520;
             Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             Dock = DockStyle.Fill;
         }
@@ -124,7 +126,10 @@ namespace MotionControlInterface.Drive.Utilities.GUI
             {
                 foreach (ObjectRow row in rows)
                 {
-                    CANopenObjectDictionary.CANopenDictEntry entry = objectDict.list[(uint)row.Key];
+                    // A copy of the dictionary entry: a screen on the other side may show the
+                    // same object in its own text box.
+                    CANopenObjectDictionary.CANopenDictEntry dictEntry = objectDict.list[(uint)row.Key];
+                    CANopenObjectDictionary.CANopenDictEntry entry = new CANopenObjectDictionary.CANopenDictEntry { accessType = dictEntry.accessType, dataType = dictEntry.dataType, lowLimit = dictEntry.lowLimit, highLimit = dictEntry.highLimit };
                     entry.key = row.Key;
                     entry.unitType = row.UnitType;
                     entry.requestCyclically = row.Cyclic;
