@@ -44,6 +44,7 @@ namespace MotionControlInterface
             drvParam = dp;
             toolTip = new ToolTip();
             helpProvider = new HelpProvider();
+            AutoScaleMode = AutoScaleMode.None;
             Size = new Size(520, 640);
             PictureBox pictureBox = new PictureBox { Location = new Point(10, 10), Size = new Size(45, 45), BackgroundImage = Properties.Resources.iconSettingsDigitalIO, BackgroundImageLayout = ImageLayout.Zoom };
             labelTitle = new Label { Location = new Point(65, 20), AutoSize = true, Font = new Font("Arial", 12F, FontStyle.Bold) };

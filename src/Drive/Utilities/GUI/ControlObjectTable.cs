@@ -64,7 +64,9 @@ namespace MotionControlInterface.Drive.Utilities.GUI
             timerUpdate = new Timer();
             timerUpdate.Tick += timerUpdate_Tick;
             // The size is set before the rows' panel is added, so its bottom anchor keeps the
-            // panel inside the screen when the screen is docked.
+            // panel inside the screen when the screen is docked; no font scaling, which would
+            // widen the screen each time it is shown again.
+            AutoScaleMode = AutoScaleMode.None;
             Size = new Size(520, 640);
             Controls.AddRange(new System.Windows.Forms.Control[] { pictureBox, labelTitle, buttonBack, tableLayoutPanelObjects });
             Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
