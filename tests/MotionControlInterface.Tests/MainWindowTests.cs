@@ -28,6 +28,7 @@ namespace MotionControlInterface.Tests
             Properties.Settings.Default.IPAddress = "127.0.0.1";
             Properties.Settings.Default.TCPPort = port.ToString();
             Properties.Settings.Default.CurrentUILanguage = "en-US";
+            FormMain.CommConnectionActive = false;
 
             System.Windows.Forms.Timer pickLink = new System.Windows.Forms.Timer { Interval = 100 };
             pickLink.Tick += (s, e) =>

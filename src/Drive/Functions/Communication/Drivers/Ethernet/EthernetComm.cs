@@ -353,17 +353,19 @@ namespace MotionControlInterface.Drive.Functions.Communication.Drivers.Ethernet
       int uploadLen;
       
       byte[] rxMsg = new byte[UPLOAD_TIMEOUT];
+      // Each link's thread keeps to the socket it was started for.
+      TcpClient client = tcpClient;
       
       while (running)
       {
-        if(tcpClient.Client.Connected)
+        if(client.Client.Connected)
         {
           if (!transmitMsgQueue.empty() && !waitReply)
           {
             byte[] txBuf = transmitMsgQueue.pop();
             try
             {
-              len = tcpClient.Client.Send(txBuf, 0, txBuf.Length, SocketFlags.None);
+              len = client.Client.Send(txBuf, 0, txBuf.Length, SocketFlags.None);
               if(transmitMsgQueue.size() > RX_TIMEOUT)
               {
                Thread.Sleep(1);
@@ -400,7 +402,7 @@ namespace MotionControlInterface.Drive.Functions.Communication.Drivers.Ethernet
           //calculate free time from main setpoint frame transmission cycle time
           System.Threading.Thread.Sleep(7);
 
-          if(tcpClient.Client.Available > 0)
+          if(client.Client.Available > 0)
           {
             //**************** bus receiving 
             index = 0;
@@ -410,7 +412,7 @@ namespace MotionControlInterface.Drive.Functions.Communication.Drivers.Ethernet
                len = 0;
               try
               {
-                len = tcpClient.Client.Receive(rxMsg, index, 1, SocketFlags.None);
+                len = client.Client.Receive(rxMsg, index, 1, SocketFlags.None);
               }
               catch (Exception ex1)
               {
@@ -486,11 +488,11 @@ namespace MotionControlInterface.Drive.Functions.Communication.Drivers.Ethernet
                       MemoryStream received = new MemoryStream();
                       while (uploadLen < bytesToUpload)
                       {
-                        int available = tcpClient.Client.Available;
+                        int available = client.Client.Available;
                         if (available > 0)
                         {
                           byte[] chunk = new byte[Math.Min(bytesToUpload - uploadLen, available)];
-                          index = tcpClient.Client.Receive(chunk, 0, chunk.Length, SocketFlags.None);
+                          index = client.Client.Receive(chunk, 0, chunk.Length, SocketFlags.None);
                           received.Write(chunk, 0, index);
                           uploadLen = uploadLen + index;
                           timeout = 0;
@@ -561,7 +563,7 @@ namespace MotionControlInterface.Drive.Functions.Communication.Drivers.Ethernet
         }
 
       }
-      tcpClient.Close();
+      client.Close();
     }
   }
 }
