@@ -65,7 +65,7 @@ namespace MotionControlInterface
                 foreach (DigitalIO.DigitalIOModes mode in Enum.GetValues(typeof(DigitalIO.DigitalIOModes)))
                 {
                     // "_3_Homing_Switch" is shown as "3 - Homing Switch".
-                    string[] parts = mode.ToString().Split(new char[] { '_' }, 3, StringSplitOptions.RemoveEmptyEntries);
+                    string[] parts = mode.ToString().TrimStart('_').Split(new char[] { '_' }, 2);
                     comboBoxModes[i].Items.Add(parts[0] + " - " + parts[1].Replace('_', ' '));
                 }
                 comboBoxPolarities[i] = new ComboBox { Name = "comboBoxPolarity" + (i + 1), DropDownStyle = ComboBoxStyle.DropDownList, Width = 130 };
@@ -92,6 +92,9 @@ namespace MotionControlInterface
             table.Controls.Add(textBoxOutputValues, 1, INPUTS + 3);
             for (int i = 0; i < INPUTS + 4; i++)
                 table.RowStyles.Add(new RowStyle(SizeType.Absolute, 32F));
+            // An empty last row takes the rest of the height, so the rows keep their size.
+            table.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
+            table.RowCount = INPUTS + 5;
 
             timerUpdate = new Timer();
             timerUpdate.Tick += timerUpdate_Tick;

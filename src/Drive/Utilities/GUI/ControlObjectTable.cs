@@ -61,6 +61,8 @@ namespace MotionControlInterface.Drive.Utilities.GUI
             tableLayoutPanelObjects.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 230F));
             tableLayoutPanelObjects.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 120F));
             tableLayoutPanelObjects.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 120F));
+            // An empty last row takes the rest of the height, so the rows keep their size.
+            tableLayoutPanelObjects.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
             timerUpdate = new Timer();
             timerUpdate.Tick += timerUpdate_Tick;
             // The size is set before the rows' panel is added, so its bottom anchor keeps the
@@ -86,7 +88,8 @@ namespace MotionControlInterface.Drive.Utilities.GUI
             row.TextBox.KeyUp += textBox_KeyUp;
             row.TextBox.TextChanged += textBox_TextChanged;
             int index = rows.Count;
-            tableLayoutPanelObjects.RowStyles.Add(new RowStyle(SizeType.Absolute, 30F));
+            tableLayoutPanelObjects.RowStyles.Insert(index, new RowStyle(SizeType.Absolute, 30F));
+            tableLayoutPanelObjects.RowCount = index + 2;
             tableLayoutPanelObjects.Controls.Add(row.Label, 0, index);
             tableLayoutPanelObjects.Controls.Add(row.TextBox, 1, index);
             tableLayoutPanelObjects.Controls.Add(row.UnitLabel, 2, index);
