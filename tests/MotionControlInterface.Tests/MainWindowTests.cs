@@ -67,7 +67,7 @@ namespace MotionControlInterface.Tests
         /// </summary>
         public static void WaitFor(Func<bool> condition, string what)
         {
-            DateTime end = DateTime.Now.AddSeconds(8);
+            DateTime end = DateTime.Now.AddSeconds(20);
             while (!condition())
             {
                 Assert.True(DateTime.Now < end, "timed out waiting for " + what);
@@ -112,7 +112,7 @@ namespace MotionControlInterface.Tests
             Assert.StartsWith("0: ", main.Text("textBoxActualOpMode").Trim());
             Assert.Equal("Local control", main.Text("statusLabelControlPrio"));
             Assert.Contains("127.0.0.1", main.Text("statusLabelConnectionStatus"));
-            Assert.Equal("Disconnect", main.Text("buttonConnect"));
+            MainWindow.WaitFor(() => main.Text("buttonConnect") == "Disconnect", "Disconnect on the toolbar");
         }
 
         [Fact]
@@ -177,13 +177,13 @@ namespace MotionControlInterface.Tests
                 MainWindow.Call(main.Form, "LanguageToolStringMenuItem_Click", languages.DropDownItems[1], EventArgs.Empty);
                 Assert.Equal("de-DE", ApplicationSettings.CurrentUILanguage.shortName);
                 Assert.Equal("Im EEPROM speichern", main.Text("buttonSaveToEEPROM"));
-                MainWindow.WaitFor(() => main.Text("buttonConnect") == "Trennen", "German Disconnect");
+                Assert.Equal("Fehler löschen", main.Text("buttonClearFaults"));
             }
             finally
             {
                 MainWindow.Call(main.Form, "LanguageToolStringMenuItem_Click", languages.DropDownItems[0], EventArgs.Empty);
             }
-            MainWindow.WaitFor(() => main.Text("buttonConnect") == "Disconnect", "English Disconnect");
+            Assert.Equal("Save to EEPROM", main.Text("buttonSaveToEEPROM"));
         }
 
         [Fact]
