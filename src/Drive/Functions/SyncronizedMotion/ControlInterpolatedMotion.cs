@@ -124,6 +124,8 @@ namespace MotionControlInterface.Drive.Functions.SyncronizedMotion
 			Thread thr = new Thread(new ThreadStart(run));
 			thr.Name = "InterpolatedMotion";
 			thr.Priority = ThreadPriority.AboveNormal;
+			// A loop kept on by "continue timer" must not keep the program alive once it closes.
+			thr.IsBackground = true;
 			running = true;
 			thr.Start();
 		}

@@ -102,6 +102,7 @@ namespace MotionControlInterface.Drive.Functions.SyncronizedMotion
 		
 		public override void stop()
 		{
+			updateTimer.Stop();
 		}
 
 		private void buttonInit_Click(object sender, System.EventArgs e)

@@ -246,7 +246,8 @@ namespace MotionControlInterface.Drive.Functions.Test
                         testThread = new Thread(this.runTestLimitSwitch);
                         break;
                 case TestTypes.TEST_TYPE_MOTIONTASK:
-                    break;
+                    // There is no motion task test to run, so no thread is started.
+                    return;
                 case TestTypes.TEST_TYPE_CHANGE_POS_IMMEDIATELY:
                         testThread = new Thread(this.runTestChangePosImmediately);
                         break;
@@ -258,6 +259,8 @@ namespace MotionControlInterface.Drive.Functions.Test
             // Below-normal priority keeps the busy polling loops from slowing the UI thread that
             // services timer and Invoke calls.
             testThread.Priority = ThreadPriority.BelowNormal;
+            // A test still waiting for a value must not keep the program alive once it closes.
+            testThread.IsBackground = true;
             testThread.Start();
             threadActive = true;
         }
@@ -312,7 +315,9 @@ namespace MotionControlInterface.Drive.Functions.Test
                 // The test needs to open its own connection so it can close and reopen it around
                 // each restart. If a connection already exists, the test stops instead of taking
                 // it over.
-                if (commDriver.getCommStatus(ref bufferState) == false)
+                // The main window's link flag: a TCP/IP driver reports its status as good even
+                // before it has ever been connected.
+                if (FormMain.CommConnectionActive == false)
                 {
                     #region none communication available, ask for communication settings
                     result = MessageBox.Show("Communication is not active!! \n\nWould you like to connect to the drive now?",
@@ -1215,19 +1220,19 @@ namespace MotionControlInterface.Drive.Functions.Test
             //set to homing operation mode
             commDriver.write(driveId, 0x2F, 0x60600000,
                     6);
-            // 0x607C is the home offset, 0x609A sub 1 and sub 2 the two homing speeds, and 0x609B
+            // 0x607C is the home offset, 0x6099 sub 1 and sub 2 the two homing speeds, and 0x609A
             // the homing acceleration, as defined in CiA 402.
             commDriver.write(driveId, 0x22, 0x607C0000, 1000);
-            commDriver.write(driveId, 0x22, 0x609A0001, 100000);
-            commDriver.write(driveId, 0x22, 0x609A0002, 10000);
-            commDriver.write(driveId, 0x22, 0x609B0000, 1000000);
+            commDriver.write(driveId, 0x22, 0x60990001, 100000);
+            commDriver.write(driveId, 0x22, 0x60990002, 10000);
+            commDriver.write(driveId, 0x22, 0x609A0000, 1000000);
 
             commDriver.write(driveId, 0x22, 0x36180000, 500);
 
             addText(timeStamp.ToString() + " homing parameter set\n");
 
             //homing method index switch negative direction
-            commDriver.write(driveId, 0x2F, 0x60990000, 1);
+            commDriver.write(driveId, 0x2F, 0x60980000, 1);
             commDriver.write(driveId, 0x2B, 0x60400000,
                 Controlword.CONTROLWORD_HOMING_START | Controlword.CONTROLWORD_ENABLE_OPERATION_CMD);
             addText(timeStamp.ToString() + " homing M1 started, actuate digital input 1\n");
@@ -1248,7 +1253,7 @@ namespace MotionControlInterface.Drive.Functions.Test
             addText(timeStamp.ToString() + " homing M1 finished\n");
 
             //homing method index switch positive drection
-            commDriver.write(driveId, 0x2F, 0x60990000, 2);
+            commDriver.write(driveId, 0x2F, 0x60980000, 2);
             commDriver.write(driveId, 0x2B, 0x60400000,
                 Controlword.CONTROLWORD_HOMING_START | Controlword.CONTROLWORD_ENABLE_OPERATION_CMD);
             addText(timeStamp.ToString() + " homing M2 started, actuate digital input 2\n");
@@ -1267,7 +1272,7 @@ namespace MotionControlInterface.Drive.Functions.Test
             addText(timeStamp.ToString() + " homing M2 finished\n");
 
             //homing method negative current threshold
-            commDriver.write(driveId, 0x2F, 0x60990000, 38);
+            commDriver.write(driveId, 0x2F, 0x60980000, 38);
             commDriver.write(driveId, 0x2B, 0x60400000,
                 Controlword.CONTROLWORD_HOMING_START | Controlword.CONTROLWORD_ENABLE_OPERATION_CMD);
             addText(timeStamp.ToString() + " homing M38 started, stop motor by hand\n");
@@ -1284,7 +1289,7 @@ namespace MotionControlInterface.Drive.Functions.Test
             addText(timeStamp.ToString() + " homing M38 finished\n");
 
             //homing method positive current threshold
-            commDriver.write(driveId, 0x2F, 0x60990000, 39);
+            commDriver.write(driveId, 0x2F, 0x60980000, 39);
             commDriver.write(driveId, 0x2B, 0x60400000,
                 Controlword.CONTROLWORD_HOMING_START | Controlword.CONTROLWORD_ENABLE_OPERATION_CMD);
             addText(timeStamp.ToString() + " homing M39 started, stop motor by hand\n");
