@@ -939,6 +939,7 @@ namespace MotionControlInterface.Drive.Functions.Test
                 }
                 addText(timeStamp.ToString() + " in low ok\n");
             } while (this.runCyclic());
+            threadActive = false;
         }
 
         /// <summary>
@@ -1033,6 +1034,7 @@ namespace MotionControlInterface.Drive.Functions.Test
                     testErrorState = (int)TestErrorStates.STATE_MAX_SPEED;
                     break;
             }
+            threadActive = false;
         }
 
         /// <summary>
@@ -1191,6 +1193,7 @@ namespace MotionControlInterface.Drive.Functions.Test
                 
                 this.testData.numCycles++;
             } while (this.runCyclic());
+            threadActive = false;
         }
 
         /// <summary>
@@ -1304,6 +1307,7 @@ namespace MotionControlInterface.Drive.Functions.Test
                 Thread.Sleep(10);
             } while (result == false);
             addText(timeStamp.ToString() + " homing M39 finished\n");
+            threadActive = false;
         }
 
         /// <summary>
@@ -1390,6 +1394,7 @@ namespace MotionControlInterface.Drive.Functions.Test
             //disable drive
             commDriver.write(driveId, 0x2B, 0x60400000,
                 Controlword.CONTROLWORD_DISABLE_VOLTAGE_CMD);
+            threadActive = false;
         }
 
         private void timerMotionTasks(DateTime date)

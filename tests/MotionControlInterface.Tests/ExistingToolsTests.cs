@@ -1,0 +1,271 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using MotionControlInterface.Drive.Functions.Communication.Drivers.Ethernet;
+using MotionControlInterface.Drive.Functions.SyncronizedMotion;
+using MotionControlInterface.Drive.Functions.Test;
+using MotionControlInterface.driver;
+using MotionControlInterface.driver.can;
+using MotionControlInterface.utils.canopen;
+using Xunit;
+
+namespace MotionControlInterface.Tests
+{
+    /// <summary>
+    /// Records what a screen sends and hands replies to the registered listeners.
+    /// </summary>
+    class RecordingComm : CommInterface
+    {
+        public readonly List<int[]> Sdo = new List<int[]>();            // command, key, value
+        public readonly List<KeyValuePair<int, byte[]>> Frames = new List<KeyValuePair<int, byte[]>>();
+        private readonly List<CANListenerItf> listeners = new List<CANListenerItf>();
+
+        public CommPortState connect(string c, bool l, ref string e) { return CommPortState.OPEN_SUCCESS; }
+        public void close() { }
+        public void registerListener(CANListenerItf l) { listeners.Add(l); }
+        public void write(int id, int len, byte[] data) { lock (this) Frames.Add(new KeyValuePair<int, byte[]>(id, data)); }
+        public void write(int id, int command, int key, int val) { lock (this) Sdo.Add(new[] { command, key, val }); }
+        public void write(int id, int command, int key, byte[] values) { }
+        public void clearMessageQueue() { }
+        public void setTimeout(int to) { }
+        public void resetPacketCounter() { }
+        public int getPacketCounter() { return 0; }
+        public bool getCommStatus(ref CommBufferState state) { return true; }
+
+        public int[] Writes(int key) { lock (this) return Sdo.Where(s => s[1] == key && s[0] != 0x40).Select(s => s[2]).ToArray(); }
+        public bool Read(int key) { lock (this) return Sdo.Any(s => s[1] == key && s[0] == 0x40); }
+        public int Count { get { lock (this) return Sdo.Count + Frames.Count; } }
+
+        public void Reply(int key, int value, string text = null)
+        {
+            CommMessage msg = new CommMessage { key = key, data = value, bytes = new List<byte>(text == null ? new byte[0] : Encoding.ASCII.GetBytes(text)) };
+            foreach (CANListenerItf l in listeners) l.receiveMessage(msg);
+        }
+    }
+
+    public class ExistingToolsTests
+    {
+        static T Get<T>(object o, string field)
+        {
+            return (T)o.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        static void Call(object o, string method, params object[] args)
+        {
+            o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
+        }
+
+        static void Click(object o, string method) { Call(o, method, null, EventArgs.Empty); }
+
+        static CANopenObjectDictionary Dictionary()
+        {
+            Environment.CurrentDirectory = StandIn.Bin;
+            CANopenObjectDictionary dict = new CANopenObjectDictionary();
+            CANopenDictionaryHandler.readFromXMLFile("GlobalResources/Files/syvevan.xdd", dict, false);
+            return dict;
+        }
+
+        static bool Pump(Func<bool> done, int ms = 10000)
+        {
+            Stopwatch sw = Stopwatch.StartNew();
+            while (!done() && sw.ElapsedMilliseconds < ms) { Application.DoEvents(); Thread.Sleep(10); }
+            return done();
+        }
+
+        [Fact]
+        public void MoveFixedStopShowsValuesStartsAndStops()
+        {
+            RecordingComm comm = new RecordingComm();
+            ControlMoveFixedStop screen = new ControlMoveFixedStop(comm, new DriveParameter(), Dictionary());
+            screen.backButtonClick = (s, e) => { };     // as FormMain sets it
+            comm.registerListener(screen);
+            screen.Localize();
+            screen.start();
+            Assert.True(comm.Read(0x607A0000) && comm.Read(0x3C0A0000) && comm.Read(0x60410000));
+
+            comm.Reply(0x607A0000, 5000);
+            comm.Reply(0x60410000, 0x1437);     // set-point acknowledged and target reached
+            Click(screen, "timerMoveFixedStop_Tick");
+            Assert.Equal("5000", Get<TextBox>(screen, "textBoxTargetPosition").Text);
+            Assert.Equal("completed", Get<TextBox>(screen, "textBoxMoveFixedStopState").Text);
+
+            Get<TextBox>(screen, "textBoxStopCurrent").Text = "700";
+            Click(screen, "buttonStartHoming_Click");
+            Assert.Equal(new[] { Units.UnitManager.ConvertSourceToDriveUnits(700, Units.UnitType.Current) }, comm.Writes(0x3C0A0000));
+            Assert.Equal(0x801F, comm.Sdo.Last()[2]);
+            Click(screen, "buttonStopHoming_Click");
+            Assert.Equal(Controlword.CONTROLWORD_QUICK_STOP_CMD, comm.Writes(0x60400000).Last());
+            screen.stop();
+            Assert.False(Get<System.Windows.Forms.Timer>(screen, "timerMoveFixedStop").Enabled);
+        }
+
+        [Fact]
+        public void AccelerationSensorShowsAxesAndWritesSettings()
+        {
+            FormMain.CommConnectionActive = true;
+            RecordingComm comm = new RecordingComm();
+            ControlAccelerationSensor screen = new ControlAccelerationSensor(comm, new DriveParameter(), Dictionary());
+            screen.backButtonClick = (s, e) => { };     // as FormMain sets it
+            comm.registerListener(screen);
+            screen.start();
+            PictureBox picture = Get<PictureBox>(screen, "pictureBoxDeviceAxes");
+            System.Drawing.Image ip20 = picture.BackgroundImage;
+
+            comm.Reply(0x3A120005, 9);
+            comm.Reply(0x3A120004, 2);
+            comm.Reply(0x65030000, 10, "SYV-0310-F");
+            comm.Reply(0x3A120001, 1500000);
+            comm.Reply(0x3A120007, 2000000);
+            comm.Reply(0x3A120008, 86400);
+            Click(screen, "updateTimer_Tick");
+
+            Assert.Equal("50.0 Hz", Get<ComboBox>(screen, "comboBoxOutputDataRate").Text);
+            Assert.Equal("± 8g", Get<ComboBox>(screen, "comboBoxRangeSettings").Text);
+            Assert.Equal(new[] { 2 }, comm.Writes(0x3A120004));
+            Assert.NotSame(ip20, picture.BackgroundImage);
+            ControlAccSensorAxis x = Get<ControlAccSensorAxis>(screen, "controlAccSensorAxisX");
+            Assert.Equal("1.5g", Get<RichTextBox>(x, "richTextBoxAccelerationValue").Text);
+            Assert.Equal("2000000", Get<TextBox>(x, "textBoxMaxValue").Text);
+            Assert.Equal("02.01.1970 00:00:00", Get<TextBox>(x, "textBoxTimestamp").Text);
+            Assert.Equal("8g", Get<Label>(x, "labelHighestLimit").Text);
+
+            TextBox warning = Get<TextBox>(x, "textBoxWarningValue");
+            warning.Text = "500000";
+            Call(x, "textBox_KeyUp", warning, new KeyEventArgs(Keys.Return));
+            Assert.Equal(new[] { 500000 }, comm.Writes(0x3A12000D));
+            Click(screen, "buttonResetMaximumValue_Click");
+            Assert.Equal(new[] { 1 }, comm.Writes(0x3A120006));
+            screen.stop();
+            Assert.False(Get<System.Windows.Forms.Timer>(screen, "updateTimer").Enabled);
+        }
+
+        [Fact]
+        public void InterpolatedMotionStreamsSineSetPoints()
+        {
+            RecordingComm comm = new RecordingComm();
+            DriveParameter param = new DriveParameter();
+            ControlInterpolatedMotion screen = new ControlInterpolatedMotion(comm, param, Dictionary());
+            comm.registerListener(screen);
+            IntPtr handle = screen.Handle;
+            screen.start();
+            Click(screen, "buttonInit_Click");
+            Assert.Equal(new[] { PDOManager.getCANopenTransmitPDOID(2, param.CANopenID, true) }, comm.Writes(0x18020001));
+            Assert.Equal(new[] { 1 }, comm.Writes(0x18020002));
+
+            Click(screen, "buttonStart_Click");
+            int setPoint = PDOManager.getCANopenReceivePDOID(2, param.CANopenID, true);
+            Assert.True(Pump(() => { lock (comm) return comm.Frames.Count(f => f.Key == setPoint) > 3; }));
+            Assert.True(comm.Writes(0x606B0000).Length > 0 && comm.Read(0x60640000));
+
+            Task reply = Task.Run(() => { comm.Reply(0x60640000, 1234); comm.Reply(0x3C080002, 1); });
+            Assert.True(Pump(() => reply.IsCompleted));
+            Assert.Equal("state:PROFILEMNG_STATE_RUNNING   pos:1234", Get<TextBox>(screen, "textBoxStatus").Text);
+
+            Click(screen, "buttonStop_Click");
+            Assert.Equal(0x010F, comm.Writes(0x60400000).Last());
+            Thread.Sleep(100);
+            int frames;
+            lock (comm) frames = comm.Frames.Count;
+            Click(screen, "buttonReset_Click");
+            Assert.Equal(new[] { 4 }, comm.Writes(0x3C080001));
+            screen.stop();
+            Thread.Sleep(100);
+            int count = comm.Count;
+            Thread.Sleep(100);
+            Assert.Equal(count, comm.Count);
+            lock (comm) Assert.Equal(frames, comm.Frames.Count);
+        }
+
+        [Fact]
+        public void SyncMotionTogglesTargetAndStopStopsItsTimer()
+        {
+            RecordingComm comm = new RecordingComm();
+            DriveParameter param = new DriveParameter();
+            CANopenObjectDictionary dict = Dictionary();
+            ControlSyncMotion screen = new ControlSyncMotion(comm, param, dict);
+            screen.backButtonClick = (s, e) => { };     // as FormMain sets it
+            comm.registerListener(screen);
+            screen.start();
+            Click(screen, "buttonInit_Click");
+            Assert.Equal(5000000, comm.Writes(0x60810000).Last());
+            Assert.Equal(new[] { PDOManager.getCANopenTransmitPDOID(1, param.CANopenID, true) }, comm.Writes(0x18010001));
+
+            dict.replace(0x60610000, 1);        // the drive reports profile position mode
+            Click(screen, "buttonStart_Click");
+            int rpdo = PDOManager.getCANopenReceivePDOID(1, param.CANopenID, true);
+            Assert.Equal(20000, BitConverter.ToInt32(comm.Frames.Last(f => f.Key == rpdo).Value, 2));
+            Assert.Equal(0x080, comm.Frames.Last().Key);
+
+            // feedback: target reached, set-point not acknowledged
+            CommMessage fb = new CommMessage { id = PDOManager.getCANopenTransmitPDOID(1, param.CANopenID, true), bytes = new List<byte> { 0x37, 0x04, 0, 0, 0, 0, 0, 0 } };
+            screen.receiveMessage(fb);
+            Click(screen, "updateTimer_Tick");
+            Assert.Equal(-20000, BitConverter.ToInt32(comm.Frames.Last(f => f.Key == rpdo).Value, 2));
+
+            Click(screen, "buttonStop_Click");
+            Assert.Equal(new[] { 0x010F, 0x012F }, comm.Writes(0x60400000).Skip(comm.Writes(0x60400000).Length - 2));
+            screen.stop();
+            Assert.False(Get<System.Windows.Forms.Timer>(screen, "updateTimer").Enabled);
+        }
+
+        [Fact]
+        public void TestBenchRunsAgainstTheStandIn()
+        {
+            int port = StandIn.FreePort();
+            using (new StandIn("text=" + port))
+            {
+                DriveParameter param = new DriveParameter();
+                EthernetComm eth = new EthernetComm(param);
+                string error = "";
+                Assert.Equal(CommPortState.OPEN_SUCCESS, eth.connect("127.0.0.1_" + port, false, ref error));
+                FormTest form = new FormTest(eth, param, Dictionary());
+                eth.registerListener(form);
+                IntPtr handle = form.Handle;
+                TextBox log = Get<TextBox>(form, "textBoxTest");
+                ComboBox type = Get<ComboBox>(form, "comboBoxTestType");
+                try
+                {
+                    // the error test runs to its end: it reads the drive's maximum motor speed
+                    type.SelectedIndex = 2;
+                    Click(form, "buttonStartTest_Click");
+                    Assert.True(Pump(() => log.Text.Contains("stopped drive")), log.Text);
+                    Assert.Contains("max motor speed:1000", log.Text);
+                    Assert.True(Pump(() => !Get<Thread>(form, "testThread").IsAlive));
+
+                    // the general test fails: the stand-in's current stays 0, not 150
+                    type.SelectedIndex = 0;
+                    Click(form, "buttonStartTest_Click");
+                    Assert.True(Pump(() => log.Text.Contains("test value timeout")), log.Text);
+                    Click(form, "buttonStopTest_Click");
+                    Assert.True(Pump(() => !Get<Thread>(form, "testThread").IsAlive));
+
+                    // homing sets method, speeds and acceleration at their CiA 402 objects
+                    Listener listener = new Listener();
+                    eth.registerListener(listener);
+                    type.SelectedIndex = 1;
+                    Click(form, "buttonStartTest_Click");
+                    Assert.True(Pump(() => log.Text.Contains("homing M1 started")), log.Text);
+                    Click(form, "buttonStopTest_Click");
+                    foreach (int key in new[] { 0x60980000, 0x60990001, 0x609A0000 })
+                        eth.write(param.getCANopenSDOID(0), 0x40, key, 0);
+                    Assert.Equal(1, listener.WaitFor(0x60980000).data);
+                    Assert.Equal(100000, listener.WaitFor(0x60990001).data);
+                    Assert.Equal(1000000, listener.WaitFor(0x609A0000).data);
+                }
+                finally
+                {
+                    Click(form, "buttonStopTest_Click");
+                    eth.close();
+                    form.Dispose();
+                }
+            }
+        }
+    }
+}
