@@ -143,6 +143,7 @@ namespace MotionControlInterface.Tests
             Click(screen, "buttonResetMaximumValue_Click");
             Assert.Equal(new[] { 1 }, comm.Writes(0x3A120006));
             screen.stop();
+            FormMain.CommConnectionActive = false;
             Assert.False(Get<System.Windows.Forms.Timer>(screen, "updateTimer").Enabled);
         }
 
