@@ -121,6 +121,11 @@ namespace MotionControlInterface.Drive.Functions.SyncronizedMotion
 			buttonBack.Click -= backButtonClick;
 			buttonBack.Click += backButtonClick;
 
+			// With "continue timer" the loop of the last visit still runs; a second loop would
+			// double the set-points.
+			if (running)
+				return;
+
 			Thread thr = new Thread(new ThreadStart(run));
 			thr.Name = "InterpolatedMotion";
 			thr.Priority = ThreadPriority.AboveNormal;
