@@ -87,10 +87,10 @@ namespace MotionControlInterface.Drive.Settings
                 // seconds.
                 this.commDriver.write(0, 0x22, 0x3F40000, 1);        //Upload PN Fault buffer from PLC
                 Thread.Sleep(2000);
-                this.commDriver.write(0, 0x40, 0x3B30000, 0);        //Read PN Fault buffer from PLC
-                // The state is set after both writes are queued. The reply arrives on the driver
+                // The state is set before the read is queued. The reply arrives on the driver
                 // thread and is only accepted while the state is STARTED.
                 this.stateUpload = StateUpload.UPLOAD_STARTED;      //Wait until the buffer is received
+                this.commDriver.write(0, 0x40, 0x3B30000, 0);        //Read PN Fault buffer from PLC
             }
         }
 
@@ -98,7 +98,7 @@ namespace MotionControlInterface.Drive.Settings
         private void buttonResetFaultBuffer_Click(object sender, EventArgs e)
         {
             //Reset PN Fault buffer on PLC
-            this.commDriver.write(0, 0x21, 0x3F40000, 2);
+            this.commDriver.write(0, 0x22, 0x3F40000, 2);
         }
 
         /// <summary>
@@ -165,15 +165,16 @@ namespace MotionControlInterface.Drive.Settings
                         this.ListFaultBuffer.Add(row);
                     }
 
-                    //Assign data source
-                    dataGridViewFaultBuffer.DataSource = this.ListFaultBuffer;
-
-                    //Assign DataPropertyName for DataGridView to read
+                    //Assign DataPropertyName for DataGridView to read (before the data source: Mono's
+                    //grid binds the columns when the source is set)
                     dataGridViewFaultBuffer.Columns[0].DataPropertyName = "FaultSerialNumber";
                     dataGridViewFaultBuffer.Columns[1].DataPropertyName = "FaultNumber";
                     dataGridViewFaultBuffer.Columns[2].DataPropertyName = "FaultCode";
                     dataGridViewFaultBuffer.Columns[3].DataPropertyName = "FaultTime";
                     dataGridViewFaultBuffer.Columns[4].DataPropertyName = "FaultValue";
+
+                    //Assign data source
+                    dataGridViewFaultBuffer.DataSource = this.ListFaultBuffer;
 
                     // Only a fully decoded reply re-enables the Read button path.
                     stateUpload = StateUpload.UPLOAD_FINISHED;
