@@ -233,6 +233,9 @@ namespace MotionControlInterface.Tests
                 ComboBox type = Get<ComboBox>(form, "comboBoxTestType");
                 try
                 {
+                    // a one-byte reply (a one-letter string of the stand-in) is taken as well
+                    form.receiveMessage(new CommMessage { key = 0, data = 1, bytes = new List<byte> { 0x2D } });
+
                     // the error test runs to its end: it reads the drive's maximum motor speed
                     type.SelectedIndex = 2;
                     Click(form, "buttonStartTest_Click");

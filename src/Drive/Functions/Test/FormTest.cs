@@ -1829,8 +1829,9 @@ namespace MotionControlInterface.Drive.Functions.Test
                 if (msg.bytes.Count != 0)
                 {
                     // BitConverter reads the first two bytes in machine byte order, which is
-                    // little-endian on Windows. For example, bytes 0x34 0x12 give 0x1234.
-                    testData.actualValue16Bit = BitConverter.ToInt16(msg.bytes.ToArray(), 0);
+                    // little-endian on Windows. For example, bytes 0x34 0x12 give 0x1234; a
+                    // one-byte reply (an 8-bit object, a one-letter string) is padded with zero.
+                    testData.actualValue16Bit = BitConverter.ToInt16(msg.bytes.Concat(new byte[2]).ToArray(), 0);
                     testData.actualValueBytes = msg.bytes.ToArray();
                 }
 
