@@ -348,8 +348,11 @@ namespace MotionControlInterface.Drive.Functions.Communication.Drivers.Ethernet
       int uploadLen;
       
       byte[] rxMsg = new byte[UPLOAD_TIMEOUT];
+      // A connect after close starts a new thread with a new client: this thread then ends and
+      // closes only the client it was started with.
+      TcpClient client = tcpClient;
       
-      while (running)
+      while (running && client == tcpClient)
       {
         if(tcpClient.Client.Connected)
         {
@@ -556,7 +559,7 @@ namespace MotionControlInterface.Drive.Functions.Communication.Drivers.Ethernet
         }
 
       }
-      tcpClient.Close();
+      client.Close();
     }
   }
 }
