@@ -28,6 +28,7 @@ namespace MotionControlInterface.Tests
             Properties.Settings.Default.IPAddress = "127.0.0.1";
             Properties.Settings.Default.TCPPort = port.ToString();
             Properties.Settings.Default.CurrentUILanguage = "en-US";
+            FormMain.CommConnectionActive = false;
 
             System.Windows.Forms.Timer pickLink = new System.Windows.Forms.Timer { Interval = 100 };
             pickLink.Tick += (s, e) =>
@@ -77,13 +78,17 @@ namespace MotionControlInterface.Tests
 
         public void Connect()
         {
-            if (!FormMain.CommConnectionActive)
-                Call(Form, "buttonConnect_Click", null, EventArgs.Empty);
-            WaitFor(() => Text("statusLabelDriveState") != "", "the drive state");
+            if (FormMain.CommConnectionActive)
+                return;
+            WaitFor(() => Text("buttonConnect") == "Connect", "the start state");
+            Call(Form, "buttonConnect_Click", null, EventArgs.Empty);
+            WaitFor(() => FormMain.CommConnectionActive && Text("statusLabelDriveState") != "", "the drive state");
         }
 
         public void Dispose()
         {
+            if (FormMain.CommConnectionActive)
+                Call(Form, "buttonConnect_Click", null, EventArgs.Empty);
             Form.Dispose();
             Drive.Dispose();
         }

@@ -61,9 +61,14 @@ namespace MotionControlInterface.Drive.Utilities.GUI
             tableLayoutPanelObjects.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 230F));
             tableLayoutPanelObjects.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 120F));
             tableLayoutPanelObjects.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 120F));
+            // An empty last row takes the rest of the height, so the rows keep their size.
+            tableLayoutPanelObjects.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
             timerUpdate = new Timer();
             timerUpdate.Tick += timerUpdate_Tick;
-            // The size the table's anchors keep: it fills the screen down to 10 pixels above the bottom.
+            // The size is set before the rows' panel is added, so its bottom anchor keeps the
+            // panel inside the screen when the screen is docked; no font scaling, which would
+            // widen the screen each time it is shown again.
+            AutoScaleMode = AutoScaleMode.None;
             Size = new Size(520, 640);
             Controls.AddRange(new System.Windows.Forms.Control[] { pictureBox, labelTitle, buttonBack, tableLayoutPanelObjects });
             Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
@@ -83,7 +88,8 @@ namespace MotionControlInterface.Drive.Utilities.GUI
             row.TextBox.KeyUp += textBox_KeyUp;
             row.TextBox.TextChanged += textBox_TextChanged;
             int index = rows.Count;
-            tableLayoutPanelObjects.RowStyles.Add(new RowStyle(SizeType.Absolute, 30F));
+            tableLayoutPanelObjects.RowStyles.Insert(index, new RowStyle(SizeType.Absolute, 30F));
+            tableLayoutPanelObjects.RowCount = index + 2;
             tableLayoutPanelObjects.Controls.Add(row.Label, 0, index);
             tableLayoutPanelObjects.Controls.Add(row.TextBox, 1, index);
             tableLayoutPanelObjects.Controls.Add(row.UnitLabel, 2, index);
@@ -127,7 +133,10 @@ namespace MotionControlInterface.Drive.Utilities.GUI
             {
                 foreach (ObjectRow row in rows)
                 {
-                    CANopenObjectDictionary.CANopenDictEntry entry = objectDict.list[(uint)row.Key];
+                    // A copy of the dictionary entry: a screen on the other side may show the
+                    // same object in its own text box.
+                    CANopenObjectDictionary.CANopenDictEntry dictEntry = objectDict.list[(uint)row.Key];
+                    CANopenObjectDictionary.CANopenDictEntry entry = new CANopenObjectDictionary.CANopenDictEntry { accessType = dictEntry.accessType, dataType = dictEntry.dataType, lowLimit = dictEntry.lowLimit, highLimit = dictEntry.highLimit };
                     entry.key = row.Key;
                     entry.unitType = row.UnitType;
                     entry.requestCyclically = row.Cyclic;
