@@ -440,9 +440,6 @@ namespace MotionControlInterface.Drive.Functions.Test
                 Thread.Sleep(1000);
 
                 commDriver.close();
-                // The driver's receive thread ends within one of its cycles; a connect before that
-                // leaves two threads on one transmit queue.
-                Thread.Sleep(100);
 
                 addText("Reconnecting after restart...\n");
                 portState = commDriver.connect(currentConnection, false, ref errorString);
@@ -634,9 +631,6 @@ namespace MotionControlInterface.Drive.Functions.Test
                 // Here the ten-second wait comes before closing the port, while the earlier
                 // restart closes first and then waits.
                 commDriver.close();
-                // The driver's receive thread ends within one of its cycles; a connect before that
-                // leaves two threads on one transmit queue.
-                Thread.Sleep(100);
 
                 addText("Reconnecting after restart...\n");
                 portState = commDriver.connect(currentConnection, false, ref errorString);
