@@ -121,9 +121,16 @@ namespace MotionControlInterface.Drive.Functions.SyncronizedMotion
 			buttonBack.Click -= backButtonClick;
 			buttonBack.Click += backButtonClick;
 
+			// With "continue timer" the loop of the last visit still runs; a second loop would
+			// double the set-points.
+			if (running)
+				return;
+
 			Thread thr = new Thread(new ThreadStart(run));
 			thr.Name = "InterpolatedMotion";
 			thr.Priority = ThreadPriority.AboveNormal;
+			// A loop kept on by "continue timer" must not keep the program alive once it closes.
+			thr.IsBackground = true;
 			running = true;
 			thr.Start();
 		}
