@@ -375,6 +375,8 @@ namespace MotionControlInterface
             scopeGraph.IsEnableZoom = true;
             scopeGraph.IsEnableHPan = true;
             scopeGraph.IsEnableVPan = true;
+            // The fixed time step of a continuous recording is given back to automatic steps.
+            scopeGraph.GraphPane.XAxis.Scale.MajorStepAuto = scopeGraph.GraphPane.XAxis.Scale.MinorStepAuto = true;
 
             scopeGraph.IsShowContextMenu = true;
         }
