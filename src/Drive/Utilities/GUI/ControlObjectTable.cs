@@ -61,10 +61,16 @@ namespace MotionControlInterface.Drive.Utilities.GUI
             tableLayoutPanelObjects.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 230F));
             tableLayoutPanelObjects.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 120F));
             tableLayoutPanelObjects.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 120F));
+            // An empty last row takes the rest of the height, so the rows keep their size.
+            tableLayoutPanelObjects.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
             timerUpdate = new Timer();
             timerUpdate.Tick += timerUpdate_Tick;
+            // The size is set before the rows' panel is added, so its bottom anchor keeps the
+            // panel inside the screen when the screen is docked; no font scaling, which would
+            // widen the screen each time it is shown again.
+            AutoScaleMode = AutoScaleMode.None;
+            Size = new Size(520, 640);
             Controls.AddRange(new System.Windows.Forms.Control[] { pictureBox, labelTitle, buttonBack, tableLayoutPanelObjects });
-            Width = 520;
             Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             Dock = DockStyle.Fill;
         }
@@ -82,10 +88,13 @@ namespace MotionControlInterface.Drive.Utilities.GUI
             row.TextBox.KeyUp += textBox_KeyUp;
             row.TextBox.TextChanged += textBox_TextChanged;
             int index = rows.Count;
-            tableLayoutPanelObjects.RowStyles.Add(new RowStyle(SizeType.Absolute, 30F));
+            tableLayoutPanelObjects.RowStyles.Insert(index, new RowStyle(SizeType.Absolute, 30F));
+            tableLayoutPanelObjects.RowCount = index + 2;
             tableLayoutPanelObjects.Controls.Add(row.Label, 0, index);
             tableLayoutPanelObjects.Controls.Add(row.TextBox, 1, index);
             tableLayoutPanelObjects.Controls.Add(row.UnitLabel, 2, index);
+            // One empty row more takes up the height the rows leave free.
+            tableLayoutPanelObjects.RowCount = index + 2;
             List<Label> unitLabels = UnitLabels(unitType);
             if (unitLabels != null)
                 unitLabels.Add(row.UnitLabel);
@@ -124,7 +133,10 @@ namespace MotionControlInterface.Drive.Utilities.GUI
             {
                 foreach (ObjectRow row in rows)
                 {
-                    CANopenObjectDictionary.CANopenDictEntry entry = objectDict.list[(uint)row.Key];
+                    // A copy of the dictionary entry: a screen on the other side may show the
+                    // same object in its own text box.
+                    CANopenObjectDictionary.CANopenDictEntry dictEntry = objectDict.list[(uint)row.Key];
+                    CANopenObjectDictionary.CANopenDictEntry entry = new CANopenObjectDictionary.CANopenDictEntry { accessType = dictEntry.accessType, dataType = dictEntry.dataType, lowLimit = dictEntry.lowLimit, highLimit = dictEntry.highLimit };
                     entry.key = row.Key;
                     entry.unitType = row.UnitType;
                     entry.requestCyclically = row.Cyclic;
@@ -157,6 +169,9 @@ namespace MotionControlInterface.Drive.Utilities.GUI
 
         private void textBox_KeyUp(object sender, KeyEventArgs e)
         {
+            // Read-only rows (actual values, states) are never written.
+            if (((TextBox)sender).ReadOnly)
+                return;
             if (e.KeyCode == Keys.Enter || e.KeyCode == Keys.Tab && e.Modifiers != Keys.Shift)
             {
                 ((TextBox)sender).BackColor = this.downloadAndReadBack(sender, commDriver, drvParam) ? Color.White : Color.Red;
@@ -166,7 +181,7 @@ namespace MotionControlInterface.Drive.Utilities.GUI
         private void textBox_TextChanged(object sender, EventArgs e)
         {
             TextBox textBox = (TextBox)sender;
-            if (textBox.Focused)
+            if (textBox.Focused && !textBox.ReadOnly)
                 textBox.BackColor = Color.Yellow;
         }
 

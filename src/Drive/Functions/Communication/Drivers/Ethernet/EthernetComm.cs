@@ -32,6 +32,7 @@ namespace MotionControlInterface.Drive.Functions.Communication.Drivers.Ethernet
     private int bytesBuffered = 0;         //number of bytes to transmit in buffer
 
     private bool running = false;
+    private Thread receiveThread;
     private const int ETH_CONNECT_TIMEOUT = 5000;   //timout for connecting to server
     
     private DriveParameter driveParameter;
@@ -88,8 +89,8 @@ namespace MotionControlInterface.Drive.Functions.Communication.Drivers.Ethernet
           }
           replyPending = 0;
           running = true;
-          Thread t = new Thread(run) { Name = "EthernetComm", Priority = ThreadPriority.AboveNormal };
-          t.Start();
+          receiveThread = new Thread(run) { Name = "EthernetComm", Priority = ThreadPriority.AboveNormal };
+          receiveThread.Start();
         }
         catch (Exception e)
         {
@@ -109,6 +110,10 @@ namespace MotionControlInterface.Drive.Functions.Communication.Drivers.Ethernet
     public void close()
     {
       running = false;
+      // The link's thread ends and its socket closes before a new connect can start another
+      // thread on the next socket.
+      if (receiveThread != null && receiveThread != Thread.CurrentThread && receiveThread.Join(1000))
+        tcpClient.Close();
       if (logFile != null)
       {
         logFile.close();
@@ -348,17 +353,19 @@ namespace MotionControlInterface.Drive.Functions.Communication.Drivers.Ethernet
       int uploadLen;
       
       byte[] rxMsg = new byte[UPLOAD_TIMEOUT];
+      // Each link's thread keeps to the socket it was started for.
+      TcpClient client = tcpClient;
       
       while (running)
       {
-        if(tcpClient.Client.Connected)
+        if(client.Client.Connected)
         {
           if (!transmitMsgQueue.empty() && !waitReply)
           {
             byte[] txBuf = transmitMsgQueue.pop();
             try
             {
-              len = tcpClient.Client.Send(txBuf, 0, txBuf.Length, SocketFlags.None);
+              len = client.Client.Send(txBuf, 0, txBuf.Length, SocketFlags.None);
               if(transmitMsgQueue.size() > RX_TIMEOUT)
               {
                Thread.Sleep(1);
@@ -395,7 +402,7 @@ namespace MotionControlInterface.Drive.Functions.Communication.Drivers.Ethernet
           //calculate free time from main setpoint frame transmission cycle time
           System.Threading.Thread.Sleep(7);
 
-          if(tcpClient.Client.Available > 0)
+          if(client.Client.Available > 0)
           {
             //**************** bus receiving 
             index = 0;
@@ -405,7 +412,7 @@ namespace MotionControlInterface.Drive.Functions.Communication.Drivers.Ethernet
                len = 0;
               try
               {
-                len = tcpClient.Client.Receive(rxMsg, index, 1, SocketFlags.None);
+                len = client.Client.Receive(rxMsg, index, 1, SocketFlags.None);
               }
               catch (Exception ex1)
               {
@@ -470,6 +477,8 @@ namespace MotionControlInterface.Drive.Functions.Communication.Drivers.Ethernet
                   case 0x3C050004:
                   case 0x3C050005:
                   case 0x3D020000:
+                  case 0x3F090000:
+                  case 0x3F0A0000:
                   case 0x64030000:
                   case 0x64040000:
                   case 0x65030000:
@@ -479,11 +488,11 @@ namespace MotionControlInterface.Drive.Functions.Communication.Drivers.Ethernet
                       MemoryStream received = new MemoryStream();
                       while (uploadLen < bytesToUpload)
                       {
-                        int available = tcpClient.Client.Available;
+                        int available = client.Client.Available;
                         if (available > 0)
                         {
                           byte[] chunk = new byte[Math.Min(bytesToUpload - uploadLen, available)];
-                          index = tcpClient.Client.Receive(chunk, 0, chunk.Length, SocketFlags.None);
+                          index = client.Client.Receive(chunk, 0, chunk.Length, SocketFlags.None);
                           received.Write(chunk, 0, index);
                           uploadLen = uploadLen + index;
                           timeout = 0;
@@ -554,7 +563,7 @@ namespace MotionControlInterface.Drive.Functions.Communication.Drivers.Ethernet
         }
 
       }
-      tcpClient.Close();
+      client.Close();
     }
   }
 }
