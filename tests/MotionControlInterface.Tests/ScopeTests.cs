@@ -12,7 +12,7 @@ using ZedGraph;
 
 namespace MotionControlInterface.Tests
 {
-    public class ScopeTests
+    public class ScopeTests : IDisposable
     {
         /// <summary>Records every write; the test answers through receiveMessage.</summary>
         class RecordingComm : CommInterface
@@ -44,6 +44,13 @@ namespace MotionControlInterface.Tests
             scope = new ControlScope(comm, new DriveParameter(), dict);
             scope.Localize();
             scope.start();
+        }
+
+        public void Dispose()
+        {
+            scope.stop();   // gives the cyclic requests back
+            scope.Dispose();
+            FormMain.CommConnectionActive = false;
         }
 
         T F<T>(string name) { return (T)typeof(ControlScope).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(scope); }
