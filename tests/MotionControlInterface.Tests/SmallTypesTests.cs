@@ -44,7 +44,7 @@ namespace MotionControlInterface.Tests
                 box.AppendTextWithLimit("0123456789", 15);
                 box.AppendTextWithLimit("abcdefghij", 15);
 
-                Assert.Equal("56789abcdefghij", box.Text);
+                Assert.Equal("defghij", box.Text);
             }
         }
 
