@@ -14,24 +14,7 @@ namespace MotionControlInterface.Tests
 {
     public class ScopeTests : IDisposable
     {
-        /// <summary>Records every write; the test answers through receiveMessage.</summary>
-        class RecordingComm : CommInterface
-        {
-            public readonly List<int[]> Writes = new List<int[]>();
-            public CommPortState connect(string c, bool l, ref string e) { return CommPortState.OPEN_SUCCESS; }
-            public void close() { }
-            public void registerListener(CANListenerItf l) { }
-            public void write(int id, int len, byte[] data) { }
-            public void write(int id, int command, int key, int val) { Writes.Add(new[] { command, key, val }); }
-            public void write(int id, int command, int key, byte[] values) { }
-            public void clearMessageQueue() { }
-            public void setTimeout(int to) { }
-            public void resetPacketCounter() { }
-            public int getPacketCounter() { return 0; }
-            public bool getCommStatus(ref CommBufferState state) { return true; }
-        }
-
-        readonly RecordingComm comm = new RecordingComm();
+        readonly RecordingDriver comm = new RecordingDriver();
         readonly ControlScope scope;
 
         public ScopeTests()
@@ -78,7 +61,7 @@ namespace MotionControlInterface.Tests
             for (int ch = 1; ch <= 2; ch++)
             {
                 Tick();
-                Assert.Equal(new[] { 0x40, 0x3C050000 + ch, 0 }, comm.Writes.Last());
+                Assert.Equal(new[] { 0x40, 0x3C050000 + ch, 0 }, comm.Sent.Last());
                 var msg = new CommMessage { key = 0x3C050000 + ch, bytes = new List<byte>() };
                 foreach (int v in new[] { 10 * ch, 20 * ch, -30 * ch }) msg.bytes.AddRange(BitConverter.GetBytes(v));
                 scope.receiveMessage(msg);
@@ -93,10 +76,10 @@ namespace MotionControlInterface.Tests
             Record();
 
             Assert.Equal("0.03", F<TextBox>("textBoxRecordingTime").Text);    // 3 x 10 ms
-            Assert.Contains(comm.Writes, w => w[1] == 0x3C040001 && w[2] == unchecked((int)0x80000020));
-            Assert.Contains(comm.Writes, w => w[1] == 0x3C030005 && w[2] == 3);
-            Assert.Contains(comm.Writes, w => w[1] == 0x3C030004 && w[2] == 80);
-            Assert.Equal(new[] { 0x22, 0x3C030006, 1 }, comm.Writes.First(w => w[1] == 0x3C030006));
+            Assert.Contains(comm.Sent, w => w[1] == 0x3C040001 && w[2] == unchecked((int)0x80000020));
+            Assert.Contains(comm.Sent, w => w[1] == 0x3C030005 && w[2] == 3);
+            Assert.Contains(comm.Sent, w => w[1] == 0x3C030004 && w[2] == 80);
+            Assert.Equal(new[] { 0x22, 0x3C030006, 1 }, comm.Sent.First(w => w[1] == 0x3C030006));
             Assert.Equal("Finished", F<TextBox>("textBoxRecordingStatus").Text);
             CurveList curves = F<ZedGraphControl>("scopeGraph").GraphPane.CurveList;
             Assert.Equal(2, curves.Count);
