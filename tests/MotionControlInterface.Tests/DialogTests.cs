@@ -24,39 +24,7 @@ namespace MotionControlInterface.Tests
     /// </summary>
     public class DialogTests : IDisposable
     {
-        /// <summary>
-        /// Records every request; reads are answered by Answer (if set) as soon as they are written.
-        /// </summary>
-        class RecordingComm : CommInterface
-        {
-            public readonly List<string> Requests = new List<string>();
-            public readonly List<byte> Data = new List<byte>();
-            public readonly List<string> Connections = new List<string>();
-            public Func<int, CommMessage> Answer = key => null;
-            private readonly List<CANListenerItf> listeners = new List<CANListenerItf>();
-
-            public CommPortState connect(string connection, bool log, ref string error) { Connections.Add(connection); return CommPortState.OPEN_SUCCESS; }
-            public void close() { Requests.Add("close"); }
-            public void registerListener(CANListenerItf l) { listeners.Add(l); }
-            public void write(int id, int len, byte[] data) { }
-            public void write(int id, int command, int key, int val)
-            {
-                Requests.Add(string.Format("{0:X2} {1:X8} {2}", command, key, val));
-                CommMessage reply = command == 0x40 ? Answer(key) : null;
-                if (reply != null) listeners.ForEach(l => l.receiveMessage(reply));
-            }
-            public void write(int id, int command, int key, byte[] values) { Requests.Add(string.Format("{0:X2} {1:X8} [{2}]", command, key, values.Length)); Data.AddRange(values); }
-            public void clearMessageQueue() { }
-            public void setTimeout(int to) { }
-            public void resetPacketCounter() { }
-            public int getPacketCounter() { return 0; }
-            public bool getCommStatus(ref CommBufferState state) { return true; }
-        }
-
-        static CommMessage Reply(int key, int data, byte[] bytes = null)
-        {
-            return new CommMessage { command = 0x40, key = key, data = data, bytes = new List<byte>(bytes ?? BitConverter.GetBytes(data)) };
-        }
+        IEnumerable<string> Requests => comm.Sent.Select(s => string.Format("{0:X2} {1:X8} {2}", s[0], s[1], s[2]));
 
         static T Get<T>(object o, string field)
         {
@@ -69,7 +37,7 @@ namespace MotionControlInterface.Tests
         }
 
         readonly string dir = Path.Combine(Path.GetTempPath(), "mci_dialogs_" + Guid.NewGuid().ToString("N"));
-        readonly RecordingComm comm = new RecordingComm();
+        readonly RecordingDriver comm = new RecordingDriver();
         readonly DriveParameter drive = new DriveParameter();
 
         public DialogTests()
@@ -100,7 +68,7 @@ namespace MotionControlInterface.Tests
             FormFirmwareUpdate form = new FormFirmwareUpdate(comm, drive, null);
             comm.registerListener(form);
             int state = 1;
-            comm.Answer = key => key == 0x3B060003 ? Reply(key, state) : null;
+            comm.Answer = key => key == 0x3B060003 ? RecordingDriver.Message(key, state) : null;
 
             Call(form, "buttonStart_Click");
             for (int i = 0; i < 3; i++) Call(form, "timerUpdate_Tick");
@@ -110,8 +78,8 @@ namespace MotionControlInterface.Tests
             Call(form, "timerUpdate_Tick");
 
             Assert.Equal(new[] { "22 3B060002 900", "22 3B060001 1",
-                "21 3B050000 [400]", "40 3B060003 0", "21 3B050000 [400]", "40 3B060003 0", "21 3B050000 [100]", "40 3B060003 0",
-                "40 3B060003 0" }, comm.Requests);
+                "21 3B050000 400", "40 3B060003 0", "21 3B050000 400", "40 3B060003 0", "21 3B050000 100", "40 3B060003 0",
+                "40 3B060003 0" }, Requests);
             Assert.Equal(firmware, comm.Data);
             Assert.Equal(900, Get<ProgressBar>(form, "progressBar").Value);
             Assert.Equal(LocalizedText.Txt_Update_State_Aborted, Get<Label>(form, "labelState").Text);
@@ -135,14 +103,14 @@ namespace MotionControlInterface.Tests
             FormMain.CommConnectionActive = false;
             FormBatchFirmwareUpdate form = new FormBatchFirmwareUpdate(comm, drive, main);
             comm.registerListener(form);
-            comm.Answer = key => key == 0x3B060003 ? Reply(key, comm.Data.Count % 500 == 0 ? 2 : 1) : null;
+            comm.Answer = key => key == 0x3B060003 ? RecordingDriver.Message(key, comm.Data.Count % 500 == 0 ? 2 : 1) : null;
 
             Call(form, "buttonStart_Click");
             ListBox results = Get<ListBox>(form, "listBoxResults");
             for (int i = 0; i < 200 && results.Items.Count < 2; i++) Call(form, "timerUpdate_Tick");
 
             Assert.Equal(new[] { "127.0.0.1_30999", "127.0.0.3_30999" }, comm.Connections);
-            Assert.Equal(2, comm.Requests.Count(r => r == "22 3B030001 10"));
+            Assert.Equal(2, Requests.Count(r => r == "22 3B030001 10"));
             Assert.Equal(1000, comm.Data.Count);
             Assert.Equal(new[] { "axis-1 (127.0.0.1): " + LocalizedText.Txt_Update_State_Complete,
                 "axis-2 (127.0.0.3): " + LocalizedText.Txt_Update_State_Complete }, results.Items.Cast<string>());
@@ -162,7 +130,7 @@ namespace MotionControlInterface.Tests
             {
                 FormElNameplateUpdate form = new FormElNameplateUpdate(comm, drive, null);
                 comm.registerListener(form);
-                comm.Answer = key => key == 0x3B090003 ? Reply(key, 2) : null;
+                comm.Answer = key => key == 0x3B090003 ? RecordingDriver.Message(key, 2) : null;
 
                 form.GetType().GetMethod("showMotors", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
                 Call(form, "buttonStart_Click");
@@ -171,7 +139,7 @@ namespace MotionControlInterface.Tests
 
                 Assert.Equal(new[] { "7 TPM-050", "9 TAS-100" },
                     Get<ListView>(form, "listViewMotors").Items.Cast<ListViewItem>().Select(i => i.SubItems[0].Text + " " + i.SubItems[1].Text));
-                Assert.Equal(new[] { "22 3B090002 " + xml.Length, "22 3B090001 1", "21 3B080000 [" + xml.Length + "]", "40 3B090003 0" }, comm.Requests);
+                Assert.Equal(new[] { "22 3B090002 " + xml.Length, "22 3B090001 1", "21 3B080000 " + xml.Length, "40 3B090003 0" }, Requests);
                 Assert.Equal(xml, comm.Data);
                 Assert.Equal(LocalizedText.Txt_Update_State_Complete, Get<Label>(form, "labelState").Text);
             }
@@ -226,7 +194,7 @@ namespace MotionControlInterface.Tests
             {
                 ControlProfiDSettings control = profiDrive(host);
                 ControlAlarmsDiagnosis alarms = Get<ControlAlarmsDiagnosis>(control, "controlAlarmsDiagnosis");
-                comm.Answer = key => key == 0x03F00001 ? Reply(key, 2) : null;
+                comm.Answer = key => key == 0x03F00001 ? RecordingDriver.Message(key, 2) : null;
 
                 Get<ComboBox>(alarms, "comboBoxAlarmTypes").SelectedIndex = 1;
                 Call(alarms, "buttonSendLowAlarm_Click");
@@ -235,7 +203,7 @@ namespace MotionControlInterface.Tests
                 Call(alarms, "timerAlarmData_Tick");
                 control.stop();
 
-                Assert.Equal(new[] { "2B 03F00008 1", "2B 03EF0000 2", "2B 03EF0000 16", "40 03F00001 0", "40 03F20001 0" }, comm.Requests.Take(5));
+                Assert.Equal(new[] { "2B 03F00008 1", "2B 03EF0000 2", "2B 03EF0000 16", "40 03F00001 0", "40 03F20001 0" }, Requests.Take(5));
                 Assert.Equal(Color.Red, Get<Button>(alarms, "buttonSendLowAlarm").BackColor);
                 Assert.False(Get<Button>(alarms, "buttonSendHighAlarm").Enabled);
             }
@@ -253,7 +221,7 @@ namespace MotionControlInterface.Tests
                 BitConverter.GetBytes((ushort)0x7E10).CopyTo(buffer, 128);         // fault code
                 BitConverter.GetBytes(0x1234ABCDu).CopyTo(buffer, 256);            // fault value
                 BitConverter.GetBytes(3723000u).CopyTo(buffer, 512);               // fault time [ms]
-                comm.Answer = key => key == 0x03B30000 ? Reply(key, 768, buffer) : null;
+                comm.Answer = key => key == 0x03B30000 ? RecordingDriver.Message(key, 768, buffer) : null;
 
                 Call(faults, "buttonReadFaultBuffer_Click");
                 Call(faults, "timerFaultData_Tick");
@@ -263,7 +231,7 @@ namespace MotionControlInterface.Tests
                 DataGridView grid = Get<DataGridView>(faults, "dataGridViewFaultBuffer");
                 Assert.Equal(64, grid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
                 Assert.Equal(new[] { "1", "3", "0x7E10", "01:02:03", "0x1234ABCD" }, grid.Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.FormattedValue.ToString()));
-                Assert.Equal(new[] { "22 03F40000 1", "40 03B30000 0", "22 03F40000 2" }, comm.Requests.Where(r => r.Contains(" 03F4") || r.Contains(" 03B3")));
+                Assert.Equal(new[] { "22 03F40000 1", "40 03B30000 0", "22 03F40000 2" }, Requests.Where(r => r.Contains(" 03F4") || r.Contains(" 03B3")));
             }
         }
     }

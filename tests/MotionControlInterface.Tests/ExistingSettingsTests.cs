@@ -22,43 +22,9 @@ namespace MotionControlInterface.Tests
 {
     public class ExistingSettingsTests : IDisposable
     {
-        /// <summary>
-        /// A driver that records what the screens send; the test answers through Reply, as the
-        /// driver's receive thread would.
-        /// </summary>
-        class RecordingComm : CommInterface
-        {
-            public class Request { public int command, key, val; public byte[] bytes; }
-            public readonly List<Request> Sent = new List<Request>();
-            private readonly List<CANListenerItf> listeners = new List<CANListenerItf>();
-
-            public CommPortState connect(string connection, bool logCommunication, ref string errorMessage) { return CommPortState.OPEN_SUCCESS; }
-            public void close() { }
-            public void registerListener(CANListenerItf l) { listeners.Add(l); }
-            public void write(int id, int len, byte[] data) { }
-            public void write(int id, int command, int key, int val) { lock (Sent) Sent.Add(new Request { command = command, key = key, val = val }); }
-            public void write(int id, int command, int key, byte[] values) { lock (Sent) Sent.Add(new Request { command = command, key = key, bytes = values }); }
-            public void clearMessageQueue() { }
-            public void setTimeout(int to) { }
-            public void resetPacketCounter() { }
-            public int getPacketCounter() { return 0; }
-            public bool getCommStatus(ref CommBufferState state) { return true; }
-
-            public void Reply(int key, int data, byte[] bytes = null)
-            {
-                CommMessage msg = new CommMessage { command = 0x40, key = key, data = bytes == null ? data : bytes.Length,
-                    bytes = new List<byte>(bytes ?? BitConverter.GetBytes(data)) };
-                foreach (CANListenerItf l in listeners.ToList())
-                    l.receiveMessage(msg);
-            }
-
-            public List<int> Reads() { lock (Sent) return Sent.Where(r => r.command == 0x40).Select(r => r.key).ToList(); }
-            public Request Last(int key) { lock (Sent) return Sent.LastOrDefault(r => r.key == key && r.command != 0x40); }
-        }
-
         readonly string oldDir = Environment.CurrentDirectory;
         readonly CultureInfo oldCulture = Thread.CurrentThread.CurrentUICulture;
-        readonly RecordingComm comm = new RecordingComm();
+        readonly RecordingDriver comm = new RecordingDriver();
         readonly DriveParameter drive = new DriveParameter();
         readonly CANopenObjectDictionary dict = new CANopenObjectDictionary();
 
@@ -162,7 +128,7 @@ namespace MotionControlInterface.Tests
         {
             using (ControlPower power = Open(new ControlPower(comm, drive, dict)))
             {
-                Assert.Equal(new[] { 0x3A050000, 0x3A070000, 0x3A060000, 0x3A0B0000, 0x3A180000, 0x3A190000 }, comm.Reads());
+                Assert.Equal(new[] { 0x3A050000, 0x3A070000, 0x3A060000, 0x3A0B0000, 0x3A180000, 0x3A190000 }, comm.Reads);
                 comm.Reply(0x3A050000, 560000);
                 comm.Reply(0x3A0B0000, 20000);
                 comm.Reply(0x60410000, 7);  // another screen's key: not this screen's business
@@ -172,11 +138,11 @@ namespace MotionControlInterface.Tests
                 Assert.Equal("mV", Text(power, "labelUnitDCLinkVoltageRated"));
 
                 Type(power, "textBoxChopperThreshold", "700");
-                Assert.Equal(700, comm.Last(0x3A190000).val);
-                Assert.Equal(0x3A190000, comm.Reads().Last());
+                Assert.Equal(700, comm.Writes(0x3A190000).Last());
+                Assert.Equal(0x3A190000, comm.Reads.Last());
 
                 Field<ComboBox>(power, "comboBoxChopperControl").SelectedIndex = 1;
-                Assert.Equal(1, comm.Last(0x3A180000).val);
+                Assert.Equal(1, comm.Writes(0x3A180000).Last());
             }
         }
 
@@ -185,7 +151,7 @@ namespace MotionControlInterface.Tests
         {
             using (ControlLimits limits = Open(new ControlLimits(comm, drive, dict)))
             {
-                Assert.Equal(13, comm.Reads().Count);
+                Assert.Equal(13, comm.Reads.Count);
                 comm.Reply(0x36110000, 10000);
                 comm.Reply(0x607D0002, 500000);
                 Tick(limits, "timerLimits_Tick");
@@ -195,11 +161,11 @@ namespace MotionControlInterface.Tests
                 // lowLimit of 0x3611 is 0
                 string box = Answer(() => Type(limits, "textBoxCurrentControlMax", "-5"));
                 Assert.Equal(LocalizedText.Txt_Error_Caption + "|" + LocalizedText.Txt_ErrorMessage_Value_Too_Small, box);
-                Assert.Null(comm.Last(0x36110000));
+                Assert.Empty(comm.Writes(0x36110000));
                 Assert.Equal(System.Drawing.Color.Red, Field<TextBox>(limits, "textBoxCurrentControlMax").BackColor);
 
                 Type(limits, "textBoxCurrentControlMax", "8000");
-                Assert.Equal(8000, comm.Last(0x36110000).val);
+                Assert.Equal(8000, comm.Writes(0x36110000).Last());
             }
         }
 
@@ -208,7 +174,7 @@ namespace MotionControlInterface.Tests
         {
             using (ControlPositionLoop loop = Open(new ControlPositionLoop(comm, dict, drive)))
             {
-                Assert.Equal(new[] { 0x38070000, 0x38090000, 0x60110000, 0x60120000 }, comm.Reads());
+                Assert.Equal(new[] { 0x38070000, 0x38090000, 0x60110000, 0x60120000 }, comm.Reads);
                 comm.Reply(0x38070000, 150);
                 comm.Reply(0x60110000, 1000);
                 Tick(loop, "timerPositionLoop_Tick");
@@ -216,9 +182,9 @@ namespace MotionControlInterface.Tests
                 Assert.Equal("1000", Text(loop, "textBoxPosWindow"));
 
                 Type(loop, "textBoxPositionLoopPGain", "200");
-                Assert.Equal(200, comm.Last(0x38070000).val);
+                Assert.Equal(200, comm.Writes(0x38070000).Last());
                 Type(loop, "textBoxPosWTime", "20");
-                Assert.Equal(20, comm.Last(0x60120000).val);
+                Assert.Equal(20, comm.Writes(0x60120000).Last());
 
                 UnitManager.UManager.UnitChanged((int)UnitType.Position, (int)PositionUnits.Degrees);
                 Assert.Equal("deg", Text(loop, "labelPosWindowUnit"));
@@ -262,11 +228,11 @@ namespace MotionControlInterface.Tests
             {
                 RichTextBox area = Field<RichTextBox>(terminal, "rtbMessageArea");
                 Enter(terminal, "version");
-                Assert.Equal("version\n", Encoding.ASCII.GetString(comm.Last(0x10230001).bytes));
+                Assert.Equal("version\n", Encoding.ASCII.GetString(comm.Data.ToArray()));
                 Tick(terminal, "timerTerminal_Tick");
-                Assert.Equal(0x10230002, comm.Reads().Last());
+                Assert.Equal(0x10230002, comm.Reads.Last());
                 comm.Reply(0x10230002, 1);
-                Assert.Equal(0x10230003, comm.Reads().Last());
+                Assert.Equal(0x10230003, comm.Reads.Last());
                 comm.Reply(0x10230003, 0, Encoding.ASCII.GetBytes("1.16.4"));
                 Tick(terminal, "timerTerminal_Tick");
                 Assert.Equal("Terminal>version\n1.16.4\n", area.Text);
@@ -304,7 +270,7 @@ namespace MotionControlInterface.Tests
         {
             using (ControlSystem system = Open(new ControlSystem(comm, drive)))
             {
-                Assert.Equal(new[] { 0x10080000, 0x3B0B0000, 0x100A0000, 0x3B0A0000, 0x3B0C0000, 0x3B010000, 0x3B020000 }, comm.Reads());
+                Assert.Equal(new[] { 0x10080000, 0x3B0B0000, 0x100A0000, 0x3B0A0000, 0x3B0C0000, 0x3B010000, 0x3B020000 }, comm.Reads);
                 comm.Reply(0x10080000, 0, Encoding.ASCII.GetBytes("SYVEVAN"));
                 comm.Reply(0x3B0B0000, 4711);
                 comm.Reply(0x100A0000, 0, Encoding.ASCII.GetBytes("1.16.4"));
@@ -324,24 +290,24 @@ namespace MotionControlInterface.Tests
                 Assert.Equal("500", Text(system, "comboBoxCANBaudrate"));
                 Assert.StartsWith("00.12.2026", Text(system, "textBoxDriveTime"));
                 Assert.Equal("avg:5 max:6", Text(system, "textBoxRuntime"));
-                Assert.Equal(new[] { 0x3B070002, 0x3B070003, 0x3B070004, 0x3B070005, 0x3B070006, 0x3B070007, 0x3B040002 }, comm.Reads());
+                Assert.Equal(new[] { 0x3B070002, 0x3B070003, 0x3B070004, 0x3B070005, 0x3B070006, 0x3B070007, 0x3B040002 }, comm.Reads);
 
                 Call(system, "buttonDateTimeSet_Click", null, EventArgs.Empty);
-                Assert.Equal(DateTime.Now.Year, comm.Last(0x3B070002).val);
-                Assert.NotNull(comm.Last(0x3B070007));
+                Assert.Equal(DateTime.Now.Year, comm.Writes(0x3B070002).Last());
+                Assert.NotEmpty(comm.Writes(0x3B070007));
 
                 Field<TextBox>(system, "textBoxCANNodeID").Text = "0x0";
                 Assert.Equal("Error|CAN Node ID cannot be zero", Answer(() => Call(system, "buttonCANNodeIDSet_Click", null, EventArgs.Empty)));
-                Assert.Null(comm.Last(0x3B010000));
+                Assert.Empty(comm.Writes(0x3B010000));
                 Field<TextBox>(system, "textBoxCANNodeID").Text = "0x7";
                 Call(system, "buttonCANNodeIDSet_Click", null, EventArgs.Empty);
-                Assert.Equal(7, comm.Last(0x3B010000).val);
+                Assert.Equal(7, comm.Writes(0x3B010000).Last());
 
                 Field<ComboBox>(system, "comboBoxCANBaudrate").SelectedIndex = 3;
                 Call(system, "buttonCANBaudrateSet_Click", null, EventArgs.Empty);
-                Assert.Equal(1000, comm.Last(0x3B020000).val);
+                Assert.Equal(1000, comm.Writes(0x3B020000).Last());
                 Field<ComboBox>(system, "comboBoxRuntimeMeasurementSelect").SelectedIndex = 2;
-                Assert.Equal(2, comm.Last(0x3B040001).val);
+                Assert.Equal(2, comm.Writes(0x3B040001).Last());
             }
         }
 
@@ -351,16 +317,16 @@ namespace MotionControlInterface.Tests
             using (ControlCommutation commutation = Open(new ControlCommutation(comm, drive)))
             {
                 Tick(commutation, "timerControlSystem_Tick");
-                Assert.Equal(new[] { 0x39010000, 0x10230003 }, comm.Reads());
+                Assert.Equal(new[] { 0x39010000, 0x10230003 }, comm.Reads);
                 comm.Reply(0x39010000, 16384);
                 Tick(commutation, "timerControlSystem_Tick");
                 Assert.Equal("16384", Text(commutation, "textBoxOffsetCnt"));
                 Assert.Equal("90", Text(commutation, "textBoxOffsetDegElec"));
 
                 Answer(() => Call(commutation, "buttonGenerateOffset_Click", null, EventArgs.Empty), "Cancel");
-                Assert.Null(comm.Last(0x10230001));
+                Assert.Empty(comm.Writes(0x10230001));
                 Answer(() => Call(commutation, "buttonGenerateOffset_Click", null, EventArgs.Empty));
-                Assert.Equal("zero\n", Encoding.ASCII.GetString(comm.Last(0x10230001).bytes));
+                Assert.Equal("zero\n", Encoding.ASCII.GetString(comm.Data.ToArray()));
             }
         }
 
@@ -370,7 +336,7 @@ namespace MotionControlInterface.Tests
             using (ControlPNSettings pn = Open(new ControlPNSettings(comm, drive)))
             {
                 ControlDeviceIdentification id = Field<ControlDeviceIdentification>(pn, "controlDeviceIdentification");
-                Assert.Equal(new[] { 1 }, comm.Reads());
+                Assert.Equal(new[] { 1 }, comm.Reads);
                 comm.Reply(1, 5);  // not a whole block: ignored
                 Tick(id, "timerUpdateTimer_Tick");
                 Assert.Equal("", Text(id, "labelIPAddress"));
@@ -386,7 +352,7 @@ namespace MotionControlInterface.Tests
                 Assert.Equal("drive-1", Text(id, "labelDeviceName").Trim());
 
                 Call(id, "buttonReloadInfo_Click", null, EventArgs.Empty);
-                Assert.Equal(new[] { 1, 1 }, comm.Reads());
+                Assert.Equal(new[] { 1, 1 }, comm.Reads);
             }
         }
 
@@ -395,7 +361,7 @@ namespace MotionControlInterface.Tests
         {
             using (ControlEIPSettings eip = Open(new ControlEIPSettings(comm, drive)))
             {
-                Assert.Equal(new[] { 0x3F040000, 0x3F050000, 0x3F060000, 1, 0x3F090000, 0x3F0A0000, 0x3F010000 }, comm.Reads());
+                Assert.Equal(new[] { 0x3F040000, 0x3F050000, 0x3F060000, 1, 0x3F090000, 0x3F0A0000, 0x3F010000 }, comm.Reads);
                 eip.CreateControl();
                 byte[] block = new byte[] { 2, 0, 0, 0, 0, 9 }.Concat(Encoding.ASCII.GetBytes("plant.local".PadRight(49) + "drive-1".PadRight(65))).ToArray();
                 // replies come on the driver's receive thread
@@ -419,7 +385,7 @@ namespace MotionControlInterface.Tests
                 Assert.Equal("DHCP", Text(eip, "labelConfigurationTypeValue"));
 
                 Call(eip, "buttonLoadInfo_Click", null, EventArgs.Empty);
-                Assert.Equal(14, comm.Reads().Count);
+                Assert.Equal(14, comm.Reads.Count);
             }
         }
         /// <summary>

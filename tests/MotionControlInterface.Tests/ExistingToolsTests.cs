@@ -18,38 +18,6 @@ using Xunit;
 
 namespace MotionControlInterface.Tests
 {
-    /// <summary>
-    /// Records what a screen sends and hands replies to the registered listeners.
-    /// </summary>
-    class RecordingComm : CommInterface
-    {
-        public readonly List<int[]> Sdo = new List<int[]>();            // command, key, value
-        public readonly List<KeyValuePair<int, byte[]>> Frames = new List<KeyValuePair<int, byte[]>>();
-        private readonly List<CANListenerItf> listeners = new List<CANListenerItf>();
-
-        public CommPortState connect(string c, bool l, ref string e) { return CommPortState.OPEN_SUCCESS; }
-        public void close() { }
-        public void registerListener(CANListenerItf l) { listeners.Add(l); }
-        public void write(int id, int len, byte[] data) { lock (this) Frames.Add(new KeyValuePair<int, byte[]>(id, data)); }
-        public void write(int id, int command, int key, int val) { lock (this) Sdo.Add(new[] { command, key, val }); }
-        public void write(int id, int command, int key, byte[] values) { }
-        public void clearMessageQueue() { }
-        public void setTimeout(int to) { }
-        public void resetPacketCounter() { }
-        public int getPacketCounter() { return 0; }
-        public bool getCommStatus(ref CommBufferState state) { return true; }
-
-        public int[] Writes(int key) { lock (this) return Sdo.Where(s => s[1] == key && s[0] != 0x40).Select(s => s[2]).ToArray(); }
-        public bool Read(int key) { lock (this) return Sdo.Any(s => s[1] == key && s[0] == 0x40); }
-        public int Count { get { lock (this) return Sdo.Count + Frames.Count; } }
-
-        public void Reply(int key, int value, string text = null)
-        {
-            CommMessage msg = new CommMessage { key = key, data = value, bytes = new List<byte>(text == null ? new byte[0] : Encoding.ASCII.GetBytes(text)) };
-            foreach (CANListenerItf l in listeners) l.receiveMessage(msg);
-        }
-    }
-
     public class ExistingToolsTests
     {
         static T Get<T>(object o, string field)
@@ -82,13 +50,13 @@ namespace MotionControlInterface.Tests
         [Fact]
         public void MoveFixedStopShowsValuesStartsAndStops()
         {
-            RecordingComm comm = new RecordingComm();
+            RecordingDriver comm = new RecordingDriver();
             ControlMoveFixedStop screen = new ControlMoveFixedStop(comm, new DriveParameter(), Dictionary());
             screen.backButtonClick = (s, e) => { };     // as FormMain sets it
             comm.registerListener(screen);
             screen.Localize();
             screen.start();
-            Assert.True(comm.Read(0x607A0000) && comm.Read(0x3C0A0000) && comm.Read(0x60410000));
+            Assert.True(comm.Reads.Contains(0x607A0000) && comm.Reads.Contains(0x3C0A0000) && comm.Reads.Contains(0x60410000));
 
             comm.Reply(0x607A0000, 5000);
             comm.Reply(0x60410000, 0x1437);     // set-point acknowledged and target reached
@@ -99,7 +67,7 @@ namespace MotionControlInterface.Tests
             Get<TextBox>(screen, "textBoxStopCurrent").Text = "700";
             Click(screen, "buttonStartHoming_Click");
             Assert.Equal(new[] { Units.UnitManager.ConvertSourceToDriveUnits(700, Units.UnitType.Current) }, comm.Writes(0x3C0A0000));
-            Assert.Equal(0x801F, comm.Sdo.Last()[2]);
+            Assert.Equal(0x801F, comm.Sent.Last()[2]);
             Click(screen, "buttonStopHoming_Click");
             Assert.Equal(Controlword.CONTROLWORD_QUICK_STOP_CMD, comm.Writes(0x60400000).Last());
             screen.stop();
@@ -110,7 +78,7 @@ namespace MotionControlInterface.Tests
         public void AccelerationSensorShowsAxesAndWritesSettings()
         {
             FormMain.CommConnectionActive = true;
-            RecordingComm comm = new RecordingComm();
+            RecordingDriver comm = new RecordingDriver();
             ControlAccelerationSensor screen = new ControlAccelerationSensor(comm, new DriveParameter(), Dictionary());
             screen.backButtonClick = (s, e) => { };     // as FormMain sets it
             comm.registerListener(screen);
@@ -120,7 +88,7 @@ namespace MotionControlInterface.Tests
 
             comm.Reply(0x3A120005, 9);
             comm.Reply(0x3A120004, 2);
-            comm.Reply(0x65030000, 10, "SYV-0310-F");
+            comm.Reply(0x65030000, 0, Encoding.ASCII.GetBytes("SYV-0310-F"));
             comm.Reply(0x3A120001, 1500000);
             comm.Reply(0x3A120007, 2000000);
             comm.Reply(0x3A120008, 86400);
@@ -150,7 +118,7 @@ namespace MotionControlInterface.Tests
         [Fact]
         public void InterpolatedMotionStreamsSineSetPoints()
         {
-            RecordingComm comm = new RecordingComm();
+            RecordingDriver comm = new RecordingDriver();
             DriveParameter param = new DriveParameter();
             ControlInterpolatedMotion screen = new ControlInterpolatedMotion(comm, param, Dictionary());
             comm.registerListener(screen);
@@ -163,7 +131,7 @@ namespace MotionControlInterface.Tests
             Click(screen, "buttonStart_Click");
             int setPoint = PDOManager.getCANopenReceivePDOID(2, param.CANopenID, true);
             Assert.True(Pump(() => { lock (comm) return comm.Frames.Count(f => f.Key == setPoint) > 3; }));
-            Assert.True(comm.Writes(0x606B0000).Length > 0 && comm.Read(0x60640000));
+            Assert.True(comm.Writes(0x606B0000).Length > 0 && comm.Reads.Contains(0x60640000));
 
             Task reply = Task.Run(() => { comm.Reply(0x60640000, 1234); comm.Reply(0x3C080002, 1); });
             Assert.True(Pump(() => reply.IsCompleted));
@@ -187,7 +155,7 @@ namespace MotionControlInterface.Tests
         [Fact]
         public void SyncMotionTogglesTargetAndStopStopsItsTimer()
         {
-            RecordingComm comm = new RecordingComm();
+            RecordingDriver comm = new RecordingDriver();
             DriveParameter param = new DriveParameter();
             CANopenObjectDictionary dict = Dictionary();
             ControlSyncMotion screen = new ControlSyncMotion(comm, param, dict);

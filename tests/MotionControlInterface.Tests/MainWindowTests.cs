@@ -190,17 +190,18 @@ namespace MotionControlInterface.Tests
         public void SettingsMenuAndStartScreenOpenTheirScreens()
         {
             SplitContainer split = (SplitContainer)MainWindow.Get(main.Form, "splitContainer");
+            Func<SplitterPanel, string, string> shown = (panel, field) => ((Control)MainWindow.Get(panel.Controls[0], field)).Text;
             MainWindow.Call(main.Form, "settingsButtonPressed", new Button { Name = "buttonUnits" }, EventArgs.Empty);
-            Assert.IsType<ControlUnits>(split.Panel1.Controls[0]);
+            Assert.Equal("Units", shown(split.Panel1, "labelUnits"));
             MainWindow.Call(main.Form, "backButtonPressed", null, EventArgs.Empty);
-            Assert.IsType<ControlSettingsSelectionMenu>(split.Panel1.Controls[0]);
+            Assert.Equal("Selection Menu", shown(split.Panel1, "labelTitle"));
 
             MainWindow.Call(main.Form, "menuItemExpert_Click", null, EventArgs.Empty);
-            Assert.IsType<ControlExpert>(split.Panel1.Controls[0]);
+            Assert.Equal("Expert", shown(split.Panel1, "labelTitle"));
             MainWindow.Call(main.Form, "mainMenuButtonPressed", new Button { Name = "buttonScope" }, EventArgs.Empty);
-            Assert.IsType<ControlScope>(split.Panel2.Controls[0]);
+            Assert.Equal("Scope", shown(split.Panel2, "labelScope"));
             MainWindow.Call(main.Form, "mainMenuBackButtonPressed", null, EventArgs.Empty);
-            Assert.IsType<ControlStartScreen>(split.Panel2.Controls[0]);
+            Assert.Equal("Main Menu", shown(split.Panel2, "labelTitle"));
         }
     }
 
@@ -210,13 +211,13 @@ namespace MotionControlInterface.Tests
     /// </summary>
     public class StartupScreenTests
     {
-        private static void connectFails(Drive.Utilities.GUI.ControlCommunicationStartup screen)
+        private static void connectFails(Drive.Utilities.GUI.ControlCommunicationStartup screen, string error)
         {
             FormMain.CommConnectionActive = false;
             screen.buttonConnect_Click(null, EventArgs.Empty);
             Assert.False(FormMain.CommConnectionActive);
             TextBox messages = (TextBox)MainWindow.Get(screen, "textBoxStatusMessages");
-            Assert.NotEqual("", messages.Text.Trim());
+            Assert.Equal(error, messages.Text.Trim());
         }
 
         [Fact]
@@ -225,13 +226,13 @@ namespace MotionControlInterface.Tests
             Environment.SetEnvironmentVariable("DRIVE_STANDIN_CAN_PORT", StandIn.FreePort().ToString());
             DriveParameter drive = new DriveParameter();
             CANopenObjectDictionary dict = new CANopenObjectDictionary();
-            connectFails(new ControlCANopenCommunicationStartup(new DriverPCANUsbBasic(drive), drive, dict));
+            connectFails(new ControlCANopenCommunicationStartup(new DriverPCANUsbBasic(drive), drive, dict), "PCAN error PCAN_ERROR_ILLHW");
 
             ApplicationSettings.SerialPort = "/dev/ttyUSB97";
-            connectFails(new ControlSerialCommunicationStartup(new SerialCom(drive), dict));
+            connectFails(new ControlSerialCommunicationStartup(new SerialCom(drive), dict), "No such file or directory");
 
             ApplicationSettings.AmsPort = StandIn.FreePort().ToString();
-            connectFails(new ControlADSCommunicationStartup(new DriverADS(), dict));
+            connectFails(new ControlADSCommunicationStartup(new DriverADS(), dict), "ADS message:Connection refused code:TargetPortNotFound");
         }
     }
 }

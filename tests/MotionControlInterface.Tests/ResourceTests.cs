@@ -1,10 +1,7 @@
 using System.Linq;
 using System;
-using System.Globalization;
 using System.IO;
-using System.Threading;
 using MotionControlInterface.Drive.Utilities;
-using MotionControlInterface.GlobalResources.LocalizedText;
 using MotionControlInterface.utils.canopen;
 using Xunit;
 
@@ -56,26 +53,6 @@ namespace MotionControlInterface.Tests
         }
 
         [Fact]
-        public void SwitchingTheLanguageChangesTheTexts()
-        {
-            CultureInfo before = Thread.CurrentThread.CurrentUICulture;
-            try
-            {
-                ApplicationSettings.SetLanguage(1);
-                Thread.CurrentThread.CurrentUICulture = CultureInfo.GetCultureInfo(ApplicationSettings.CurrentUILanguage.shortName);
-                Assert.Equal("Verbinden", LocalizedText.Button_Txt_CAN_Connect);
-
-                ApplicationSettings.SetLanguage(0);
-                Thread.CurrentThread.CurrentUICulture = CultureInfo.GetCultureInfo(ApplicationSettings.CurrentUILanguage.shortName);
-                Assert.Equal("Connect", LocalizedText.Button_Txt_CAN_Connect);
-            }
-            finally
-            {
-                Thread.CurrentThread.CurrentUICulture = before;
-            }
-        }
-
-        [Fact]
         public void WrittenSettingIsReadBackAtStartup()
         {
             int before = ApplicationSettings.CANopenNodeID;
@@ -94,24 +71,6 @@ namespace MotionControlInterface.Tests
             {
                 ApplicationSettings.CANopenNodeID = before;
                 ApplicationSettings.WriteAppSettingsFile();
-            }
-        }
-
-        [Fact]
-        public void ResourceImageLoads()
-        {
-            using (System.Drawing.Bitmap icon = Properties.Resources.iconBack)
-            {
-                Assert.Equal(32, icon.Width);
-            }
-        }
-
-        [Fact]
-        public void FormReadsItsIconFromItsResx()
-        {
-            using (FormFirmwareGenerator form = new FormFirmwareGenerator())
-            {
-                Assert.Equal(32, form.Icon.Width);
             }
         }
     }

@@ -14,27 +14,6 @@ using Xunit;
 
 namespace MotionControlInterface.Tests
 {
-    /// <summary>
-    /// Records what a screen sends; replies are fed through the screen's receiveMessage.
-    /// </summary>
-    class RecordingDriver : CommInterface
-    {
-        public List<int[]> Sent = new List<int[]>();
-
-        public List<int> Reads { get { return Sent.Where(s => s[0] == CANopenCommands.CMD_UPLOAD_REQUEST).Select(s => s[1]).ToList(); } }
-        public CommPortState connect(string connection, bool logCommunication, ref string errorMessage) { return CommPortState.OPEN_SUCCESS; }
-        public void close() { }
-        public void registerListener(CANListenerItf l) { }
-        public void write(int id, int len, byte[] data) { }
-        public void write(int id, int command, int key, int val) { Sent.Add(new[] { command, key, val }); }
-        public void write(int id, int command, int key, byte[] values) { }
-        public void clearMessageQueue() { }
-        public void setTimeout(int to) { }
-        public void resetPacketCounter() { }
-        public int getPacketCounter() { return 0; }
-        public bool getCommStatus(ref CommBufferState state) { return true; }
-    }
-
     public class ToolScreensTests : IDisposable
     {
         private readonly RecordingDriver driver = new RecordingDriver();

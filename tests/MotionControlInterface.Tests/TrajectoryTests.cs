@@ -25,14 +25,6 @@ namespace MotionControlInterface.Tests
         }
 
         [Fact]
-        public void ConstantAccelerationProfileReachesTarget()
-        {
-            var tr = new Trajectories();
-            Assert.Equal(DriveErrors.DRIVEERRORS_All.ERROR_WARNING_NO, tr.TRAJACCCONST_start(20000, 0, 0, 100000, 0, 1000000, 1000000));
-            Assert.Equal(20000, RunAccConst(tr, 20000));
-        }
-
-        [Fact]
         public void JerkLimitedProfileReachesTarget()
         {
             var tr = new Trajectories();
@@ -55,7 +47,7 @@ namespace MotionControlInterface.Tests
         public void SecondProfileStartsOnSameInstance()
         {
             var tr = new Trajectories();
-            tr.TRAJACCCONST_start(20000, 0, 0, 100000, 0, 1000000, 1000000);
+            Assert.Equal(DriveErrors.DRIVEERRORS_All.ERROR_WARNING_NO, tr.TRAJACCCONST_start(20000, 0, 0, 100000, 0, 1000000, 1000000));
             Assert.Equal(20000, RunAccConst(tr, 20000));
             // The next move is started from where the first one ended, before in-position came.
             Assert.Equal(DriveErrors.DRIVEERRORS_All.ERROR_WARNING_NO, tr.TRAJACCCONST_start(5000, 20000, 0, 100000, 0, 1000000, 1000000));
