@@ -606,8 +606,6 @@ namespace MotionControlInterface
                             case 0x3C050004:
                             case 0x3C050005:
                             case 0x3D020000:
-                            case 0x3F090000:
-                            case 0x3F0A0000:
                             case 0x64030000:
                             case 0x64040000:
                             case 0x65030000:

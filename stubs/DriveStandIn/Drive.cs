@@ -114,12 +114,21 @@ namespace DriveStandIn
             }
         }
 
+        /// <summary>
+        /// The stored value as a number; INTEGER8 and INTEGER16 objects are sign-extended, as the
+        /// drive's firmware answers them.
+        /// </summary>
         public int ReadInt(int key)
         {
-            byte[] b = Read(key);
-            if (b == null) return 0;
-            Array.Resize(ref b, 4);
-            return BitConverter.ToInt32(b, 0);
+            lock (Sync)
+            {
+                Entry e;
+                if (!objects.TryGetValue(key, out e)) return 0;
+                byte[] b = (byte[])e.value.Clone();
+                Array.Resize(ref b, 4);
+                int v = BitConverter.ToInt32(b, 0);
+                return e.dataType == 0x2 ? (sbyte)v : e.dataType == 0x3 ? (short)v : v;
+            }
         }
 
         /// <summary>

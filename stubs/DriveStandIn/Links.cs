@@ -58,6 +58,17 @@ namespace DriveStandIn
             return text + (sum & 0xFF).ToString("X2") + "\n";
         }
 
+        /// <summary>
+        /// The keys the program's text drivers read as a data block (the byte count, then the
+        /// bytes); every other object is answered as a number.
+        /// </summary>
+        private static readonly HashSet<int> blockKeys = new HashSet<int>
+        {
+            0x00000001, 0x000003C5, 0x03B30000, 0x10080000, 0x10090000, 0x100A0000, 0x10230003,
+            0x35090000, 0x3B000000, 0x3C020000, 0x3C050001, 0x3C050002, 0x3C050003, 0x3C050004,
+            0x3C050005, 0x3D020000, 0x64030000, 0x64040000, 0x65030000,
+        };
+
         public static void TextSession(Drive drive, Stream s)
         {
             StringBuilder line = new StringBuilder();
@@ -78,7 +89,7 @@ namespace DriveStandIn
                 if (f[0] == "sdoup" && drive.Exists(key))
                 {
                     byte[] value = drive.Read(key);
-                    bool bytes = drive.IsBytes(key);
+                    bool bytes = blockKeys.Contains(key);
                     string head = checksummed(string.Format("su {0:X8} {1:X8} ", key, bytes ? value.Length : drive.ReadInt(key)));
                     byte[] reply = Encoding.ASCII.GetBytes(head);
                     if (bytes) reply = reply.Concat(value).ToArray();

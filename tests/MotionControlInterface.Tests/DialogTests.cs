@@ -188,6 +188,23 @@ namespace MotionControlInterface.Tests
         }
 
         [Fact]
+        public void ProfiDriveOperationModeShowsTheDrivesModeAndWritesTheChoice()
+        {
+            using (Form host = new Form())
+            {
+                comm.Answer = key => key == 0x3E030000 ? RecordingDriver.Message(key, 3) : null;
+                ControlProfiDSettings control = profiDrive(host);
+                ComboBox modes = Get<ComboBox>(control, "comboBoxOperationMode");
+                Assert.Equal(3, modes.SelectedItem);
+
+                modes.SelectedIndex = 2;
+                Call(control, "comboBoxOperationMode_SelectionChangeCommitted");
+                control.stop();
+                Assert.Equal(new[] { "40 3E030000 0", "2F 3E030000 2", "40 60610000 0" }, Requests.Where(r => !r.Contains(" 03")));
+            }
+        }
+
+        [Fact]
         public void ProfiDriveAlarmPanelSendsAndResetsAlarms()
         {
             using (Form host = new Form())
@@ -203,7 +220,7 @@ namespace MotionControlInterface.Tests
                 Call(alarms, "timerAlarmData_Tick");
                 control.stop();
 
-                Assert.Equal(new[] { "2B 03F00008 1", "2B 03EF0000 2", "2B 03EF0000 16", "40 03F00001 0", "40 03F20001 0" }, Requests.Take(5));
+                Assert.Equal(new[] { "2B 03F00008 1", "2B 03EF0000 2", "2B 03EF0000 16", "40 03F00001 0", "40 03F20001 0" }, Requests.Where(r => r.Contains(" 03")).Take(5));
                 Assert.Equal(Color.Red, Get<Button>(alarms, "buttonSendLowAlarm").BackColor);
                 Assert.False(Get<Button>(alarms, "buttonSendHighAlarm").Enabled);
             }

@@ -5,6 +5,7 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using System.Threading;
 using MotionControlInterface.Drive.Communication.Drivers.CAN;
 using MotionControlInterface.Drive.Functions.Communication.Drivers.Ethernet;
 using MotionControlInterface.driver;
@@ -137,6 +138,25 @@ namespace MotionControlInterface.Tests
             int port = StandIn.FreePort();
             using (new StandIn("text=" + port))
                 writeAndReadBack(new EthernetComm(new DriveParameter()), "127.0.0.1_" + port, true);
+        }
+
+        [Fact]
+        public void EthernetReportsNoConnectionOnceTheDriveClosedTheLink()
+        {
+            int port = StandIn.FreePort();
+            EthernetComm driver = new EthernetComm(new DriveParameter());
+            string error = "";
+            using (new StandIn("text=" + port))
+                Assert.Equal(CommPortState.OPEN_SUCCESS, driver.connect("127.0.0.1_" + port, false, ref error));
+            CommBufferState state = new CommBufferState();
+            bool connected = true;
+            for (int i = 0; i < 100 && connected; i++)
+            {
+                driver.write(0, 0x40, 0x60410000, 0);
+                Thread.Sleep(50);
+                connected = driver.getCommStatus(ref state);
+            }
+            Assert.False(connected);
         }
 
         /// <summary>

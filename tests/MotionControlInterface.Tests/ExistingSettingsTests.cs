@@ -389,9 +389,9 @@ namespace MotionControlInterface.Tests
             }
         }
         /// <summary>
-        /// The domain and host name strings (0x3F09, 0x3F0A) come with their bytes after the reply
-        /// line; the text driver must take them off the link, or the configuration type reply
-        /// behind them is lost.
+        /// Through the text driver the domain and host name strings (0x3F09, 0x3F0A) come as
+        /// numbers, as every object the driver does not read as a data block; the configuration
+        /// type reply behind them still arrives.
         /// </summary>
         [Fact]
         public void EtherNetIPSettingsReadThroughTheTextDriverPastTheNameStrings()

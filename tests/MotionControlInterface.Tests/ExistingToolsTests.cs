@@ -184,6 +184,55 @@ namespace MotionControlInterface.Tests
             Assert.False(Get<System.Windows.Forms.Timer>(screen, "updateTimer").Enabled);
         }
 
+        /// <summary>
+        /// The EEPROM test takes an unsigned object's reply as its 32 bits: 0x80000001 (a scope
+        /// source after a recording) is written back as 0x80000002 and found stored after the
+        /// restart. The test's questions are answered as a user would (connect: yes, connection:
+        /// OK, the closing box: OK).
+        /// </summary>
+        [Fact]
+        public void EepromTestWritesAnUnsignedValueWithBit31BackOneHigher()
+        {
+            const int key = 0x3C040002;
+            RecordingDriver comm = new RecordingDriver();
+            comm.Answer = k => RecordingDriver.Message(k, k == 0x3B030002 ? 0x22 : k != key ? 0 : comm.Writes(key).DefaultIfEmpty(unchecked((int)0x80000001)).Last());
+            CANopenObjectDictionary dict = new CANopenObjectDictionary();
+            dict.add(key, Dictionary().list[key]);
+            string dir = Path.Combine(Path.GetTempPath(), "mci_eeprom_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            FormMain.CommConnectionActive = false;
+            FormTest form = new FormTest(comm, new DriveParameter(), dict);
+            comm.registerListener(form);
+            IntPtr handle = form.Handle;
+            typeof(FormTest).GetField("resultFile", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, dir);
+            System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 200 };
+            answer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != form).ToList())
+                    f.BeginInvoke((MethodInvoker)(() => f.DialogResult = f is FormTestCommSettings ? DialogResult.OK : DialogResult.Yes));
+            };
+            answer.Start();
+            try
+            {
+                Get<ComboBox>(form, "comboBoxTestType").SelectedIndex = 7;
+                Click(form, "buttonStartTest_Click");
+                Assert.True(Pump(() => !Get<Thread>(form, "testThread").IsAlive, 90000), Get<TextBox>(form, "textBoxTest").Text);
+
+                Assert.Contains(unchecked((int)0x80000002), comm.Writes(key));
+                string log = Get<TextBox>(form, "textBoxTest").Text;
+                Assert.Contains("New Value: 2147483650, Actual Value: -2147483646, Stored in EEPROM: Yes", log);
+                Assert.Contains("Test successfully completed", log);
+                Assert.Contains("NewValue=\"2147483650\"", File.ReadAllText(Path.Combine(dir, "EEPROMTests.xml")));
+            }
+            finally
+            {
+                answer.Stop();
+                Click(form, "buttonStopTest_Click");
+                form.Dispose();
+                Directory.Delete(dir, true);
+            }
+        }
+
         [Fact]
         public void TestBenchRunsAgainstTheStandIn()
         {

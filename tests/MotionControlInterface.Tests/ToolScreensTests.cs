@@ -158,7 +158,7 @@ namespace MotionControlInterface.Tests
         }
 
         [Fact]
-        public void FaultsShowGroupsAndListAsTextAndClearAsTheMainWindow()
+        public void FaultsShowGroupsAndListAsText()
         {
             ControlFaultsAndWarnings faults = Started(new ControlFaultsAndWarnings(driver, new DriveParameter()));
             Assert.Equal(2 + 2 * 16, driver.Reads.Count);
@@ -174,11 +174,6 @@ namespace MotionControlInterface.Tests
             Assert.Equal("error_encoder", ((Label)Member(faults, "labelGroupErrors")).Text);
             Assert.Equal("no warnings", ((Label)Member(faults, "labelGroupWarnings")).Text);
             Assert.Equal(new[] { "1", "0x18000002", "error_encoder_comm_error", "7200" }, first.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text));
-
-            driver.Sent.Clear();
-            ((Button)faults.Controls.Find("buttonClear", true)[0]).PerformClick();
-            Assert.Equal(new[] { 0x2B, 0x60400000, Controlword.CONTROLWORD_FAULT_RESET_CMD }, driver.Sent[0]);
-            Assert.Equal(new[] { 0x22, 0x3D010001, 1 }, driver.Sent[1]);
         }
     }
 }

@@ -8,6 +8,8 @@ using MotionControlInterface.Properties;
 
 namespace MotionControlInterface.Drive.Utilities
 {
+    using Settings = MotionControlInterface.Properties.Settings;
+
     /// <summary>
     /// Stores the application specific settings
     /// </summary>
@@ -206,35 +208,35 @@ namespace MotionControlInterface.Drive.Utilities
                 // NumberFormat is writable.
                 ApplicationSettings.ApplicationNumberFormat.NumberGroupSeparator = String.Empty;
 
-                ApplicationSettings.AmsNetID = Properties.Settings.Default.AmsNetID;
-                ApplicationSettings.AmsPort = Properties.Settings.Default.AmsPort;
-                ApplicationSettings.CANopenNodeID = Properties.Settings.Default.CANopenNodeID;
-                ApplicationSettings.CANBaudrate = Properties.Settings.Default.CANBaudrate;
-                ApplicationSettings.SerialPort = Properties.Settings.Default.SerialPort;
-                ApplicationSettings.SerialBaudrate = Properties.Settings.Default.SerialBaudrate;
-                ApplicationSettings.IPAddress = Properties.Settings.Default.IPAddress;
-                ApplicationSettings.TCPPort = Properties.Settings.Default.TCPPort;
-                ApplicationSettings.NetworkAdapterNumber = Properties.Settings.Default.networkAdapterNumber;
+                ApplicationSettings.AmsNetID = Settings.Default.AmsNetID;
+                ApplicationSettings.AmsPort = Settings.Default.AmsPort;
+                ApplicationSettings.CANopenNodeID = Settings.Default.CANopenNodeID;
+                ApplicationSettings.CANBaudrate = Settings.Default.CANBaudrate;
+                ApplicationSettings.SerialPort = Settings.Default.SerialPort;
+                ApplicationSettings.SerialBaudrate = Settings.Default.SerialBaudrate;
+                ApplicationSettings.IPAddress = Settings.Default.IPAddress;
+                ApplicationSettings.TCPPort = Settings.Default.TCPPort;
+                ApplicationSettings.NetworkAdapterNumber = Settings.Default.networkAdapterNumber;
 
                 /* Profinet settings */
-                if (Properties.Settings.Default.IsProfinetDevice)
+                if (Settings.Default.IsProfinetDevice)
                 {
                     // Only Profinet is stored, as a flag. When the flag is false, DeviceCommType
                     // is left at whatever value it already has.
                     ApplicationSettings.DeviceCommType = DEVICE_COMM_TYPE.DEVICE_COMMTYPE_PNET;
                 }
 
-                ApplicationSettings.unitSystem = Properties.Settings.Default.UnitSystem;
-                ApplicationSettings.positionUnits = Properties.Settings.Default.PositionUnits;
-                ApplicationSettings.velocityUnits = Properties.Settings.Default.VelocityUnits;
-                ApplicationSettings.accelerationUnits = Properties.Settings.Default.AccelerationUnits;
-                ApplicationSettings.currentUnits = Properties.Settings.Default.CurrentUnits;
-                ApplicationSettings.voltageUnits = Properties.Settings.Default.VoltageUnits;
-                ApplicationSettings.temperatureUnits = Properties.Settings.Default.TemperatureUnits;
-                ApplicationSettings.forceUnits = Properties.Settings.Default.ForceUnits;
-                ApplicationSettings.torqueUnits = Properties.Settings.Default.TorqueUnits;
-                ApplicationSettings.gearRatioRot = Properties.Settings.Default.RotationalGearRatio;
-                ApplicationSettings.gearRatioLin = Properties.Settings.Default.LinearGearRatio;
+                ApplicationSettings.unitSystem = Settings.Default.UnitSystem;
+                ApplicationSettings.positionUnits = Settings.Default.PositionUnits;
+                ApplicationSettings.velocityUnits = Settings.Default.VelocityUnits;
+                ApplicationSettings.accelerationUnits = Settings.Default.AccelerationUnits;
+                ApplicationSettings.currentUnits = Settings.Default.CurrentUnits;
+                ApplicationSettings.voltageUnits = Settings.Default.VoltageUnits;
+                ApplicationSettings.temperatureUnits = Settings.Default.TemperatureUnits;
+                ApplicationSettings.forceUnits = Settings.Default.ForceUnits;
+                ApplicationSettings.torqueUnits = Settings.Default.TorqueUnits;
+                ApplicationSettings.gearRatioRot = Settings.Default.RotationalGearRatio;
+                ApplicationSettings.gearRatioLin = Settings.Default.LinearGearRatio;
 
                 // The stored ints are cast straight to the unit enums. A stored value outside an
                 // enum's range is passed on unchecked.
@@ -250,12 +252,12 @@ namespace MotionControlInterface.Drive.Utilities
 
                 // pathMotorDatabase, pathParameter and EdsFile are neither read nor written here,
                 // so they always start from their field values.
-                ApplicationSettings.pathMotionTasks = Properties.Settings.Default.pathMotionTask;
-                ApplicationSettings.pathFirmware = Properties.Settings.Default.pathFirmware;
-                ApplicationSettings.FIRMWAREUPDATE_ELF_FILE = Properties.Settings.Default.firmwareUpdateELFFile;
-                ApplicationSettings.FIRMWAREUPDATE_OUTPUT_PATH = Properties.Settings.Default.firmwareUpdateOutputPath;
-                ApplicationSettings.FIRMWAREUPDATE_SHELL_FILE = Properties.Settings.Default.firmwareUpdateShellFile;
-                ApplicationSettings.FIRMWAREUPDATE_SOF_FILE = Properties.Settings.Default.firmwareUpdateSOFFile;
+                ApplicationSettings.pathMotionTasks = Settings.Default.pathMotionTask;
+                ApplicationSettings.pathFirmware = Settings.Default.pathFirmware;
+                ApplicationSettings.FIRMWAREUPDATE_ELF_FILE = Settings.Default.firmwareUpdateELFFile;
+                ApplicationSettings.FIRMWAREUPDATE_OUTPUT_PATH = Settings.Default.firmwareUpdateOutputPath;
+                ApplicationSettings.FIRMWAREUPDATE_SHELL_FILE = Settings.Default.firmwareUpdateShellFile;
+                ApplicationSettings.FIRMWAREUPDATE_SOF_FILE = Settings.Default.firmwareUpdateSOFFile;
 
             }
             catch (Exception e)
@@ -274,29 +276,29 @@ namespace MotionControlInterface.Drive.Utilities
             {
                 // CurrentUILanguage is a struct. If SetLanguage was never called, shortName is
                 // null and that null is written to the setting.
-                if (ApplicationSettings.CurrentUILanguage.shortName != Properties.Settings.Default.CurrentUILanguage)
+                if (ApplicationSettings.CurrentUILanguage.shortName != Settings.Default.CurrentUILanguage)
                 {
-                    Properties.Settings.Default.CurrentUILanguage = ApplicationSettings.CurrentUILanguage.shortName;                    
+                    Settings.Default.CurrentUILanguage = ApplicationSettings.CurrentUILanguage.shortName;                    
                 }                
-                Properties.Settings.Default.AmsNetID = ApplicationSettings.AmsNetID;
-                Properties.Settings.Default.AmsPort = ApplicationSettings.AmsPort;
-                Properties.Settings.Default.CANopenNodeID = ApplicationSettings.CANopenNodeID;
-                Properties.Settings.Default.CANBaudrate = ApplicationSettings.CANBaudrate;
-                Properties.Settings.Default.SerialPort = ApplicationSettings.SerialPort;
-                Properties.Settings.Default.SerialBaudrate = ApplicationSettings.SerialBaudrate;
-                Properties.Settings.Default.IPAddress = ApplicationSettings.IPAddress;
-                Properties.Settings.Default.TCPPort = ApplicationSettings.TCPPort;
-                Properties.Settings.Default.networkAdapterNumber = ApplicationSettings.NetworkAdapterNumber;
+                Settings.Default.AmsNetID = ApplicationSettings.AmsNetID;
+                Settings.Default.AmsPort = ApplicationSettings.AmsPort;
+                Settings.Default.CANopenNodeID = ApplicationSettings.CANopenNodeID;
+                Settings.Default.CANBaudrate = ApplicationSettings.CANBaudrate;
+                Settings.Default.SerialPort = ApplicationSettings.SerialPort;
+                Settings.Default.SerialBaudrate = ApplicationSettings.SerialBaudrate;
+                Settings.Default.IPAddress = ApplicationSettings.IPAddress;
+                Settings.Default.TCPPort = ApplicationSettings.TCPPort;
+                Settings.Default.networkAdapterNumber = ApplicationSettings.NetworkAdapterNumber;
 
                 // DeviceCommType is reduced to a Profinet yes/no flag. Any other type is saved as
                 // false and comes back as the startup default.
                 if (ApplicationSettings.DeviceCommType == ApplicationSettings.DEVICE_COMM_TYPE.DEVICE_COMMTYPE_PNET)
                 {
-                    Properties.Settings.Default.IsProfinetDevice = true;
+                    Settings.Default.IsProfinetDevice = true;
                 }
                 else
                 {
-                    Properties.Settings.Default.IsProfinetDevice = false;
+                    Settings.Default.IsProfinetDevice = false;
                 }
 
                 // The units are pulled back from the UnitManager first, because changes made in
@@ -311,29 +313,29 @@ namespace MotionControlInterface.Drive.Utilities
                 forceUnits = (int)UnitManager.UManager.ActualForceUnit;
                 torqueUnits = (int)UnitManager.UManager.ActualTorqueUnit;
 
-                Properties.Settings.Default.UnitSystem = ApplicationSettings.unitSystem;
-                Properties.Settings.Default.PositionUnits = ApplicationSettings.positionUnits;
-                Properties.Settings.Default.VelocityUnits = ApplicationSettings.velocityUnits;
-                Properties.Settings.Default.AccelerationUnits = ApplicationSettings.accelerationUnits;
-                Properties.Settings.Default.CurrentUnits = ApplicationSettings.currentUnits;
-                Properties.Settings.Default.VoltageUnits = ApplicationSettings.voltageUnits;
-                Properties.Settings.Default.TemperatureUnits = ApplicationSettings.temperatureUnits;
-                Properties.Settings.Default.ForceUnits = ApplicationSettings.forceUnits;
-                Properties.Settings.Default.TorqueUnits = ApplicationSettings.torqueUnits;
-                Properties.Settings.Default.RotationalGearRatio = ApplicationSettings.gearRatioRot;
-                Properties.Settings.Default.LinearGearRatio = ApplicationSettings.gearRatioLin;
+                Settings.Default.UnitSystem = ApplicationSettings.unitSystem;
+                Settings.Default.PositionUnits = ApplicationSettings.positionUnits;
+                Settings.Default.VelocityUnits = ApplicationSettings.velocityUnits;
+                Settings.Default.AccelerationUnits = ApplicationSettings.accelerationUnits;
+                Settings.Default.CurrentUnits = ApplicationSettings.currentUnits;
+                Settings.Default.VoltageUnits = ApplicationSettings.voltageUnits;
+                Settings.Default.TemperatureUnits = ApplicationSettings.temperatureUnits;
+                Settings.Default.ForceUnits = ApplicationSettings.forceUnits;
+                Settings.Default.TorqueUnits = ApplicationSettings.torqueUnits;
+                Settings.Default.RotationalGearRatio = ApplicationSettings.gearRatioRot;
+                Settings.Default.LinearGearRatio = ApplicationSettings.gearRatioLin;
 
                 /* file paths */
-                Properties.Settings.Default.pathMotionTask = ApplicationSettings.pathMotionTasks;
-                Properties.Settings.Default.pathFirmware = ApplicationSettings.pathFirmware;
-                Properties.Settings.Default.firmwareUpdateELFFile = ApplicationSettings.FIRMWAREUPDATE_ELF_FILE;
-                Properties.Settings.Default.firmwareUpdateOutputPath = ApplicationSettings.FIRMWAREUPDATE_OUTPUT_PATH;
-                Properties.Settings.Default.firmwareUpdateShellFile = ApplicationSettings.FIRMWAREUPDATE_SHELL_FILE;
-                Properties.Settings.Default.firmwareUpdateSOFFile = ApplicationSettings.FIRMWAREUPDATE_SOF_FILE;
+                Settings.Default.pathMotionTask = ApplicationSettings.pathMotionTasks;
+                Settings.Default.pathFirmware = ApplicationSettings.pathFirmware;
+                Settings.Default.firmwareUpdateELFFile = ApplicationSettings.FIRMWAREUPDATE_ELF_FILE;
+                Settings.Default.firmwareUpdateOutputPath = ApplicationSettings.FIRMWAREUPDATE_OUTPUT_PATH;
+                Settings.Default.firmwareUpdateShellFile = ApplicationSettings.FIRMWAREUPDATE_SHELL_FILE;
+                Settings.Default.firmwareUpdateSOFFile = ApplicationSettings.FIRMWAREUPDATE_SOF_FILE;
 
                 // Nothing reaches the user configuration file until this call. A failure above
                 // skips the save entirely and keeps the previous file.
-                Properties.Settings.Default.Save();
+                Settings.Default.Save();
             }
             catch(Exception e)
             {                

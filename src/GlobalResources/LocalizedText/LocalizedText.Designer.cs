@@ -1460,6 +1460,11 @@ namespace MotionControlInterface.GlobalResources.LocalizedText
             get { return ResourceManager.GetString("GroupBox_Txt_ProfiD_FaultBuffer", resourceCulture); }
         }
     
+        public static string Label_Txt_ProfiD_OperationMode
+        {
+            get { return ResourceManager.GetString("Label_Txt_ProfiD_OperationMode", resourceCulture); }
+        }
+    
         public static string Label_Txt_FirmwareUpdate_File
         {
             get { return ResourceManager.GetString("Label_Txt_FirmwareUpdate_File", resourceCulture); }

@@ -320,7 +320,7 @@ namespace MotionControlInterface.Drive.Functions.Test
                 if (FormMain.CommConnectionActive == false)
                 {
                     #region none communication available, ask for communication settings
-                    result = MessageBox.Show("Communication is not active!! \n\nWould you like to connect to the drive now?",
+                    result = showMessage("Communication is not active!! \n\nWould you like to connect to the drive now?",
                     "Communication check", MessageBoxButtons.YesNo,
                     MessageBoxIcon.Question);
 
@@ -342,7 +342,7 @@ namespace MotionControlInterface.Drive.Functions.Test
                             }
                             else
                             {
-                                MessageBox.Show("Error when connecting to drive!! Please verify the settings.\n",
+                                showMessage("Error when connecting to drive!! Please verify the settings.\n",
                                         "Error", MessageBoxButtons.OK,
                                         MessageBoxIcon.Error);
                                 addText("Error when connecting to drive!! Please verify the settings.\n");
@@ -362,7 +362,7 @@ namespace MotionControlInterface.Drive.Functions.Test
                 else
                 {
                     #region Drive communication already established, disconnect communication channel for test
-                    DialogResult diagResult = MessageBox.Show("Drive is already connected to MotionGUI.\n\n"
+                    DialogResult diagResult = showMessage("Drive is already connected to MotionGUI.\n\n"
                         + "Please disconnect the communication and restart the test.\n",
                          "Communication Check", MessageBoxButtons.OK,
                          MessageBoxIcon.Asterisk);
@@ -445,7 +445,7 @@ namespace MotionControlInterface.Drive.Functions.Test
                 portState = commDriver.connect(currentConnection, false, ref errorString);
                 if (portState == CommPortState.OPEN_ERROR)
                 {
-                    MessageBox.Show("Error when reconnecting to drive.\n Aborting Test!!!\n",
+                    showMessage("Error when reconnecting to drive.\n Aborting Test!!!\n",
                             "Error", MessageBoxButtons.OK,
                             MessageBoxIcon.Error);
 
@@ -549,9 +549,8 @@ namespace MotionControlInterface.Drive.Functions.Test
                         (entry.Value.dataType == 5) ||
                         (entry.Value.dataType == 1))
                     {
-                        // Convert.ToUInt32 throws OverflowException for a negative value read from
-                        // an unsigned object, so such a reply stops the thread.
-                        uint newVal = Convert.ToUInt32(val) + 1;
+                        // An unsigned object's reply is taken as its 32 bits, bit 31 included.
+                        uint newVal = unchecked((uint)val) + 1;
                         commDriver.write(driveId, 0x22, (int)entry.Key, (int)newVal);
                         ComparisonEntry tEntry = new ComparisonEntry(entry.Key, val, null, false);
                         comparisonList.Add(tEntry);
@@ -636,7 +635,7 @@ namespace MotionControlInterface.Drive.Functions.Test
                 portState = commDriver.connect(currentConnection, false, ref errorString);
                 if (portState == CommPortState.OPEN_ERROR)
                 {
-                    MessageBox.Show("Error when reconnecting to drive.\n Aborting Test!!!\n",
+                    showMessage("Error when reconnecting to drive.\n Aborting Test!!!\n",
                             "Error", MessageBoxButtons.OK,
                             MessageBoxIcon.Error);
 
@@ -695,7 +694,7 @@ namespace MotionControlInterface.Drive.Functions.Test
                             currentEntry.NewValue = (UInt32)actValue;
                             // The subtraction is done in unsigned arithmetic, so only a rise of
                             // exactly one gives 1.
-                            if (Math.Abs((UInt32)(actValue - Convert.ToUInt32(currentEntry.OldValue))) == 1)
+                            if (Math.Abs((UInt32)(actValue - unchecked((uint)(int)currentEntry.OldValue))) == 1)
                             {
                                 currentEntry.IsObjectChanged = true;
                                 isChanged = true;
@@ -752,7 +751,7 @@ namespace MotionControlInterface.Drive.Functions.Test
                 }
                 catch (Exception exxx)
                 {
-                    MessageBox.Show(exxx.Message + "\n" + exxx.StackTrace, "Error",
+                    showMessage(exxx.Message + "\n" + exxx.StackTrace, "Error",
                         MessageBoxButtons.OK, MessageBoxIcon.Error);
                     addText("Error when saving result file...\n");
                     addText("Test Aborted\n");
@@ -831,7 +830,7 @@ namespace MotionControlInterface.Drive.Functions.Test
                 portState = commDriver.connect(currentConnection, false, ref errorString);
                 if (portState == CommPortState.OPEN_ERROR)
                 {
-                    MessageBox.Show("Error when reconnecting to drive.\n Aborting Test!!!\n",
+                    showMessage("Error when reconnecting to drive.\n Aborting Test!!!\n",
                             "Error", MessageBoxButtons.OK,
                             MessageBoxIcon.Error);
 
@@ -876,7 +875,7 @@ namespace MotionControlInterface.Drive.Functions.Test
                 Thread.Sleep(50);
 
                 addText("Test successfully completed\n");
-                MessageBox.Show("The Test was completed successfully.",
+                showMessage("The Test was completed successfully.",
                 "Test Complete", MessageBoxButtons.OK,
                 MessageBoxIcon.Asterisk);
 
@@ -1868,6 +1867,22 @@ namespace MotionControlInterface.Drive.Functions.Test
             {
                 textBoxTest.AppendText(text);
             }
+        }
+
+        /// <summary>
+        /// Shows a message box on the UI thread, as addText writes the log: the tests call it from
+        /// their worker threads.
+        /// </summary>
+        private DialogResult showMessage(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
+        {
+            if (textBoxTest.InvokeRequired == true)
+            {
+                return (DialogResult)textBoxTest.Invoke((Func<DialogResult>)delegate()
+                {
+                    return MessageBox.Show(text, caption, buttons, icon);
+                });
+            }
+            return MessageBox.Show(text, caption, buttons, icon);
         }
         #endregion
 

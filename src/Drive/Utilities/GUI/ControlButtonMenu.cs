@@ -21,8 +21,9 @@ namespace MotionControlInterface.Drive.Utilities.GUI
             flowLayoutPanelButtons = new FlowLayoutPanel { Location = new Point(10, 45), Size = new Size(360, 600), AutoScroll = true, Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left };
             Controls.Add(labelTitle);
             Controls.Add(flowLayoutPanelButtons);
+            // Docked left, a menu keeps its width: the main window sets the splitter from it.
             Width = 380;
-            Dock = DockStyle.Fill;
+            Dock = DockStyle.Left;
         }
 
         /// <summary>

@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.Threading;
 using System.Windows.Forms;
 using MotionControlInterface.driver;
 using MotionControlInterface.driver.can;
@@ -14,8 +13,7 @@ namespace MotionControlInterface.Drive.Control.Functions.FaultsAndWarnings
     /// <summary>
     /// Tool screen of the drive's faults and warnings (0x3D00/0x3D01): the group error and warning
     /// words as text, and the eight entries of each list with their time stamps. The group words are
-    /// read on every timer tick; a list is read again when its group word changes. Clear does what
-    /// the main window's Clear Faults button does.
+    /// read on every timer tick; a list is read again when its group word changes.
     /// </summary>
     public class ControlFaultsAndWarnings : ControlTemplate, CANListenerItf
     {
@@ -29,7 +27,6 @@ namespace MotionControlInterface.Drive.Control.Functions.FaultsAndWarnings
         private DriveParameter drvParam;
         private Label labelTitle;
         private Button buttonBack;
-        private Button buttonClear;
         private Label labelErrors;
         private Label labelGroupErrors;
         private Label labelWarnings;
@@ -48,8 +45,6 @@ namespace MotionControlInterface.Drive.Control.Functions.FaultsAndWarnings
             PictureBox pictureBox = new PictureBox { Location = new Point(10, 10), Size = new Size(45, 45), BackgroundImage = Properties.Resources.iconErrorsAndWarnings1, BackgroundImageLayout = ImageLayout.Zoom };
             labelTitle = new Label { Location = new Point(65, 20), AutoSize = true, Font = new Font("Arial", 12F, FontStyle.Bold) };
             buttonBack = new Button { Name = "buttonBack", Location = new Point(360, 17), Size = new Size(140, 40), Image = Properties.Resources.iconBack, ImageAlign = ContentAlignment.MiddleLeft, TextAlign = ContentAlignment.MiddleRight };
-            buttonClear = new Button { Name = "buttonClear", Location = new Point(10, 70), Size = new Size(140, 30) };
-            buttonClear.Click += buttonClear_Click;
             labelErrors = new Label { Location = new Point(10, 115), AutoSize = true, Font = new Font("Arial", 9F, FontStyle.Bold) };
             labelGroupErrors = new Label { Location = new Point(120, 112), Size = new Size(380, 20), TextAlign = ContentAlignment.MiddleLeft };
             listViewErrors = createList(new Point(10, 140));
@@ -57,7 +52,7 @@ namespace MotionControlInterface.Drive.Control.Functions.FaultsAndWarnings
             labelGroupWarnings = new Label { Location = new Point(120, 362), Size = new Size(380, 20), TextAlign = ContentAlignment.MiddleLeft };
             listViewWarnings = createList(new Point(10, 390));
             timerUpdate.Tick += timerUpdate_Tick;
-            Controls.AddRange(new System.Windows.Forms.Control[] { pictureBox, labelTitle, buttonBack, buttonClear, labelErrors, labelGroupErrors, listViewErrors, labelWarnings, labelGroupWarnings, listViewWarnings });
+            Controls.AddRange(new System.Windows.Forms.Control[] { pictureBox, labelTitle, buttonBack, labelErrors, labelGroupErrors, listViewErrors, labelWarnings, labelGroupWarnings, listViewWarnings });
             Dock = DockStyle.Fill;
             Localize();
         }
@@ -78,7 +73,6 @@ namespace MotionControlInterface.Drive.Control.Functions.FaultsAndWarnings
         {
             labelTitle.Text = LocalizedText.MenuStrip_Txt_FormMain_MenuItemFaultsWarnings;
             buttonBack.Text = LocalizedText.Button_Txt_MainMenu;
-            buttonClear.Text = LocalizedText.Button_Txt_FormMain_Clear_Faults;
             labelErrors.Text = LocalizedText.Label_Txt_Faults_GroupErrors;
             labelWarnings.Text = LocalizedText.Label_Txt_Faults_GroupWarnings;
             foreach (ListView list in new ListView[] { listViewErrors, listViewWarnings })
@@ -135,21 +129,6 @@ namespace MotionControlInterface.Drive.Control.Functions.FaultsAndWarnings
                 read(ObjDictMacros.OD_WARNING_LIST_GROUP_WARNING);
             }
             update();
-        }
-
-        private void buttonClear_Click(object sender, EventArgs e)
-        {
-            if (!IsCommunicationActive)
-            {
-                ShowCommError();
-                return;
-            }
-            int id = drvParam.getCANopenSDOID(0);
-            commDriver.write(id, 0x2B, 0x60400000, Controlword.CONTROLWORD_FAULT_RESET_CMD); // Clear Error
-            Thread.Sleep(50);
-            commDriver.write(id, 0x22, 0x3D010001, 1); //clear warnings
-            Thread.Sleep(50);
-            requestAll();
         }
 
         /// <summary>

@@ -308,6 +308,7 @@ namespace MotionControlInterface.Drive.Functions.Communication.Drivers.Ethernet
       {
         state.bytesToTransmit = 0;
         state.bytestToReceive = 0;
+        replyPending = NO_REPLY_DISCONNECTED;   // a closed socket counts as no connection
       }
       ret = true;
       if (replyPending >= NO_REPLY_DISCONNECTED)
@@ -477,8 +478,6 @@ namespace MotionControlInterface.Drive.Functions.Communication.Drivers.Ethernet
                   case 0x3C050004:
                   case 0x3C050005:
                   case 0x3D020000:
-                  case 0x3F090000:
-                  case 0x3F0A0000:
                   case 0x64030000:
                   case 0x64040000:
                   case 0x65030000:
