@@ -108,6 +108,7 @@ namespace MotionControlInterface.Tests
             Call(form, "buttonStart_Click");
             ListBox results = Get<ListBox>(form, "listBoxResults");
             for (int i = 0; i < 200 && results.Items.Count < 2; i++) Call(form, "timerUpdate_Tick");
+            Get<Timer>(form, "timerUpdate").Stop();     // its last wait would close a later test's link
 
             Assert.Equal(new[] { "127.0.0.1_30999", "127.0.0.3_30999" }, comm.Connections);
             Assert.Equal(2, Requests.Count(r => r == "22 3B030001 10"));
