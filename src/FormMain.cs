@@ -2319,9 +2319,8 @@ namespace MotionControlInterface
                         objectDict.replace(0x60610000, opMode);
 
                         // Only mode numbers that index into opmodes get a text; larger or negative
-                        // values leave the text box unchanged. A negative value would still throw
-                        // here.
-                        if (opMode < OperationModes.opmodes.Length)
+                        // values leave the text box unchanged.
+                        if (opMode >= 0 && opMode < OperationModes.opmodes.Length)
                         {
                             string[] splitStr = OperationModes.opmodes[opMode].Split(':');
                             // The resource key is built from the part after the colon with spaces

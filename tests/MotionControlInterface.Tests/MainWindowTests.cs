@@ -122,6 +122,16 @@ namespace MotionControlInterface.Tests
             modes.SelectedIndex = modes.FindString(" 1:");
             MainWindow.Call(main.Form, "comboBoxDriveModes_SelectedIndexChanged", null, EventArgs.Empty);
             MainWindow.WaitFor(() => main.Text("textBoxActualOpMode").Trim().StartsWith("1: "), "operation mode 1");
+            string modeOne = main.Text("textBoxActualOpMode");
+
+            // a maker's own mode is negative: the poll keeps running and the text stays as it was
+            CommInterface driver = (CommInterface)MainWindow.Get(main.Form, "commDriver");
+            CANopenObjectDictionary dict = (CANopenObjectDictionary)MainWindow.Get(main.Form, "objectDict");
+            driver.write(1, 0x2F, 0x60600000, -3);
+            MainWindow.WaitFor(() => Equals(dict.list[0x60610000].value, -3), "actual mode -3 from the poll");
+            Assert.Equal(modeOne, main.Text("textBoxActualOpMode"));
+            driver.write(1, 0x2F, 0x60600000, 1);
+            MainWindow.WaitFor(() => Equals(dict.list[0x60610000].value, 1), "actual mode 1 again");
         }
 
         [Fact]
