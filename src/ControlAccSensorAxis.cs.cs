@@ -389,9 +389,10 @@ namespace MotionControlInterface
                 this.SensorValue = Convert.ToDouble(accValue.Text);
             }
             // Reads the visible warning box, so text typed but not yet sent is parsed as well.
-            if (!textBoxWarningValue.Text.Equals(string.Empty))
+            double warningValue;
+            if (double.TryParse(textBoxWarningValue.Text, out warningValue))
             {
-                this.WarningValue = Convert.ToDouble(textBoxWarningValue.Text);
+                this.WarningValue = warningValue;
             }
             if (!accTimeValue.Text.Equals(string.Empty))
             {
