@@ -86,6 +86,14 @@ namespace MotionControlInterface
         {
             InitializeComponent();
 
+            // Tab moves focus before key-up, so Tab is confirmed on key-down while the edited box
+            // still has focus.
+            foreach (Control c in tableLayoutPanelLimits.Controls)
+            {
+                if (c is TextBox)
+                    c.PreviewKeyDown += this.textBox_PreviewKeyDown;
+            }
+
             toolTip = new System.Windows.Forms.ToolTip();
             helpProvider = new System.Windows.Forms.HelpProvider();
             // Localize sets help on controls, so toolTip and helpProvider must be created before
@@ -286,10 +294,22 @@ namespace MotionControlInterface
 
         #region EventHandling
 
+        private void textBox_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
+        {
+            if ((e.KeyCode == Keys.Tab) && (e.Modifiers != Keys.Shift))
+            {
+                // Handled marks a Tab passed on from key-down, so the later key-up on the next box
+                // is ignored.
+                KeyEventArgs args = new KeyEventArgs(e.KeyData);
+                args.Handled = true;
+                textBox_KeyUp(sender, args);
+            }
+        }
+
         private void textBox_KeyUp(object sender, KeyEventArgs e)
         {
             // Handling of return and Tab key
-            if ((e.KeyCode == Keys.Return) || ((e.KeyCode == Keys.Tab) && (e.Modifiers != Keys.Shift)))
+            if ((e.KeyCode == Keys.Return) || ((e.KeyCode == Keys.Tab) && (e.Modifiers != Keys.Shift) && e.Handled))
             {
                 // Yellow marks a value the user has edited but not yet confirmed, so only such
                 // fields are written to the drive. A value refreshed by the timer never turns a
