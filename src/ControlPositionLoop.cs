@@ -154,10 +154,9 @@ namespace MotionControlInterface
 
         private void textBox_KeyUp(object sender, KeyEventArgs e)
         {
-            // The && binds tighter than ||, so Enter always commits while Tab commits only when
-            // Shift is not the sole modifier; Shift+Tab moves back without writing to the drive.
-            if (e.KeyCode == Keys.Enter || 
-                e.KeyCode == Keys.Tab && e.Modifiers != Keys.Shift)
+            // Enter commits here; Tab is committed in textBox_PreviewKeyDown, because focus has
+            // already moved to the next box by the time its key up arrives.
+            if (e.KeyCode == Keys.Enter)
             {
                 if (this.downloadAndReadBack(sender, this.commDriver, this.drvParam))
                 {
@@ -174,6 +173,16 @@ namespace MotionControlInterface
             if (e.KeyCode == Keys.Enter)
             {
                 this.SelectNextControl(this.ActiveControl, true, true, true, true);
+            }
+        }
+
+        // Tab commits only when Shift is not the sole modifier; Shift+Tab moves back without
+        // writing to the drive.
+        private void textBox_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
+        {
+            if (e.KeyCode == Keys.Tab && e.Modifiers != Keys.Shift)
+            {
+                ((TextBox)sender).BackColor = this.downloadAndReadBack(sender, this.commDriver, this.drvParam) ? Color.White : Color.Red;
             }
         }
 
@@ -356,6 +365,7 @@ namespace MotionControlInterface
             this.textBoxPositionLoopPGain.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.textBoxPositionLoopPGain.ModifiedChanged += new System.EventHandler(this.textBox_TextChanged);
             this.textBoxPositionLoopPGain.KeyUp += new System.Windows.Forms.KeyEventHandler(this.textBox_KeyUp);
+            this.textBoxPositionLoopPGain.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.textBox_PreviewKeyDown);
             // 
             // labelPositionControlFFGain
             // 
@@ -380,6 +390,7 @@ namespace MotionControlInterface
             this.textBoxPositionLoopFFGain.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.textBoxPositionLoopFFGain.ModifiedChanged += new System.EventHandler(this.textBox_TextChanged);
             this.textBoxPositionLoopFFGain.KeyUp += new System.Windows.Forms.KeyEventHandler(this.textBox_KeyUp);
+            this.textBoxPositionLoopFFGain.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.textBox_PreviewKeyDown);
             // 
             // textBoxPosWindow
             // 
@@ -393,6 +404,7 @@ namespace MotionControlInterface
             this.textBoxPosWindow.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.textBoxPosWindow.ModifiedChanged += new System.EventHandler(this.textBox_TextChanged);
             this.textBoxPosWindow.KeyUp += new System.Windows.Forms.KeyEventHandler(this.textBox_KeyUp);
+            this.textBoxPosWindow.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.textBox_PreviewKeyDown);
             // 
             // textBoxPosWTime
             // 
@@ -406,6 +418,7 @@ namespace MotionControlInterface
             this.textBoxPosWTime.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.textBoxPosWTime.ModifiedChanged += new System.EventHandler(this.textBox_TextChanged);
             this.textBoxPosWTime.KeyUp += new System.Windows.Forms.KeyEventHandler(this.textBox_KeyUp);
+            this.textBoxPosWTime.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.textBox_PreviewKeyDown);
             // 
             // labelPosWindowUnit
             // 
