@@ -133,7 +133,7 @@ namespace MotionControlInterface
             comboBoxTriggerSource.SelectedIndex = Settings.Default.scopeTimeTriggerSource;
             checkBoxContinuousRecording.Checked = Settings.Default.scopeTimeContinousReading;
 
-            comboBoxTriggerSourceUnit.SelectedIndex = Settings.Default.scopeTriggerSourceUnit;
+            comboBoxTriggerSourceUnit.SelectedIndex = Settings.Default.scopeTriggerSourceUnit < comboBoxTriggerSourceUnit.Items.Count ? Settings.Default.scopeTriggerSourceUnit : 0;
             comboBoxTriggerSourceUnit.MouseWheel += new System.Windows.Forms.MouseEventHandler(this.comboBox_MouseWheelDisable);
         }
 
@@ -238,6 +238,17 @@ namespace MotionControlInterface
 
                 if (checkBoxContinuousRecording.Checked)
                 {
+                    int offset1;
+                    try
+                    {
+                        offset1 = Convert.ToInt32(textBoxOffset1.Text);
+                    }
+                    catch (FormatException fe)
+                    {
+                        MessageBox.Show(fe.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return;
+                    }
+
                     scopeGraph.IsEnableZoom = false;
                     scopeGraph.IsEnableHPan = false;
                     scopeGraph.IsEnableVPan = false;
@@ -259,7 +270,7 @@ namespace MotionControlInterface
                     // In continuous mode only channel 1 is configured, and its word carries no
                     // active bit, unlike the single-shot path that goes through getChannelSource.
                     commDriver.write(targetID, 0x22, 0x3C040001
-                        , actScopeIdx[0] + (Convert.ToInt32(textBoxOffset1.Text) << 16));
+                        , actScopeIdx[0] + (offset1 << 16));
                     // The upload mode is written last, after the channel source, so the drive
                     // starts with the channel already set.
                     commDriver.write(targetID, 0x22, 0x3C030006, (int)DriveParameter.UploadModes.CONTINUOUS);
