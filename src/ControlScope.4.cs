@@ -270,6 +270,19 @@ namespace MotionControlInterface
                             {
                                 channelActive[index] = true;
 
+                                if (size > actScopeData.GetLength(1))
+                                {
+                                    int[,] widened = new int[actScopeData.GetLength(0), size];
+                                    for (int c = 0; c < actScopeData.GetLength(0); c++)
+                                    {
+                                        for (int s = 0; s < actScopeData.GetLength(1); s++)
+                                        {
+                                            widened[c, s] = actScopeData[c, s];
+                                        }
+                                    }
+                                    actScopeData = widened;
+                                }
+
                                 // The two Read calls step past the pointpairlist start tag and the
                                 // whitespace after it, so the reader sits on the first point
                                 // element. The loop below then assumes each point is exactly two
@@ -284,9 +297,8 @@ namespace MotionControlInterface
                                     double yval = Convert.ToDouble(reader.GetAttribute("y"), CultureInfo.InvariantCulture);
 
                                     // Samples are kept here as whole numbers, channel first and
-                                    // then sample index. The array holds 1000 samples per channel,
-                                    // so a size above 1000 throws IndexOutOfRangeException, which
-                                    // the XmlException handler does not catch.
+                                    // then sample index. The array is widened above when a list
+                                    // holds more samples than it currently fits.
                                     actScopeData[index, i] = Convert.ToInt32(yval);  // actScopeData in old format: channel first, then data - used for properties
 
                                     PointPair dataPair = new PointPair(xval, yval);
