@@ -184,7 +184,7 @@ namespace MotionControlInterface
                 System.Windows.Forms.MessageBox.Show("Error when saving scope settings!!", "Write error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                 if (scopeSettingsStream != null)
                 {
-                    scopeSettingsStream.Flush();
+                    try { scopeSettingsStream.Flush(); } catch (ObjectDisposedException) { }
                     scopeSettingsStream.Close();
                 }
             }
