@@ -67,7 +67,7 @@ namespace MotionControlInterface
             new ScopeEntry("FOLLOWING_ERROR", UnitType.Position),//33
             new ScopeEntry("IPO_COMMAND_POSITION", UnitType.Position),//34
             new ScopeEntry("IPO_ACTUAL_POSITION", UnitType.Position),//35
-            new ScopeEntry("IPO_COMMAND_VELOCITY", UnitType.Position),//36
+            new ScopeEntry("IPO_COMMAND_VELOCITY", UnitType.Velocity),//36
             new ScopeEntry("IPO_TIME_DIFF", UnitType.None),//37
             new ScopeEntry("MOTOR_I2T ACTUAL", UnitType.None),//38
             new ScopeEntry("AMP I2T ACTUAL", UnitType.None),//39
