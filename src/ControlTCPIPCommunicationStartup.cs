@@ -447,6 +447,7 @@ namespace MotionControlInterface
 		private IList<LivePacketDevice> allDevices;
 		public DataTable deviceTable;
 		private int SetColumnIndex;
+		private int SignalColumnIndex;
 		private List<DCPDevice> DCPDevices = new List<DCPDevice>();
 
 		public event System.EventHandler DeviceCommTypeChanged;
@@ -502,7 +503,7 @@ namespace MotionControlInterface
 			DataGridViewButtonColumn signalButton = new DataGridViewButtonColumn();
 			signalButton.Text = "Signal";
 			signalButton.UseColumnTextForButtonValue = true;
-			SetColumnIndex = this.dataGridViewPNDevices.Columns.Add(signalButton);
+			SignalColumnIndex = this.dataGridViewPNDevices.Columns.Add(signalButton);
 
 			// Only grid columns 1 and 2 are made read-only. Other columns can be edited, and the
 			// Set handler reads its values from them.
@@ -768,9 +769,9 @@ namespace MotionControlInterface
 
                 DCPProtocolMulticast identReq = new DCPProtocolMulticast(address);
 
-                // Arguments are the snapshot length (100 bytes), promiscuous mode and a 1000 ms
-                // read timeout. Each captured frame holds at most its first 100 bytes.
-                PacketCommunicator communicator = selectedDevice.Open(100,
+                // Arguments are the snapshot length (65536 bytes), promiscuous mode and a 1000 ms
+                // read timeout. Each captured frame is kept whole.
+                PacketCommunicator communicator = selectedDevice.Open(65536,
                                                                       PacketDeviceOpenAttributes.Promiscuous,
                                                                       1000);
 
@@ -871,7 +872,7 @@ namespace MotionControlInterface
             if (e.RowIndex < 0)
                 return;
 
-            if (e.ColumnIndex == 0)
+            if (e.ColumnIndex == SetColumnIndex)
             {
 
                 PacketDevice selectedDevice = allDevices[comboBoxNetworkAdapter.SelectedIndex];
@@ -934,7 +935,7 @@ namespace MotionControlInterface
             }
 
 
-            if (e.ColumnIndex == 1)
+            if (e.ColumnIndex == SignalColumnIndex)
             {
 
                 PacketDevice selectedDevice = allDevices[comboBoxNetworkAdapter.SelectedIndex];
