@@ -319,9 +319,9 @@ namespace MotionControlInterface
             if (e.KeyCode == Keys.Return | e.KeyCode == Keys.Return)
             {
                 string input = txtCommandPrompt.Text.Trim();
-                // Assumes the text still begins with the prompt. If it is shorter than the prompt
-                // after Trim, Remove throws. The caret handlers below keep the prompt in place.
-                string command = input.Remove(0, prompt.Length);
+                // The prompt is removed only when the text still begins with it; otherwise the
+                // whole text is taken as the command. The caret handlers below keep the prompt in place.
+                string command = input.StartsWith(prompt, StringComparison.Ordinal) ? input.Remove(0, prompt.Length) : input;
 
                 // Empty commands go through only when allowEmptyCommand is set. They then reach
                 // ProcessGeneralCommand as [""] and send just "\n".
