@@ -87,10 +87,8 @@ namespace MotionControlInterface.Drive.Functions.Communication.Drivers.Ethernet.
             {
                 // A part that is empty, not a number or above 255 makes Convert.ToByte throw; the
                 // catch below hides that from the caller.
-                DeviceIpAddress[0] = Convert.ToByte(temp[0]);
-                DeviceIpAddress[1] = Convert.ToByte(temp[1]);
-                DeviceIpAddress[2] = Convert.ToByte(temp[2]);
-                DeviceIpAddress[3] = Convert.ToByte(temp[3]);
+                byte[] parsed = { Convert.ToByte(temp[0]), Convert.ToByte(temp[1]), Convert.ToByte(temp[2]), Convert.ToByte(temp[3]) };
+                Array.Copy(parsed, DeviceIpAddress, 4);
             }
             catch
             {
@@ -106,10 +104,8 @@ namespace MotionControlInterface.Drive.Functions.Communication.Drivers.Ethernet.
             }
             try
             {
-                DeviceSubnetmask[0] = Convert.ToByte(temp[0]);
-                DeviceSubnetmask[1] = Convert.ToByte(temp[1]);
-                DeviceSubnetmask[2] = Convert.ToByte(temp[2]);
-                DeviceSubnetmask[3] = Convert.ToByte(temp[3]);
+                byte[] parsed = { Convert.ToByte(temp[0]), Convert.ToByte(temp[1]), Convert.ToByte(temp[2]), Convert.ToByte(temp[3]) };
+                Array.Copy(parsed, DeviceSubnetmask, 4);
             }
             catch
             {
@@ -125,10 +121,8 @@ namespace MotionControlInterface.Drive.Functions.Communication.Drivers.Ethernet.
             }
             try
             {
-                DeviceStandardGateway[0] = Convert.ToByte(temp[0]);
-                DeviceStandardGateway[1] = Convert.ToByte(temp[1]);
-                DeviceStandardGateway[2] = Convert.ToByte(temp[2]);
-                DeviceStandardGateway[3] = Convert.ToByte(temp[3]);
+                byte[] parsed = { Convert.ToByte(temp[0]), Convert.ToByte(temp[1]), Convert.ToByte(temp[2]), Convert.ToByte(temp[3]) };
+                Array.Copy(parsed, DeviceStandardGateway, 4);
             }
             catch
             {
