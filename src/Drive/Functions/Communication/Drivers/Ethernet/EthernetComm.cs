@@ -191,6 +191,7 @@ namespace MotionControlInterface.Drive.Functions.Communication.Drivers.Ethernet
       {
         if (running)
         {
+          bytesBuffered += txbyte.Length;
           transmitMsgQueue.push(txbyte);
         }
       }
