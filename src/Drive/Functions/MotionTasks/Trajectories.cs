@@ -297,7 +297,7 @@ namespace MotionControlInterface.Drive.Functions.MotionTasks
             parac.ndec = ntmpdec / pamUsec;
             // Cruise time is spQ / vp. Example: 90000 cnt at 100000 cnt/s is 900000 µs, which is
             // 7200 cycles.
-            parac.nvel = 1000000 * spQ / (parac.vp * pamUsec);
+            parac.nvel = 1000000 * spQ / ((long)parac.vp * pamUsec);
 
             // Error if negative for some segment
 
@@ -597,6 +597,10 @@ namespace MotionControlInterface.Drive.Functions.MotionTasks
                     if (ev == (int)TRAJECTORY_Events.TRAJECTORY_EVENT_STOP)
                     {
                         parac.state = TRAJECTORY_States.TRAJECTORY_STATE_STOPPING;
+                        parac.a0 = -Math.Abs(parac.dec);
+                        parac.v0 = parac.velAct;
+                        parac.p0 = parac.posAct;
+                        parac.t = 0;
                         ev = (int)TRAJECTORY_Events.TRAJECTORY_EVENT_NO;
                     }
                     else
@@ -706,8 +710,8 @@ namespace MotionControlInterface.Drive.Functions.MotionTasks
 
                 case TRAJECTORY_States.TRAJECTORY_STATE_STOPPING:
 
-                    // No segment switch happens while stopping. a0, v0 and p0 stay those of the
-                    // segment active at the stop, and the polynomial runs on with growing t.
+                    // No segment switch happens while stopping. a0, v0 and p0 are set at the stop
+                    // to decelerate from the last sample, and the polynomial runs on with growing t.
                     // Finished comes when velAct is zero or below, without the in-position wait.
                     parac.t += parac.timeDltusMod;
                     // change nothing since position calculated from time
