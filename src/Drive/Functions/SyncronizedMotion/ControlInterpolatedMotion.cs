@@ -21,6 +21,7 @@ namespace MotionControlInterface.Drive.Functions.SyncronizedMotion
 		private DriveParameter driveParam;
 		private Boolean running;
 		private LogFile logFile;
+		private Thread thr;
 
 		private System.Windows.Forms.PictureBox pictureBoxMotionTasks;
 		private System.Windows.Forms.Label labelInterpolatedMotion;
@@ -126,7 +127,10 @@ namespace MotionControlInterface.Drive.Functions.SyncronizedMotion
 			if (running)
 				return;
 
-			Thread thr = new Thread(new ThreadStart(run));
+			// A loop stopped just before still finishes its cycle; it ends before the new one starts.
+			if (thr != null && thr.IsAlive)
+				thr.Join();
+			thr = new Thread(new ThreadStart(run));
 			thr.Name = "InterpolatedMotion";
 			thr.Priority = ThreadPriority.AboveNormal;
 			// A loop kept on by "continue timer" must not keep the program alive once it closes.
@@ -205,6 +209,8 @@ namespace MotionControlInterface.Drive.Functions.SyncronizedMotion
 
 		private void buttonStart_Click(object sender, EventArgs e)
 		{
+			if (logFile == null)
+				return;
 			amplitude = Convert.ToInt32(textBoxAmplitude.Text); // [cnt]
 			motionShape = comboBoxType.SelectedIndex;
 			motionRunning = true;
