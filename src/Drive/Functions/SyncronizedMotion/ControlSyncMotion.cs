@@ -230,10 +230,14 @@ namespace MotionControlInterface.Drive.Functions.SyncronizedMotion
 								data[1]=(byte)((Controlword.CONTROLWORD_ENABLE_OPERATION_CMD | Controlword.CONTROLWORD_PROFILEPOS_NEW_SETPOINT) >> 8);
 		
 								// toggle target value...
-								if (targetValue == Convert.ToInt32(textBoxPosition.Text)) {
-									targetValue =-Convert.ToInt32(textBoxPosition.Text);
+								int position;
+								if (!int.TryParse(textBoxPosition.Text, out position)) {
+									position = (int)amplitude;
+								}
+								if (targetValue == position) {
+									targetValue =-position;
 								} else {
-									targetValue = Convert.ToInt32(textBoxPosition.Text);
+									targetValue = position;
 								}
 
 								numCyclesNoTargetReached=0;
