@@ -601,7 +601,7 @@ namespace MotionControlInterface.Drive.Utilities.GUI
                     }
                 }
             }
-            else if (m_Orientation == Orientations.Vertical)
+            else if (m_Orientation == Orientations.Vertical && m_ShowMajorUnits)
             {
                 dc.DrawLine(minorPen, new Point(0, 2), new Point(client.Width, 2));
                 dc.DrawLine(majorPen, new Point(0, client.Height / 4), new Point(client.Width, client.Height / 4));
