@@ -443,11 +443,11 @@ namespace MotionControlInterface
 					else if (rxMsg.ID == rxPDOID[0] || rxMsg.ID == rxPDOID[1]
                             || rxMsg.ID == rxPDOID[2] || rxMsg.ID == rxPDOID[3])
                     {
-                        commMsg = new CommMessage();
-                        commMsg.id = (int)rxMsg.ID;
-                        commMsg.bytes = new List<byte>();
-                        commMsg.AddRange(rxMsg.DATA, 0, 5);
-                        notifyListener(commMsg);
+                        CommMessage pdoMsg = new CommMessage();
+                        pdoMsg.id = (int)rxMsg.ID;
+                        pdoMsg.bytes = new List<byte>();
+                        pdoMsg.AddRange(rxMsg.DATA, 0, 5);
+                        notifyListener(pdoMsg);
                     }
 					// Responses from SDO requests
 					else {
