@@ -61,9 +61,9 @@ namespace MotionControlInterface
             this.textBoxSoftwareFile.Text = ApplicationSettings.FIRMWAREUPDATE_ELF_FILE;
             this.textBoxShellFile.Text = ApplicationSettings.FIRMWAREUPDATE_SHELL_FILE;
             this.textBoxOutputPath.Text = ApplicationSettings.FIRMWAREUPDATE_OUTPUT_PATH;
-            // All working paths are built once from the output folder as it stands when the dialog
-            // opens. For example, "c:/out" gives "c:/out/WIDriveHardware.flash" and
-            // "c:/out/GenerationScript.sh".
+            // All working paths are built from the output folder as it stands when the dialog
+            // opens, and again whenever a new folder is browsed. For example, "c:/out" gives
+            // "c:/out/WIDriveHardware.flash" and "c:/out/GenerationScript.sh".
             directoryName = this.textBoxOutputPath.Text;
             scriptFileName = directoryName + @"/GenerationScript.sh";
             hardwareFlashFileName = directoryName + "/" + HARDWARE_SREC_FILE_NAME;
@@ -99,6 +99,14 @@ namespace MotionControlInterface
                 // Forward slashes and a lower-case "c:" drive, as for the file pickers.
                 this.textBoxOutputPath.Text = dialog.SelectedPath.Replace(@"\", "/").Replace("C:", "c:");
                 ApplicationSettings.FIRMWAREUPDATE_OUTPUT_PATH = this.textBoxOutputPath.Text;
+                directoryName = this.textBoxOutputPath.Text;
+                scriptFileName = directoryName + @"/GenerationScript.sh";
+                hardwareFlashFileName = directoryName + "/" + HARDWARE_SREC_FILE_NAME;
+                softwareFlashFileName = directoryName + "/" + SOFTWARE_SREC_FILE_NAME;
+                hardwareBinFileName = directoryName + "/" + HARDWARE_BINARY_FILE_NAME;
+                softwareBinFileName = directoryName + "/" + SOFTWARE_BINARY_FILE_NAME;
+                firmwareBinFileName = directoryName + "/" + FIRMWARE_BINARY_FILE_NAME;
+                firmwareFlashFileName = directoryName + "/" + FIRMWARE_FLASH_FILE_NAME;
             }
         }
 
@@ -167,8 +175,9 @@ namespace MotionControlInterface
                     // UseShellExecute must be false for RedirectStandardOutput to work.
                     info.UseShellExecute = false;
                     info.RedirectStandardOutput = true;
-                    // The batch file receives the script path as its only argument.
-                    info.Arguments = scriptFileString;
+                    // The batch file receives the script path as its only argument, quoted so a
+                    // path with spaces stays one argument.
+                    info.Arguments = "\"" + scriptFileString + "\"";
                     Process process = System.Diagnostics.Process.Start(info);
                     // Standard output is read to the end before WaitForExit. Waiting first could
                     // block for good once the child fills the pipe buffer.
@@ -249,9 +258,9 @@ namespace MotionControlInterface
                         writer.WriteLine("#");
                         // Hardware comes first and software second in the joined file, matching
                         // the layout set up by --after.
-                        writer.WriteLine("cat " + hardwareBinFileName + " " + softwareBinFileName + " > " + firmwareBinFileName);
-                        writer.WriteLine("rm " + hardwareBinFileName);
-                        writer.WriteLine("rm " + softwareBinFileName);                        
+                        writer.WriteLine("cat \"" + hardwareBinFileName + "\" \"" + softwareBinFileName + "\" > \"" + firmwareBinFileName + "\"");
+                        writer.WriteLine("rm \"" + hardwareBinFileName + "\"");
+                        writer.WriteLine("rm \"" + softwareBinFileName + "\"");                        
                         // The joined binary is turned back into one flash file placed at address
                         // 0x0.
                         writer.WriteLine("$SOPC_KIT_NIOS2/bin/bin2flash --input=\"" + firmwareBinFileName + "\" --output=\"" + firmwareFlashFileName + "\" --location=0x0 --verbose");
@@ -263,7 +272,7 @@ namespace MotionControlInterface
                 // On any I/O failure the user is told, and the "Error" marker is returned in place
                 // of a path.
                 MessageBox.Show("Error Creating script File\n" + e.Message);
-                scriptFileName = "Error";
+                return "Error";
             }
             return scriptFileName;
         }

@@ -157,7 +157,8 @@ namespace MotionControlInterface.Tests
             ApplicationSettings.FIRMWAREUPDATE_ELF_FILE = file("sw.elf", new byte[1]);
             ApplicationSettings.FIRMWAREUPDATE_SHELL_FILE = file("shell.bat", System.Text.Encoding.ASCII.GetBytes("#!/bin/sh\necho \"script $1\"\necho \"sof2flash: Done elf2flash: Done\"\n"));
             Process.Start("chmod", "+x \"" + ApplicationSettings.FIRMWAREUPDATE_SHELL_FILE + "\"").WaitForExit();
-            string o = ApplicationSettings.FIRMWAREUPDATE_OUTPUT_PATH = dir + "/out";
+            // A space in the output folder must keep each path one argument of the script and the shell.
+            string o = ApplicationSettings.FIRMWAREUPDATE_OUTPUT_PATH = dir + "/out put";
             FormFirmwareGenerator form = new FormFirmwareGenerator();
 
             Call(form, "buttonGenerate_Click");
@@ -168,9 +169,9 @@ namespace MotionControlInterface.Tests
                 "$SOPC_KIT_NIOS2/bin/elf2flash --input=\"" + dir + "/sw.elf\" --output=\"" + o + "/WIDriveSoftware.flash\" --after=\"" + o + "/WIDriveHardware.flash\" --epcs --verbose",
                 "$SOPC_KIT_NIOS2/bin/gnu/H-i686-mingw32/bin/nios2-elf-objcopy -I srec -O binary \"" + o + "/WIDriveHardware.flash\" \"" + o + "/HardwareBinary.bin\"",
                 "$SOPC_KIT_NIOS2/bin/gnu/H-i686-mingw32/bin/nios2-elf-objcopy -I srec -O binary \"" + o + "/WIDriveSoftware.flash\" \"" + o + "/SoftwareBinary.bin\"",
-                "cat " + o + "/HardwareBinary.bin " + o + "/SoftwareBinary.bin > " + o + "/FirmwareBinary.bin",
-                "rm " + o + "/HardwareBinary.bin",
-                "rm " + o + "/SoftwareBinary.bin",
+                "cat \"" + o + "/HardwareBinary.bin\" \"" + o + "/SoftwareBinary.bin\" > \"" + o + "/FirmwareBinary.bin\"",
+                "rm \"" + o + "/HardwareBinary.bin\"",
+                "rm \"" + o + "/SoftwareBinary.bin\"",
                 "$SOPC_KIT_NIOS2/bin/bin2flash --input=\"" + o + "/FirmwareBinary.bin\" --output=\"" + o + "/FirmwareFlash.flash\" --location=0x0 --verbose" }, script);
             Assert.StartsWith("script " + o + "/GenerationScript.sh", Get<TextBox>(form, "textBoxOutput").Text);
         }
