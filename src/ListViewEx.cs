@@ -45,7 +45,7 @@ namespace MotionControlInterface
             if (m.Msg == WM_VSCROLL || m.Msg == WM_MOUSEWHEEL)
             {
                 // For WM_VSCROLL the low word of wParam is the scroll request code.
-                int Action = m.WParam.ToInt32() & 0xffff;
+                int Action = (int)(m.WParam.ToInt64() & 0xffff);
                 // Line, page and position requests from the scroll bar raise no event; only thumb
                 // drag, end of scroll and every wheel message do. Handlers run before the base
                 // control scrolls, so Top is the row shown before this message takes effect. With
