@@ -126,6 +126,7 @@ namespace MotionControlInterface
                         // Clears the count from an earlier session so getCommStatus does not start
                         // out reporting a lost link.
                         this.replyPending = 0;
+                        this.logFile = new LogFile(LOGFILE, logCommunication, true);
                         this.running = true;
                         Thread thr = new Thread(new ThreadStart(run));
                         thr.Name = "SerialCom";
@@ -147,7 +148,6 @@ namespace MotionControlInterface
                 return CommPortState.OPEN_ERROR;
             }
 
-            this.logFile = new LogFile(LOGFILE, logCommunication, true);
             return CommPortState.OPEN_SUCCESS;
         }
 
@@ -638,7 +638,9 @@ namespace MotionControlInterface
                                 // payload.
                                 byte[] b1 = new byte[len];
 
-                                this.serialPort.Read(b1, 0, len);
+                                int readTotal = 0;
+                                while (readTotal < len)
+                                    readTotal += this.serialPort.Read(b1, readTotal, len - readTotal);
                                 this.commMsg = new CommMessage();
                                 this.commMsg.id = 0;
                                 // Every reply is reported as an upload, whichever request it
