@@ -539,13 +539,13 @@ namespace MotionControlInterface.Units
           }
         case ((int)PositionUnits.Micrometer):
           {
-            result = (currentPos / StandardCountsPerRevolution) * LinearSpindlePitch / 1000000;
+            result = (currentPos / StandardCountsPerRevolution) * LinearSpindlePitch * 1000;
             result = Math.Round(result, 4);
             break;
           }
         case ((int)PositionUnits.Inch):
           {
-            result = (currentPos / StandardCountsPerRevolution) * LinearSpindlePitch / 1000000 * OneMetreInInches;
+            result = (currentPos / StandardCountsPerRevolution) * LinearSpindlePitch / 1000 * OneMetreInInches;
             result = Math.Round(result, 4);
             break;
           }
@@ -609,12 +609,12 @@ namespace MotionControlInterface.Units
           }
         case ((int)PositionUnits.Micrometer):
           {
-            result = (v * StandardCountsPerRevolution) / LinearSpindlePitch * 1000000;
+            result = (v * StandardCountsPerRevolution) / LinearSpindlePitch / 1000;
             break;
           }
         case ((int)PositionUnits.Inch):
           {
-            result = ((v * StandardCountsPerRevolution) / LinearSpindlePitch * 1000000) / OneMetreInInches;
+            result = ((v * StandardCountsPerRevolution) / LinearSpindlePitch * 1000) / OneMetreInInches;
             break;
           }
       }
@@ -696,25 +696,25 @@ namespace MotionControlInterface.Units
           }
         case ((int)VelocityUnits.MicrometerPerSecond):
           {
-            result = (currentVelocity / StandardCountsPerRevolution) * LinearSpindlePitch / 1000000;
+            result = (currentVelocity / StandardCountsPerRevolution) * LinearSpindlePitch * 1000;
             result = Math.Round(result, 4);
             break;
           }
         case ((int)VelocityUnits.MicrometerPerMinute):
           {
-            result = (currentVelocity * 60 / StandardCountsPerRevolution) * LinearSpindlePitch / 1000000;
+            result = (currentVelocity * 60 / StandardCountsPerRevolution) * LinearSpindlePitch * 1000;
             result = Math.Round(result, 4);
             break;
           }
         case ((int)VelocityUnits.InchPerSecond):
           {
-            result = (currentVelocity / StandardCountsPerRevolution) * LinearSpindlePitch / 1000000 * OneMetreInInches;
+            result = (currentVelocity / StandardCountsPerRevolution) * LinearSpindlePitch / 1000 * OneMetreInInches;
             result = Math.Round(result, 4);
             break;
           }
         case ((int)VelocityUnits.InchPerMinute):
           {
-            result = (currentVelocity * 60 / StandardCountsPerRevolution) * LinearSpindlePitch / 1000000 * OneMetreInInches;
+            result = (currentVelocity * 60 / StandardCountsPerRevolution) * LinearSpindlePitch / 1000 * OneMetreInInches;
             result = Math.Round(result, 4);
             break;
           }
@@ -787,22 +787,22 @@ namespace MotionControlInterface.Units
           }
         case ((int)VelocityUnits.MicrometerPerSecond):
           {
-            result = (vel * StandardCountsPerRevolution) / LinearSpindlePitch * 1000000;
+            result = (vel * StandardCountsPerRevolution) / LinearSpindlePitch / 1000;
             break;
           }
         case ((int)VelocityUnits.MicrometerPerMinute):
           {
-            result = (vel * StandardCountsPerRevolution) / LinearSpindlePitch * 1000000 / 60;
+            result = (vel * StandardCountsPerRevolution) / LinearSpindlePitch / 1000 / 60;
             break;
           }
         case ((int)VelocityUnits.InchPerSecond):
           {
-            result = (vel * StandardCountsPerRevolution) / LinearSpindlePitch * 1000000 / OneMetreInInches;
+            result = (vel * StandardCountsPerRevolution) / LinearSpindlePitch * 1000 / OneMetreInInches;
             break;
           }
         case ((int)VelocityUnits.InchPerMinute):
           {
-            result = ((vel * StandardCountsPerRevolution) / LinearSpindlePitch * 1000000) / 60 / OneMetreInInches;
+            result = ((vel * StandardCountsPerRevolution) / LinearSpindlePitch * 1000) / 60 / OneMetreInInches;
             break;
           }
       }
@@ -863,13 +863,13 @@ namespace MotionControlInterface.Units
           }
         case ((int)AccelerationUnits.MicrometerPerSecondSquared):
           {
-            result = (currentAcceleration / StandardCountsPerRevolution) * LinearSpindlePitch / 1000000;
+            result = (currentAcceleration / StandardCountsPerRevolution) * LinearSpindlePitch * 1000;
             result = Math.Round(result, 4);
             break;
           }
         case ((int)AccelerationUnits.InchPerSecondSquared):
           {
-            result = (currentAcceleration / StandardCountsPerRevolution) * LinearSpindlePitch / 1000000 * OneMetreInInches;
+            result = (currentAcceleration / StandardCountsPerRevolution) * LinearSpindlePitch / 1000 * OneMetreInInches;
             result = Math.Round(result, 4);
             break;
           }
@@ -924,12 +924,12 @@ namespace MotionControlInterface.Units
           }
         case ((int)AccelerationUnits.MicrometerPerSecondSquared):
           {
-            result = (acc * StandardCountsPerRevolution) / LinearSpindlePitch * 1000000;
+            result = (acc * StandardCountsPerRevolution) / LinearSpindlePitch / 1000;
             break;
           }
         case ((int)AccelerationUnits.InchPerSecondSquared):
           {
-            result = ((acc * StandardCountsPerRevolution) / LinearSpindlePitch * 1000000) / OneMetreInInches;
+            result = ((acc * StandardCountsPerRevolution) / LinearSpindlePitch * 1000) / OneMetreInInches;
             break;
           }
       }
