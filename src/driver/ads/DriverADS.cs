@@ -457,7 +457,7 @@ namespace MotionControlInterface.driver.ads
 
                                 // The stream size must be at least the data length, or the Write
                                 // call below fails. Firmware pieces are capped at 400 bytes and
-                                // other writes are limited to 32 bytes.
+                                // other writes use at least 32 bytes.
                                 if (nextMessage.indexOffset == 0x3B050000 || nextMessage.indexOffset == 0x3B080000)
                                 {
                                     writeStream = new AdsStream((int)StreamSize.FIRMWARE_UPDATE_SIZE);
@@ -468,7 +468,7 @@ namespace MotionControlInterface.driver.ads
                                 }
                                 else
                                 {
-                                    writeStream = new AdsStream((int)StreamSize.NORMAL_SDO_STREAM_SIZE);
+                                    writeStream = new AdsStream(Math.Max((int)StreamSize.NORMAL_SDO_STREAM_SIZE, nextMessage.data.Length));
                                 }
 
                                 AdsBinaryWriter binaryWriter = new AdsBinaryWriter(writeStream);
@@ -557,6 +557,7 @@ namespace MotionControlInterface.driver.ads
 
                                 //Read the current Position...
 
+                                stPosDataStream.Position = 0;
                                 CommMessage posReadMessage = new CommMessage();
                                 posReadMessage.command = nextMessage.command;
                                 posReadMessage.bytes = new List<byte>(brPosDataRead.ReadBytes((int)dataCount));
