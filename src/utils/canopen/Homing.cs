@@ -175,9 +175,9 @@ namespace MotionControlInterface.utils.canopen
                 // gives SUCCESS.
                 return (int)HOMING_States.HOMING_STATE_SUCCESS;
             }
-            else if (MathUtils.isBitSet(state, 10) && !MathUtils.isBitSet(state, 12) && MathUtils.isBitSet(state, 13))
+            else if (!MathUtils.isBitSet(state, 12) && MathUtils.isBitSet(state, 13))
             {
-                // Bit 13 with bit 10 and without bit 12 reports the error state. Example: 0x2400
+                // Bit 13 without bit 12 reports the error state, with or without bit 10. Example: 0x2400
                 // gives ERROR_VEL_ZERO.
                 return (int)HOMING_States.HOMING_STATE_ERROR_VEL_ZERO;
             }
