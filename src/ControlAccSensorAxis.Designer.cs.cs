@@ -78,6 +78,7 @@ namespace MotionControlInterface
             this.textBoxWarningValue.TabIndex = 5;
             this.textBoxWarningValue.ModifiedChanged += new System.EventHandler(this.textBox_TextChanged);
             this.textBoxWarningValue.KeyUp += new System.Windows.Forms.KeyEventHandler(this.textBox_KeyUp);
+            this.textBoxWarningValue.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.textBox_PreviewKeyDown);
             // 
             // textBoxTimestamp
             // 

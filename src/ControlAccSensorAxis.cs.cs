@@ -344,13 +344,12 @@ namespace MotionControlInterface
         }		
         
         /// <summary>
-        /// Return, or Tab without Shift, writes the edited value to the device and reads it back.
-        /// White marks success, red marks failure, and on failure focus does not advance.
+        /// Return writes the edited value to the device and reads it back. White marks success,
+        /// red marks failure, and on failure focus does not advance.
         /// </summary>
         private void textBox_KeyUp(object sender, KeyEventArgs e)
         {
-            if ((e.KeyCode == Keys.Return)
-                || (e.KeyCode == Keys.Tab) && (e.Modifiers != Keys.Shift))
+            if (e.KeyCode == Keys.Return)
             {
                 if (downloadAndReadBack(sender, commDriver, driveParam) == true)
                 {
@@ -366,6 +365,18 @@ namespace MotionControlInterface
             if (e.KeyCode == Keys.Return)
             {
                 this.SelectNextControl(this.ActiveControl, true, true, true, true);
+            }
+        }
+
+        /// <summary>
+        /// Tab without Shift writes the value as Return does. Focus has moved on by the time the
+        /// key-up of Tab arrives, so Tab is handled on key-down while the edited box has focus.
+        /// </summary>
+        private void textBox_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
+        {
+            if (e.KeyCode == Keys.Tab && e.Modifiers != Keys.Shift)
+            {
+                ((TextBox)sender).BackColor = downloadAndReadBack(sender, commDriver, driveParam) ? Color.White : Color.Red;
             }
         }
 

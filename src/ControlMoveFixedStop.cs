@@ -335,9 +335,22 @@ namespace MotionControlInterface
 		/// Enter or Tab sends a yellow, edited box to the drive; Shift+Tab leaves without sending.
 		/// On success, the whole list is read again so the boxes show what the drive now holds.
 		/// </summary>
+		private void textBox_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
+		{
+			if ((e.KeyCode == Keys.Tab) && (e.Modifiers != Keys.Shift))
+			{
+				// Tab moves focus before key-up, so Tab is confirmed on key-down while the edited
+				// box still has focus; Handled marks it, so the later key-up on the next box is
+				// ignored.
+				KeyEventArgs args = new KeyEventArgs(e.KeyData);
+				args.Handled = true;
+				textBox_KeyUp(sender, args);
+			}
+		}
+
 		private void textBox_KeyUp(object sender, KeyEventArgs e)
 		{
-			if ((e.KeyCode == Keys.Enter) || ((e.KeyCode == Keys.Tab) && (e.Modifiers != Keys.Shift)))
+			if ((e.KeyCode == Keys.Enter) || ((e.KeyCode == Keys.Tab) && (e.Modifiers != Keys.Shift) && e.Handled))
 			{
 				if (((TextBox)sender).BackColor == System.Drawing.Color.Yellow) // check if written
 				{
@@ -447,6 +460,7 @@ namespace MotionControlInterface
 			this.textBoxTargetPosition.TabIndex = 4;
 			this.textBoxTargetPosition.ModifiedChanged += new System.EventHandler(this.textBox_TextChanged);
 			this.textBoxTargetPosition.KeyUp += new System.Windows.Forms.KeyEventHandler(this.textBox_KeyUp);
+			this.textBoxTargetPosition.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.textBox_PreviewKeyDown);
 			// 
 			// textBoxPositionDifference
 			// 
@@ -457,6 +471,7 @@ namespace MotionControlInterface
 			this.textBoxPositionDifference.TabIndex = 5;
 			this.textBoxPositionDifference.ModifiedChanged += new System.EventHandler(this.textBox_TextChanged);
 			this.textBoxPositionDifference.KeyUp += new System.Windows.Forms.KeyEventHandler(this.textBox_KeyUp);
+			this.textBoxPositionDifference.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.textBox_PreviewKeyDown);
 			// 
 			// textBoxStopCurrent
 			// 
@@ -467,6 +482,7 @@ namespace MotionControlInterface
 			this.textBoxStopCurrent.TabIndex = 6;
 			this.textBoxStopCurrent.ModifiedChanged += new System.EventHandler(this.textBox_TextChanged);
 			this.textBoxStopCurrent.KeyUp += new System.Windows.Forms.KeyEventHandler(this.textBox_KeyUp);
+			this.textBoxStopCurrent.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.textBox_PreviewKeyDown);
 			// 
 			// labelTargetPosition
 			// 

@@ -227,10 +227,9 @@ namespace MotionControlInterface
 
         private void textBox_KeyUp(object sender, KeyEventArgs e)
         {
-            // Enter, or Tab without Shift, commits the edit. Shift+Tab leaves the field without
-            // writing. Afterwards the box is white if the drive accepted the value and read it
-            // back, and red if it did not.
-            if ((e.KeyCode == Keys.Return) || ((e.KeyCode == Keys.Tab) && (e.Modifiers != Keys.Shift)))
+            // Enter commits the edit; Tab is committed in textBox_PreviewKeyDown. Afterwards the
+            // box is white if the drive accepted the value and read it back, and red if it did not.
+            if (e.KeyCode == Keys.Return)
             {
                 if (downloadAndReadBack(sender, commDriver, driveParam))
                 {
@@ -250,6 +249,16 @@ namespace MotionControlInterface
             if (e.KeyCode == Keys.Return)
             {
                 this.SelectNextControl(this.ActiveControl, true, true, true, true);
+            }
+        }
+
+        // Tab without Shift commits as Enter does, on key-down, because focus has already moved to
+        // the next control by the time its key-up arrives. Shift+Tab leaves without writing.
+        private void textBox_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
+        {
+            if (e.KeyCode == Keys.Tab && e.Modifiers != Keys.Shift)
+            {
+                ((TextBox)sender).BackColor = downloadAndReadBack(sender, commDriver, driveParam) ? Color.White : Color.Red;
             }
         }
 
@@ -540,6 +549,7 @@ namespace MotionControlInterface
             this.textBoxChopperThreshold.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.textBoxChopperThreshold.ModifiedChanged += this.textBox_TextChanged;
             this.textBoxChopperThreshold.KeyUp += this.textBox_KeyUp;
+            this.textBoxChopperThreshold.PreviewKeyDown += this.textBox_PreviewKeyDown;
             // 
             // labelUnitChopperThreshold
             // 

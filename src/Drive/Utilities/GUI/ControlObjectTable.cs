@@ -86,6 +86,7 @@ namespace MotionControlInterface.Drive.Utilities.GUI
             row.TextBox = new TextBox { Name = "textBox" + key.ToString("X8"), Width = 110, Anchor = AnchorStyles.Left };
             row.UnitLabel = new Label { AutoSize = true, Anchor = AnchorStyles.Left, Font = new Font("Arial", 8.25F), Text = unit };
             row.TextBox.KeyUp += textBox_KeyUp;
+            row.TextBox.PreviewKeyDown += textBox_PreviewKeyDown;
             row.TextBox.TextChanged += textBox_TextChanged;
             int index = rows.Count;
             tableLayoutPanelObjects.RowStyles.Insert(index, new RowStyle(SizeType.Absolute, 30F));
@@ -172,10 +173,17 @@ namespace MotionControlInterface.Drive.Utilities.GUI
             // Read-only rows (actual values, states) are never written.
             if (((TextBox)sender).ReadOnly)
                 return;
-            if (e.KeyCode == Keys.Enter || e.KeyCode == Keys.Tab && e.Modifiers != Keys.Shift)
+            if (e.KeyCode == Keys.Enter)
             {
                 ((TextBox)sender).BackColor = this.downloadAndReadBack(sender, commDriver, drvParam) ? Color.White : Color.Red;
             }
+        }
+
+        // Tab commits as Enter does, on key-down: by its key-up, focus is already on the next box.
+        private void textBox_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
+        {
+            if (e.KeyCode == Keys.Tab && e.Modifiers != Keys.Shift)
+                textBox_KeyUp(sender, new KeyEventArgs(Keys.Enter));
         }
 
         private void textBox_TextChanged(object sender, EventArgs e)
