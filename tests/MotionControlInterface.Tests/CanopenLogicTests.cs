@@ -57,9 +57,16 @@ namespace MotionControlInterface.Tests
                 ApplicationSettings.gearRatioRot = 2.0;
                 Assert.Equal(65535, UnitManager.ConvertSourceToDriveUnits(180.0, UnitType.Position));
                 Assert.Equal(180.0, UnitManager.ConvertDriveToTargetUnits(65535, UnitType.Position));
+                // On a 5 mm spindle one turn is 5000 micrometres.
+                ApplicationSettings.gearRatioRot = 1.0;
+                UnitManager.LinearSpindlePitch = 5;
+                UnitManager.UManager.UnitChanged((int)UnitType.Position, (int)PositionUnits.Micrometer);
+                Assert.Equal(65535, UnitManager.ConvertSourceToDriveUnits(5000.0, UnitType.Position));
+                Assert.Equal(5000.0, UnitManager.ConvertDriveToTargetUnits(65535, UnitType.Position));
             }
             finally
             {
+                UnitManager.LinearSpindlePitch = 0;
                 ApplicationSettings.gearRatioRot = 1.0;
                 UnitManager.UManager.UnitChanged((int)UnitType.Position, (int)PositionUnits.Counts);
             }

@@ -166,6 +166,14 @@ namespace MotionControlInterface.Tests
 
                 Type(limits, "textBoxCurrentControlMax", "8000");
                 Assert.Equal(8000, comm.Writes(0x36110000).Last());
+
+                // Tab: the edited box gets the key-down, the next box the key-up.
+                TextBox edited = Field<TextBox>(limits, "textBoxCurrentControlMax");
+                edited.Text = "7000";
+                edited.Modified = true;
+                Call(edited, "OnPreviewKeyDown", new PreviewKeyDownEventArgs(Keys.Tab));
+                Call(limits, "textBox_KeyUp", Field<TextBox>(limits, "textBoxAmplifierCurrentMax"), new KeyEventArgs(Keys.Tab));
+                Assert.Equal(7000, comm.Writes(0x36110000).Last());
             }
         }
 
@@ -185,6 +193,12 @@ namespace MotionControlInterface.Tests
                 Assert.Equal(200, comm.Writes(0x38070000).Last());
                 Type(loop, "textBoxPosWTime", "20");
                 Assert.Equal(20, comm.Writes(0x60120000).Last());
+                // Tab writes the box it leaves, not the one that gets the key-up.
+                Field<TextBox>(loop, "textBoxPosWTime").Text = "30";
+                Call(Field<TextBox>(loop, "textBoxPosWTime"), "OnPreviewKeyDown", new PreviewKeyDownEventArgs(Keys.Tab));
+                Call(loop, "textBox_KeyUp", Field<TextBox>(loop, "textBoxPositionLoopPGain"), new KeyEventArgs(Keys.Tab));
+                Assert.Equal(30, comm.Writes(0x60120000).Last());
+                Assert.Single(comm.Writes(0x38070000));
 
                 UnitManager.UManager.UnitChanged((int)UnitType.Position, (int)PositionUnits.Degrees);
                 Assert.Equal("deg", Text(loop, "labelPosWindowUnit"));

@@ -124,6 +124,10 @@ namespace MotionControlInterface.Tests
             comm.registerListener(screen);
             IntPtr handle = screen.Handle;
             screen.start();
+            // Start before Init sends nothing: the loop's log is made by Init.
+            Click(screen, "buttonStart_Click");
+            Thread.Sleep(100);
+            lock (comm) Assert.Empty(comm.Frames);
             Click(screen, "buttonInit_Click");
             Assert.Equal(new[] { PDOManager.getCANopenTransmitPDOID(2, param.CANopenID, true) }, comm.Writes(0x18020001));
             Assert.Equal(new[] { 1 }, comm.Writes(0x18020002));

@@ -53,5 +53,25 @@ namespace MotionControlInterface.Tests
             Assert.Equal(DriveErrors.DRIVEERRORS_All.ERROR_WARNING_NO, tr.TRAJACCCONST_start(5000, 20000, 0, 100000, 0, 1000000, 1000000));
             Assert.Equal(5000, RunAccConst(tr, 5000));
         }
+
+        [Fact]
+        public void StopWhileAcceleratingComesToRestBeforeTarget()
+        {
+            var tr = new Trajectories();
+            Assert.Equal(DriveErrors.DRIVEERRORS_All.ERROR_WARNING_NO, tr.TRAJACCCONST_start(100000, 0, 0, 100000, 0, 1000000, 1000000));
+            int pos = 0, vel = 0, acc = 0;
+            for (int i = 0; i < 200; i++)
+                tr.TRAJACCCONST_execute((int)Trajectories.TRAJECTORY_Events.TRAJECTORY_EVENT_START, false, ref pos, ref vel, ref acc);
+            int velAtStop = vel;
+            States st = States.TRAJECTORY_STATE_STOPPING;
+            tr.TRAJACCCONST_execute((int)Trajectories.TRAJECTORY_Events.TRAJECTORY_EVENT_STOP, false, ref pos, ref vel, ref acc);
+            for (int i = 0; i < 100000 && st == States.TRAJECTORY_STATE_STOPPING; i++)
+            {
+                st = tr.TRAJACCCONST_execute((int)Trajectories.TRAJECTORY_Events.TRAJECTORY_EVENT_NO, false, ref pos, ref vel, ref acc);
+                Assert.True(vel <= velAtStop);
+            }
+            Assert.Equal(States.TRAJECTORY_STATE_FINISHED, st);
+            Assert.InRange(pos, 1, 100000 - 1);
+        }
     }
 }
