@@ -94,7 +94,7 @@ namespace MotionControlInterface.driver.ads
             {
                 // The connection is checked by reading the state. Only the exact value 131474
                 // counts as connected.
-                state = (int)adsClient.ReadAny(0xF302, 0x10000000, typeof(System.Int32));
+                state = (int)adsClient.ReadAny(ADSIndexGroups.ADSIGRP_CANOPEN_SDO, 0x10000000, typeof(System.Int32));
             }
             catch (AdsErrorException ads)
             {
@@ -168,14 +168,14 @@ namespace MotionControlInterface.driver.ads
         {
             // The upper 16 bits of key are the index and the lower 16 bits the subindex.
             // Recombining them gives indexOffset equal to key for non-negative keys.
-            int subindex = (key >> 16) & 0xffff;
-            int index = (key & 0xffff);
+            int index = (key >> 16) & 0xffff;
+            int subindex = (key & 0xffff);
 
             ADSMsg msg = new ADSMsg();
             msg.length = 4;
             msg.command = command;
             msg.indexGroup = 0;
-            msg.indexOffset = (subindex << 16) | index;
+            msg.indexOffset = (index << 16) | subindex;
 
             // The value is always sent as 4 little-endian bytes.
             msg.data = BitConverter.GetBytes(val);
@@ -380,14 +380,14 @@ namespace MotionControlInterface.driver.ads
             }
 
             // The sum is always divided by 10, not by the number of reads done so far.
-            state.replyTime = (int)avgReplyTime / 10;
+            state.replyTime = avgReplyTime / 10;
 
             state.replyPending = this.replyPending;
 
             try
             {
                 //H: Get the current PLC state once
-                readState = (int)adsClient.ReadAny(0xF302, 0x10000000, typeof(System.Int32));
+                readState = (int)adsClient.ReadAny(ADSIndexGroups.ADSIGRP_CANOPEN_SDO, 0x10000000, typeof(System.Int32));
                 // The same state value as in connect means the link is alive.
                 if (readState == 131474)        //Check if the message was received within the local network.
                 {
@@ -448,10 +448,10 @@ namespace MotionControlInterface.driver.ads
                     // read-write exchanges. Other commands are dropped silently.
                     switch (nextMessage.command)
                     {
-                        case 0x21:
-                        case 0x22:
-                        case 0x2B:
-                        case 0x2F:
+                        case ADSCommands.CMD_DOWNLOAD:
+                        case ADSCommands.CMD_DOWNLOAD_EXPEDITED:
+                        case ADSCommands.CMD_DOWNLOAD_EXPEDITED_16BIT:
+                        case ADSCommands.CMD_DOWNLOAD_EXPEDITED_8BIT:
                             {
                                 AdsStream writeStream = null;
 
@@ -473,7 +473,7 @@ namespace MotionControlInterface.driver.ads
 
                                 AdsBinaryWriter binaryWriter = new AdsBinaryWriter(writeStream);
 
-                                nextMessage.indexGroup = 0xF302;
+                                nextMessage.indexGroup = ADSIndexGroups.ADSIGRP_CANOPEN_SDO;
 
                                 binaryWriter.Write(nextMessage.data, 0, nextMessage.data.Length);
                                 writeStream.Position = 0;
@@ -493,17 +493,17 @@ namespace MotionControlInterface.driver.ads
 
                                 break;
                             }
-                        case 0x40:
+                        case ADSCommands.CMD_UPLOAD_REQUEST:
                             {
                                 /*READ*/
                                 //Create dynamic list. This will be returned back to main class for distributed.
-                                List<byte> myList = this.ADSRead(0xF302, nextMessage.indexOffset, ref errorMsg);
+                                List<byte> myList = this.ADSRead(ADSIndexGroups.ADSIGRP_CANOPEN_SDO, nextMessage.indexOffset, ref errorMsg);
 
                                 if (myList != null)
                                 {
                                     CommMessage msg = new CommMessage();
                                     msg.id = 0;
-                                    msg.command = 0x40;
+                                    msg.command = ADSCommands.CMD_UPLOAD_REQUEST;
                                     // The index and subindex are split back out of the offset for
                                     // listeners, for example 0x3B30000 gives index 0x3B3 and
                                     // subindex 0.
@@ -528,7 +528,7 @@ namespace MotionControlInterface.driver.ads
                                 }
                                 break;
                             }
-                        case 0x81:
+                        case ADSCommands.CMD_FIRMWARE_WRITE_OPEN:
                             {
                                 AdsStream stPosDataStream = new AdsStream(100);
 
@@ -560,7 +560,7 @@ namespace MotionControlInterface.driver.ads
                                 stPosDataStream.Position = 0;
                                 CommMessage posReadMessage = new CommMessage();
                                 posReadMessage.command = nextMessage.command;
-                                posReadMessage.bytes = new List<byte>(brPosDataRead.ReadBytes((int)dataCount));
+                                posReadMessage.bytes = new List<byte>(brPosDataRead.ReadBytes(dataCount));
                                 posReadMessage.data = 0;
                                 // Listeners recognise this reply by the fixed key 0xF4020000, not
                                 // by the key that was sent.
@@ -580,7 +580,7 @@ namespace MotionControlInterface.driver.ads
                                  
                                 break;
                             }
-                        case 0x82:
+                        case ADSCommands.CMD_FIRMWARE_WRITE:
                             {
                                 // A 4-byte reply buffer is supplied but never read. Only the write
                                 // side carries data.
@@ -589,7 +589,7 @@ namespace MotionControlInterface.driver.ads
 
                                 AdsBinaryWriter binWriteCommand = new AdsBinaryWriter(stWriteStream);
 
-                                nextMessage.indexGroup = 0xF405;
+                                nextMessage.indexGroup = ADSIndexGroups.ADSIGRP_FIRMWARE_UPDATE;
 
                                 //Write the required position (32bit)
                                 binWriteCommand.Write(nextMessage.data, 0, nextMessage.data.Length);
