@@ -37,9 +37,9 @@ namespace MotionControlInterface.Units
     {
         private UnitSystem _unitSystem;
 
-        public EnumUnitSystemAttribute(UnitSystem description)
+        public EnumUnitSystemAttribute(UnitSystem unitSystem)
         {
-            this._unitSystem = description;
+            this._unitSystem = unitSystem;
         }
 
         public UnitSystem UnitSystem

@@ -1166,7 +1166,7 @@ namespace MotionControlInterface.Units
     }
 
 
-    public static int ConvertForceSourceToDriveUnits(double inf, int sourceUnit)
+    public static int ConvertForceSourceToDriveUnits(double force, int sourceUnit)
     {
       if (sourceUnit == -1)
       {
@@ -1178,19 +1178,19 @@ namespace MotionControlInterface.Units
       {
         case ((int)TemperatureUnits.Celsius):
           {
-            result = (int)(((inf - 32) * 5) / 9);
+            result = (int)(((force - 32) * 5) / 9);
             break;
           }
 
         case ((int)TemperatureUnits.Fahrenheit):
           {
-            result = (int)(inf - 273.15);
+            result = (int)(force - 273.15);
             break;
           }
 
         default:
           {
-            result = (int)inf;
+            result = (int)force;
             break;
           }
 
@@ -1232,7 +1232,7 @@ namespace MotionControlInterface.Units
     }
 
 
-    public static int ConvertTorqueSourceToDriveUnits(double intor, int sourceUnit)
+    public static int ConvertTorqueSourceToDriveUnits(double torque, int sourceUnit)
     {
       if (sourceUnit == -1)
       {
@@ -1244,19 +1244,19 @@ namespace MotionControlInterface.Units
       {
         case ((int)TemperatureUnits.Celsius):
           {
-            result = (int)(((intor - 32) * 5) / 9);
+            result = (int)(((torque - 32) * 5) / 9);
             break;
           }
 
         case ((int)TemperatureUnits.Fahrenheit):
           {
-            result = (int)(intor - 273.15);
+            result = (int)(torque - 273.15);
             break;
           }
 
         default:
           {
-            result = (int)intor;
+            result = (int)torque;
             break;
           }
 

@@ -20,7 +20,7 @@ namespace MotionControlInterface.utils.canopen
             List<string> al = new List<string>();
             try
             {
-                bool it = false;
+                bool inObjectBlock = false;
 
                 TextReader txt = new StreamReader("GlobalResources/Files/objects.h");
                 // With these separators "extern T name[...]" splits as ["", "extern", "T", "name",
@@ -34,14 +34,14 @@ namespace MotionControlInterface.utils.canopen
                     // earlier are never collected.
                     if (line.Contains("maxObjDicElements"))
                     {
-                        it = true;                       
+                        inObjectBlock = true;                       
                     }
                     else if (line.Contains("VALUE_DESC_T"))
                     {
-                        it = false;
+                        inObjectBlock = false;
                         break;
                     }
-                    else if (it && line.Contains("extern"))
+                    else if (inObjectBlock && line.Contains("extern"))
                     {
                         string[] words = line.Split(delemiters);
                         // Lines with too few words are skipped, which leaves a gap that shifts
@@ -166,19 +166,19 @@ namespace MotionControlInterface.utils.canopen
                         // Defaults are read as signed values, while high limits are read as
                         // unsigned, so a high limit such as 0xFFFFFFFF does not overflow.
                         entry.value = xddEntryToValue(defaultValue, entry.dataType, null);
-                        object dummy = xddEntryToValue(lowLimit, entry.dataType, false);
+                        object limitValue = xddEntryToValue(lowLimit, entry.dataType, false);
                         // Only string-typed objects return a string here; they get limits of 0.
-                        if (dummy is string)
+                        if (limitValue is string)
                             entry.lowLimit = 0;
                         else
-                            entry.lowLimit = Convert.ToInt32(dummy);
+                            entry.lowLimit = Convert.ToInt32(limitValue);
 
 
-                        dummy = xddEntryToValue(highLimit, entry.dataType, true);
-                        if (dummy is string)
+                        limitValue = xddEntryToValue(highLimit, entry.dataType, true);
+                        if (limitValue is string)
                             entry.highLimit = 0;
                         else
-                            entry.highLimit = Convert.ToUInt32(dummy);
+                            entry.highLimit = Convert.ToUInt32(limitValue);
                     }
                     catch(Exception ex)
                     {
@@ -272,18 +272,18 @@ namespace MotionControlInterface.utils.canopen
                             try
                             {
                                 subEntry.value = xddEntryToValue(defaultValue, subEntry.dataType, null);
-                                object dummy = xddEntryToValue(lowLimit, subEntry.dataType, false);
-                                if (dummy is string)
+                                object limitValue = xddEntryToValue(lowLimit, subEntry.dataType, false);
+                                if (limitValue is string)
                                     subEntry.lowLimit = 0;
                                 else
-                                    subEntry.lowLimit = Convert.ToInt32(dummy);
+                                    subEntry.lowLimit = Convert.ToInt32(limitValue);
 
 
-                                dummy = xddEntryToValue(highLimit, subEntry.dataType, true);
-                                if (dummy is string)
+                                limitValue = xddEntryToValue(highLimit, subEntry.dataType, true);
+                                if (limitValue is string)
                                     subEntry.highLimit = 0;
                                 else
-                                    subEntry.highLimit = Convert.ToUInt32(dummy);
+                                    subEntry.highLimit = Convert.ToUInt32(limitValue);
                             }
                             catch (Exception ex)
                             {
