@@ -676,24 +676,24 @@ namespace MotionControlInterface
 
         private void menuItemFirmwareUpdate_Click(object sender, EventArgs e)
         {
-            DialogResult dialogResult = formFirmwareUpdate.ShowDialog();
+            formFirmwareUpdate.ShowDialog();
         }
 
         private void motorDatabaseUpdateToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            DialogResult dialogResult = formElNameplateUpdate.ShowDialog();
+            formElNameplateUpdate.ShowDialog();
         }
 
         private void firmwareUpdateToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            DialogResult dialogResult = formFirmwareUpdate.ShowDialog();
+            formFirmwareUpdate.ShowDialog();
         }
 
         private void batchFirmwareUpdateToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (formBatchFirmwareUpdate != null)
             {
-                DialogResult dialogResult = formBatchFirmwareUpdate.ShowDialog();
+                formBatchFirmwareUpdate.ShowDialog();
             }
         }
 
@@ -998,16 +998,16 @@ namespace MotionControlInterface
             switch (ApplicationSettings.CommType)
             {
                 case ApplicationSettings.COMM_TYPE.COMM_TYPE_CANopen:
-                    controlCANopenCommunicationStartup.disconnect_Click(sender, (EventArgs)e);
+                    controlCANopenCommunicationStartup.disconnect_Click(sender, e);
                     break;
                 case ApplicationSettings.COMM_TYPE.COMM_TYPE_ADS:
-                    controlADSCommunicationStartup.buttonDisconnect_Click(sender, (EventArgs)e);
+                    controlADSCommunicationStartup.buttonDisconnect_Click(sender, e);
                     break;
                 case ApplicationSettings.COMM_TYPE.COMM_TYPE_Serial:
-                    controlSerialCommunicationStartup.buttonDisconnect_Click(sender, (EventArgs)e);
+                    controlSerialCommunicationStartup.buttonDisconnect_Click(sender, e);
                     break;
                 case ApplicationSettings.COMM_TYPE.COMM_TYPE_TCPIP:
-                    controlTCPIPCommunicationStartup.buttonDisconnect_Click(sender, (EventArgs)e);
+                    controlTCPIPCommunicationStartup.buttonDisconnect_Click(sender, e);
                     break;
             }
 
@@ -1843,10 +1843,9 @@ namespace MotionControlInterface
             {
                 foreach (ControlLocation controlLocation in listUserControls)
                 {
-                    ControlLocation ctrllocation = (ControlLocation)controlLocation;
-                    if (ctrllocation.screenLocation == CONTROL_LOCATION_LEFT)
+                    if (controlLocation.screenLocation == CONTROL_LOCATION_LEFT)
                     {
-                        ctrllocation.ctrl.stop();
+                        controlLocation.ctrl.stop();
                     }
                 }
 
@@ -1856,10 +1855,9 @@ namespace MotionControlInterface
             {
                 foreach (ControlLocation controlLocation in listUserControls)
                 {
-                    ControlLocation ctrllocation = (ControlLocation)controlLocation;
-                    if (ctrllocation.screenLocation == CONTROL_LOCATION_RIGHT)
+                    if (controlLocation.screenLocation == CONTROL_LOCATION_RIGHT)
                     {
-                        ctrllocation.ctrl.stop();
+                        controlLocation.ctrl.stop();
                     }
                 }
 
@@ -2708,8 +2706,7 @@ namespace MotionControlInterface
                 // column 3, then " - ", then column 0.
                 if (row[1].ToString().Contains("SIMCO"))
                 {
-                    string str = (string)(row[3] + " - " + row[0]);
-                    comboBoxSelectSimco.Items.Add(str);
+                    comboBoxSelectSimco.Items.Add(row[3] + " - " + row[0]);
                     simcoRowIndices.Add(controlTCPIPCommunicationStartup.deviceTable.Rows.IndexOf(row));
                 }
             }

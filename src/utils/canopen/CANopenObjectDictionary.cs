@@ -141,9 +141,8 @@ namespace MotionControlInterface.utils.canopen
             {
                 return list[(UInt32)key].dataType;
             }
-            catch (KeyNotFoundException e)
+            catch (KeyNotFoundException)
             {
-                string temp = e.Message;
                 return -1;
             }
         }
@@ -155,9 +154,8 @@ namespace MotionControlInterface.utils.canopen
             {
                 return list[(UInt32)key].bitLength;
             }
-            catch (KeyNotFoundException e)
+            catch (KeyNotFoundException)
             {
-                string temp = e.Message;
                 return -1;
             }
         }

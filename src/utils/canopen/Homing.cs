@@ -177,14 +177,14 @@ namespace MotionControlInterface.utils.canopen
             }
             else if (!MathUtils.isBitSet(state, 12) && MathUtils.isBitSet(state, 13))
             {
-                // Bit 13 without bit 12 reports the error state, with or without bit 10. Example: 0x2400
-                // gives ERROR_VEL_ZERO.
+                // Bit 13 without bit 12 reports the error state, with or without bit 10. Example:
+                // 0x2400 gives ERROR_VEL_ZERO.
                 return (int)HOMING_States.HOMING_STATE_ERROR_VEL_ZERO;
             }
 
             // Any other combination, including all three bits clear or 12 and 13 both set, returns
-            // 0, which equals IDLE and cannot be told apart from it.
-            return (int)0;
+            // IDLE as well, so it cannot be told apart from a real idle state.
+            return (int)HOMING_States.HOMING_STATE_IDLE;
         }
     }
 }
