@@ -844,22 +844,21 @@ namespace MotionControlInterface
                         switch (ApplicationSettings.CommType)
                         {
                             case ApplicationSettings.COMM_TYPE.COMM_TYPE_ADS:
-                                // The 2 here is CONTROL_LOCATION_RIGHT. Unlike addControl, this
-                                // path neither localises nor stops the panel's controls, beyond
-                                // the removeControls call above.
-                                addControlToSplitContainer(controlADSCommunicationStartup, 2);
+                                // Unlike addControl, this path neither localises nor stops the
+                                // panel's controls, beyond the removeControls call above.
+                                addControlToSplitContainer(controlADSCommunicationStartup, CONTROL_LOCATION_RIGHT);
                                 controlADSCommunicationStartup.start();
                                 break;
                             case ApplicationSettings.COMM_TYPE.COMM_TYPE_CANopen:
-                                addControlToSplitContainer(controlCANopenCommunicationStartup, 2);
+                                addControlToSplitContainer(controlCANopenCommunicationStartup, CONTROL_LOCATION_RIGHT);
                                 controlCANopenCommunicationStartup.start();
                                 break;
                             case ApplicationSettings.COMM_TYPE.COMM_TYPE_Serial:
-                                addControlToSplitContainer(controlSerialCommunicationStartup, 2);
+                                addControlToSplitContainer(controlSerialCommunicationStartup, CONTROL_LOCATION_RIGHT);
                                 controlSerialCommunicationStartup.start();
                                 break;
                             case ApplicationSettings.COMM_TYPE.COMM_TYPE_TCPIP:
-                                addControlToSplitContainer(controlTCPIPCommunicationStartup, 2);
+                                addControlToSplitContainer(controlTCPIPCommunicationStartup, CONTROL_LOCATION_RIGHT);
                                 controlTCPIPCommunicationStartup.start();
                                 break;
                         }
@@ -2336,7 +2335,7 @@ namespace MotionControlInterface
                                 // This tests the previous mode, not the newly reported one, so the
                                 // choice of torque or velocity follows the mode the drive was
                                 // leaving.
-                                if (currentOpMode == 8001)
+                                if (currentOpMode == (int)OperationModes.PDOperationModes.PD_OPMODE_TORQUE_MODE)
                                 {
                                     controlServiceMotion.RefreshServiceMotionMode(OperationModes.OpModes.PROFILE_TORQUE);
                                 }

@@ -577,17 +577,17 @@ namespace MotionControlInterface.Drive.Utilities.GUI
                         // is 10, so the first quarter gets ticks at x = 12, 22, 32 and 42.
                         float width = client.Width / 2 / 10;
 
-                        for (int i = 0, x = (int)(2) + (int)width; i < 4; x += (int)width, i++)
+                        for (int i = 0, x = 2 + (int)width; i < 4; x += (int)width, i++)
                         {
                             dc.DrawLine(smallerPen, x, 0, x, client.Height);
                         }
 
-                        for (int i = 0, x = (int)(1) + (int)width + client.Width / 4; i < 4; x += (int)width, i++)
+                        for (int i = 0, x = 1 + (int)width + client.Width / 4; i < 4; x += (int)width, i++)
                         {
                             dc.DrawLine(smallerPen, x, 0, x, client.Height);
                         }
 
-                        for (int i = 0, x = (int)(2) + (int)width + client.Width / 2; i < 4; x += (int)width, i++)
+                        for (int i = 0, x = 2 + (int)width + client.Width / 2; i < 4; x += (int)width, i++)
                         {
                             dc.DrawLine(smallerPen, x, 0, x, client.Height);
                         }
@@ -618,17 +618,17 @@ namespace MotionControlInterface.Drive.Utilities.GUI
                     // with four ticks after each quarter line.
                     float width = client.Height / 2 / 10;
 
-                    for (int i = 0, y = (int)(2) + (int)width; i < 4; y += (int)width, i++)
+                    for (int i = 0, y = 2 + (int)width; i < 4; y += (int)width, i++)
                     {
                         dc.DrawLine(smallerPen, 0, y, client.Width, y);
                     }
 
-                    for (int i = 0, y = (int)(1) + (int)width + client.Height / 4; i < 4; y += (int)width, i++)
+                    for (int i = 0, y = 1 + (int)width + client.Height / 4; i < 4; y += (int)width, i++)
                     {
                         dc.DrawLine(smallerPen, 0, y, client.Width, y);
                     }
 
-                    for (int i = 0, y = (int)(2) + (int)width + client.Height / 2; i < 4; y += (int)width, i++)
+                    for (int i = 0, y = 2 + (int)width + client.Height / 2; i < 4; y += (int)width, i++)
                     {
                         dc.DrawLine(smallerPen, 0, y, client.Width, y);
                     }
