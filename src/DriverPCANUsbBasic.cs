@@ -213,12 +213,12 @@ namespace MotionControlInterface
             lock (locker) {
 			    // The key packs the index in the upper 16 bits and the subindex in the lower, e.g.
 			    // 0x60400001 gives index 0x6040, subindex 1.
-			    index    = (key >> RTR_FLAG) & 0xffff;
+			    index    = (key >> 16) & 0xffff;
 			    subindex = key & 0xffff;
 			    // Frame layout: command, index low and high byte, subindex, then val
 			    // little-endian.
 			    addToTransmitQueue(id, 8, (byte)command, (byte)(index & 0xff), (byte)(index >> 8), (byte)subindex, (byte)val, 
-					    (byte)(val >> 8), (byte)(val >> RTR_FLAG), (byte)(val >> 24));
+					    (byte)(val >> 8), (byte)(val >> 16), (byte)(val >> 24));
             }
         }
 
@@ -237,7 +237,7 @@ namespace MotionControlInterface
             // toggle that starts at 0. For example, 17 bytes give init, 7 (t0), 7 (t1), 3 (t0,
             // last).
             lock (locker) {
-                int index    = (key >> RTR_FLAG) & 0xffff;
+                int index    = (key >> 16) & 0xffff;
                 int subindex = key & 0xffff;
                 CANMsgList msgList = new CANMsgList();
                 TPCANMsg msg;
@@ -490,7 +490,7 @@ namespace MotionControlInterface
                                 commMsg.index = rxMsg.DATA[2] << 8 | rxMsg.DATA[1];
                                 commMsg.subindex = rxMsg.DATA[3];
                                 // Rebuilds the key with the same packing that write uses.
-                                commMsg.key = (commMsg.index << RTR_FLAG)
+                                commMsg.key = (commMsg.index << 16)
 								+ commMsg.subindex;
                                 commMsg.bytes = new List<byte>();
 								// Expedited: the value is in bytes 4..7, and the transfer time
@@ -571,7 +571,7 @@ namespace MotionControlInterface
                                 commMsg.command = rxMsg.DATA[0];
                                 commMsg.index = rxMsg.DATA[2] << 8 | rxMsg.DATA[1];
                                 commMsg.subindex = rxMsg.DATA[3];
-                                commMsg.key = (commMsg.index << RTR_FLAG)
+                                commMsg.key = (commMsg.index << 16)
                                 + commMsg.subindex;
                                 commMsg.bytes = new List<byte>();
                                 commMsg.AddRange(rxMsg.DATA, 4, 7);

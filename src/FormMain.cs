@@ -945,7 +945,7 @@ namespace MotionControlInterface
             addControl(controlPositionLoop, CONTROL_LOCATION_LEFT);
         }
 
-        private void voltageLoopToolStripMenuItem_Click(object sender, EventArgs e)
+        private void velocityLoopToolStripMenuItem_Click(object sender, EventArgs e)
         {
             addControl(controlVelocityLoop, CONTROL_LOCATION_LEFT);
         }

@@ -645,7 +645,7 @@ namespace MotionControlInterface
                                 this.commMsg.id = 0;
                                 // Every reply is reported as an upload, whichever request it
                                 // answers.
-                                this.commMsg.command = (int)CANopenCommands.CMD_UPLOAD_REQUEST;
+                                this.commMsg.command = CANopenCommands.CMD_UPLOAD_REQUEST;
                                 // Example: key 0x60410000 splits into index 0x6041 and subindex 0.
                                 this.commMsg.index = (key >> 16) & 0xFFFF;
                                 this.commMsg.subindex = key & 0xFFFF;
@@ -664,7 +664,7 @@ namespace MotionControlInterface
 
                                 this.commMsg = new CommMessage();
                                 this.commMsg.id = 0;
-                                this.commMsg.command = (int)CANopenCommands.CMD_UPLOAD_REQUEST;
+                                this.commMsg.command = CANopenCommands.CMD_UPLOAD_REQUEST;
                                 this.commMsg.index = (key >> 16) & 0xFFFF;
                                 this.commMsg.subindex = key & 0xFFFF;
                                 this.commMsg.key = key;

@@ -128,7 +128,7 @@ namespace MotionControlInterface.Drive.Utilities.GUI {
             subObjId = subObjId.Replace('>', '_');
             subObjId = subObjId.ToUpper();
 
-            if(subEntry.dataType == 9 || subEntry.dataType == 15 || objName.Contains("scope_result_channel")) {
+            if(subEntry.dataType == (int)CANopenObjectDictionary.ObjectDataType.DATATYPE_STRING || subEntry.dataType == (int)CANopenObjectDictionary.ObjectDataType.DATATYPE_DOMAIN || objName.Contains("scope_result_channel")) {
             } else {
                 if (objName == "p301_n1_ssdo_par" || objName == "p301_n2_ssdo_par" || objName == "p301_n1_csdo_par" || objName == "p301_n2_csdo_par") {
                     switch (subindex) {
