@@ -205,24 +205,24 @@ namespace MotionControlInterface
                 // cyclically; the threshold is read once and written back by the user.
                 if (_axis == Axes.XAxis)
                 {
-                    dictEntry = objectDict.list[974258177]; dictEntry.key = 974258177; dictEntry.display = accValue; dictEntry.requestCyclically = true; this.addList(dictEntry);
-                    dictEntry = objectDict.list[974258183]; dictEntry.key = 974258183; dictEntry.display = accMaxValue; dictEntry.requestCyclically = true; this.addList(dictEntry);
-                    dictEntry = objectDict.list[974258184]; dictEntry.key = 974258184; dictEntry.display = accTimeValue; dictEntry.requestCyclically = true; this.addList(dictEntry);
-                    dictEntry = objectDict.list[974258189]; dictEntry.key = 974258189; dictEntry.display = textBoxWarningValue; this.addList(dictEntry);
+                    dictEntry = objectDict.list[ObjDictMacros.OD_ACCELERATION_SENSOR_ACCELERATION_X]; dictEntry.key = ObjDictMacros.OD_ACCELERATION_SENSOR_ACCELERATION_X; dictEntry.display = accValue; dictEntry.requestCyclically = true; this.addList(dictEntry);
+                    dictEntry = objectDict.list[ObjDictMacros.OD_ACCELERATION_SENSOR_MAX_ACCELERATION_X]; dictEntry.key = ObjDictMacros.OD_ACCELERATION_SENSOR_MAX_ACCELERATION_X; dictEntry.display = accMaxValue; dictEntry.requestCyclically = true; this.addList(dictEntry);
+                    dictEntry = objectDict.list[ObjDictMacros.OD_ACCELERATION_SENSOR_TIMESTAMP_MAX_ACCELERATION_X]; dictEntry.key = ObjDictMacros.OD_ACCELERATION_SENSOR_TIMESTAMP_MAX_ACCELERATION_X; dictEntry.display = accTimeValue; dictEntry.requestCyclically = true; this.addList(dictEntry);
+                    dictEntry = objectDict.list[ObjDictMacros.OD_ACCELERATION_SENSOR_ACCELERATION_WARNING_X]; dictEntry.key = ObjDictMacros.OD_ACCELERATION_SENSOR_ACCELERATION_WARNING_X; dictEntry.display = textBoxWarningValue; this.addList(dictEntry);
                 }
                 else if (_axis == Axes.YAxis)
                 {
-                    dictEntry = objectDict.list[974258178]; dictEntry.key = 974258178; dictEntry.display = accValue; dictEntry.requestCyclically = true; this.addList(dictEntry);
-                    dictEntry = objectDict.list[974258185]; dictEntry.key = 974258185; dictEntry.display = accMaxValue; dictEntry.requestCyclically = true; this.addList(dictEntry);
-                    dictEntry = objectDict.list[974258186]; dictEntry.key = 974258186; dictEntry.display = accTimeValue; dictEntry.requestCyclically = true; this.addList(dictEntry);
-                    dictEntry = objectDict.list[974258190]; dictEntry.key = 974258190; dictEntry.display = textBoxWarningValue; this.addList(dictEntry);
+                    dictEntry = objectDict.list[ObjDictMacros.OD_ACCELERATION_SENSOR_ACCELERATION_Y]; dictEntry.key = ObjDictMacros.OD_ACCELERATION_SENSOR_ACCELERATION_Y; dictEntry.display = accValue; dictEntry.requestCyclically = true; this.addList(dictEntry);
+                    dictEntry = objectDict.list[ObjDictMacros.OD_ACCELERATION_SENSOR_MAX_ACCELERATION_Y]; dictEntry.key = ObjDictMacros.OD_ACCELERATION_SENSOR_MAX_ACCELERATION_Y; dictEntry.display = accMaxValue; dictEntry.requestCyclically = true; this.addList(dictEntry);
+                    dictEntry = objectDict.list[ObjDictMacros.OD_ACCELERATION_SENSOR_TIMESTAMP_MAX_ACCELERATION_Y]; dictEntry.key = ObjDictMacros.OD_ACCELERATION_SENSOR_TIMESTAMP_MAX_ACCELERATION_Y; dictEntry.display = accTimeValue; dictEntry.requestCyclically = true; this.addList(dictEntry);
+                    dictEntry = objectDict.list[ObjDictMacros.OD_ACCELERATION_SENSOR_ACCELERATION_WARNING_Y]; dictEntry.key = ObjDictMacros.OD_ACCELERATION_SENSOR_ACCELERATION_WARNING_Y; dictEntry.display = textBoxWarningValue; this.addList(dictEntry);
                 }
                 else if (_axis == Axes.ZAxis)
                 {
-                    dictEntry = objectDict.list[974258179]; dictEntry.key = 974258179; dictEntry.display = accValue; dictEntry.requestCyclically = true; this.addList(dictEntry);
-                    dictEntry = objectDict.list[974258187]; dictEntry.key = 974258187; dictEntry.display = accMaxValue; dictEntry.requestCyclically = true; this.addList(dictEntry);
-                    dictEntry = objectDict.list[974258188]; dictEntry.key = 974258188; dictEntry.display = accTimeValue; dictEntry.requestCyclically = true; this.addList(dictEntry);
-                    dictEntry = objectDict.list[974258191]; dictEntry.key = 974258191; dictEntry.display = textBoxWarningValue; this.addList(dictEntry);
+                    dictEntry = objectDict.list[ObjDictMacros.OD_ACCELERATION_SENSOR_ACCELERATION_Z]; dictEntry.key = ObjDictMacros.OD_ACCELERATION_SENSOR_ACCELERATION_Z; dictEntry.display = accValue; dictEntry.requestCyclically = true; this.addList(dictEntry);
+                    dictEntry = objectDict.list[ObjDictMacros.OD_ACCELERATION_SENSOR_MAX_ACCELERATION_Z]; dictEntry.key = ObjDictMacros.OD_ACCELERATION_SENSOR_MAX_ACCELERATION_Z; dictEntry.display = accMaxValue; dictEntry.requestCyclically = true; this.addList(dictEntry);
+                    dictEntry = objectDict.list[ObjDictMacros.OD_ACCELERATION_SENSOR_TIMESTAMP_MAX_ACCELERATION_Z]; dictEntry.key = ObjDictMacros.OD_ACCELERATION_SENSOR_TIMESTAMP_MAX_ACCELERATION_Z; dictEntry.display = accTimeValue; dictEntry.requestCyclically = true; this.addList(dictEntry);
+                    dictEntry = objectDict.list[ObjDictMacros.OD_ACCELERATION_SENSOR_ACCELERATION_WARNING_Z]; dictEntry.key = ObjDictMacros.OD_ACCELERATION_SENSOR_ACCELERATION_WARNING_Z; dictEntry.display = textBoxWarningValue; this.addList(dictEntry);
                 }
 
                 // Runs only after every key lookup has succeeded; a missing key skips it and

@@ -205,9 +205,8 @@ namespace MotionControlInterface
             {
                 // The index is the value written: 0 = Off, 1 = On, matching
                 // itemsComboBoxChopperControl.
-                Int32 valueSelectedIndex = Convert.ToInt32(this.comboBoxChopperControl.SelectedIndex);
                 int canIDSdo = driveParam.getCANopenSDOID(0);
-                commDriver.write(canIDSdo, 0x22, 0x3A180000, valueSelectedIndex);    //Power settings	Chopper Control
+                commDriver.write(canIDSdo, 0x22, 0x3A180000, this.comboBoxChopperControl.SelectedIndex);    //Power settings	Chopper Control
             }
         }
 

@@ -30,9 +30,9 @@ namespace MotionControlInterface
         #region ScopeWindowHandling        
         private void initScopeChannels(bool clearLists)
         {
-            string[] sourceNames = new string[5];
-            System.Drawing.Color[] colorsFromTextfields = new System.Drawing.Color[5];            
-            int[] axisFromTextfields = new int[5];            
+            string[] sourceNames = new string[MAX_CHANNELS];
+            System.Drawing.Color[] colorsFromTextfields = new System.Drawing.Color[MAX_CHANNELS];            
+            int[] axisFromTextfields = new int[MAX_CHANNELS];            
 
             //scope comboboxes, means they have inconsistent indeces because channel 2 might be from another parameter when just comboBoxSourceChannel1 was loaded from device
             actScopeIdx[0] = comboBoxSourceChannel1.SelectedIndex;
@@ -105,7 +105,7 @@ namespace MotionControlInterface
 
             // Channels are handled by index 0 to 4, and that index matches pointPairLists,
             // actScopeData and activeUpload.
-            for (int i = 0; i < 5; i++)
+            for (int i = 0; i < MAX_CHANNELS; i++)
             {
                 if (channelActive[i] == true)
                 {
@@ -224,7 +224,7 @@ namespace MotionControlInterface
                 case StatesUpload.STATE_UPLOAD_AVAILABLE:
                     // All five channels are walked in order. Inactive channels are skipped one per
                     // tick by the increment below, without any request being sent.
-                    if (activeUpload >= 5)
+                    if (activeUpload >= MAX_CHANNELS)
                     {
                         //all channels uploaded
                         messageQueue.clear();
@@ -238,9 +238,7 @@ namespace MotionControlInterface
                     }
                     else if (channelActive[activeUpload] == true)
                     {
-                        TextBox tempTextBox = textBoxRecordingStatus;
-
-                        tempTextBox.Text += " " + activeUpload;
+                        textBoxRecordingStatus.Text += " " + activeUpload;
 
                         // The upload key is computed per channel. Example: channel 2 gives
                         // 0x3C050003. processMessages only accepts an answer whose key equals this
@@ -286,9 +284,9 @@ namespace MotionControlInterface
                         switch (message.key)
                         {
                             case 0x3C030007:
-                                // Status 6 is the only value that enables loading an existing
-                                // recording from the idle state.
-                                if (message.data == 6)
+                                // TRIGGER_FINISHED is the only status that enables loading an
+                                // existing recording from the idle state.
+                                if (message.data == (int)StatesTrigger.TRIGGER_FINISHED)
                                 {
                                     buttonLoadExisting.Enabled = true;
                                 }
@@ -382,7 +380,7 @@ namespace MotionControlInterface
                                 {
                                     // Only status 6 moves the state on to uploading. Any other
                                     // status is only shown in the status textbox.
-                                    if (message.data == 6)
+                                    if (message.data == (int)StatesTrigger.TRIGGER_FINISHED)
                                     {
                                         stateUpload = StatesUpload.STATE_UPLOAD_AVAILABLE;
                                     }
@@ -395,7 +393,7 @@ namespace MotionControlInterface
                             // Over ADS the key is not checked, so any message whose data is 6
                             // marks the recording as available.
                             case ApplicationSettings.COMM_TYPE.COMM_TYPE_ADS:
-                                if (message.data == 6)
+                                if (message.data == (int)StatesTrigger.TRIGGER_FINISHED)
                                 {
                                     stateUpload = StatesUpload.STATE_UPLOAD_AVAILABLE;
                                     updateTextboxStatus((StatesTrigger)message.data);

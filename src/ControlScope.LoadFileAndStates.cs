@@ -45,7 +45,7 @@ namespace MotionControlInterface
                     int index = 0; // counter for channelX-sections
 
                     // file may have more than 1000 entries!
-                    actScopeData = new int[5, 1000];
+                    actScopeData = new int[MAX_CHANNELS, 1000];
 
                     // Each section is matched by element name only. The same name also matches an
                     // end tag, where GetAttribute returns null. Convert.ToInt32(null) gives 0, so

@@ -20,8 +20,7 @@ namespace MotionControlInterface
         //Constants
         private const int TIMER_INTERVAL = 40; //polling rate of scope state in ms
         /// <summary>
-        /// Every per-channel array in the constructor is sized with a literal 5, so they must agree
-        /// with this value.
+        /// Every per-channel array is sized with this value.
         /// </summary>
         private const int MAX_CHANNELS = 5;
 
@@ -279,26 +278,26 @@ namespace MotionControlInterface
             driveParam = drvParam;            
 
             // Holds one sample index per channel, same order as the rows of actScopeData.
-            actScopeIdx = new int[5];
+            actScopeIdx = new int[MAX_CHANNELS];
             // One row per channel and up to 1000 samples per row. The first index is the channel,
             // the second the sample.
-            actScopeData = new int[5,1000];
+            actScopeData = new int[MAX_CHANNELS,1000];
             
-            channelActive = new bool[5];            
-            channelVisible = new bool[5];
-            channelSymbolType = new SymbolType[5];
+            channelActive = new bool[MAX_CHANNELS];            
+            channelVisible = new bool[MAX_CHANNELS];
+            channelSymbolType = new SymbolType[MAX_CHANNELS];
 
-            channelUnits = new int[5];
+            channelUnits = new int[MAX_CHANNELS];
 
             // Index i holds the plotted points of channel i + 1.
-            pointPairLists = new PointPairList[5];
+            pointPairLists = new PointPairList[MAX_CHANNELS];
             // A rolling list keeps only the newest 100 points and drops the oldest as new ones
             // arrive, so the continuous view shows a fixed-width window.
             rollingPointPairList = new RollingPointPairList(100);
 
             // Fills every slot so that each channel always has a list to add points to, even
             // before its first recording.
-            for (int i=0;i<5;i++)
+            for (int i=0;i<MAX_CHANNELS;i++)
             {
                 pointPairLists[i] = new PointPairList();
             }

@@ -528,7 +528,7 @@ namespace MotionControlInterface
 					for (int i = 0; i != allDevices.Count; ++i)
 					{
 						LivePacketDevice mySelectedDevices = allDevices[i];
-						comboBoxNetworkAdapter.Items.Add(mySelectedDevices.Description.ToString());
+						comboBoxNetworkAdapter.Items.Add(mySelectedDevices.Description);
 					}
 				}
 			}
@@ -808,7 +808,7 @@ namespace MotionControlInterface
                             byte[] comparison = replayBuffer.Skip(0).Take(6).ToArray();
 
                             if (comparison.SequenceEqual(
-                                    DCPHelperFunction.GetMacArray(address.ToString())))
+                                    DCPHelperFunction.GetMacArray(address)))
                             {
                                 
                                 // Bytes 12 and 13 must be the PROFINET EtherType 0x8892, and byte
@@ -923,7 +923,7 @@ namespace MotionControlInterface
                 // blocks the UI thread for that second.
                 System.Threading.Thread.Sleep(1000);
 
-                setIPRequest = new DCPProtocolSetRequest(DCPDevices[e.RowIndex].DeviceMAC, DCPHelperFunction.GetMacArray(address.ToString()));
+                setIPRequest = new DCPProtocolSetRequest(DCPDevices[e.RowIndex].DeviceMAC, DCPHelperFunction.GetMacArray(address));
                 DCPBlockSetName setName = new DCPBlockSetName(DCPDevices[e.RowIndex].DeviceName);
                 setIPRequest.addDCPBlock(1, setName.GetBytes());
                 // The same end-transaction block object is added to the second request as well.
@@ -950,7 +950,7 @@ namespace MotionControlInterface
 
                 }
                 // The signal request carries only the signal block and no end-transaction block.
-                DCPProtocolSetRequest setIPRequest = new DCPProtocolSetRequest(DCPDevices[e.RowIndex].DeviceMAC, DCPHelperFunction.GetMacArray(address.ToString()));
+                DCPProtocolSetRequest setIPRequest = new DCPProtocolSetRequest(DCPDevices[e.RowIndex].DeviceMAC, DCPHelperFunction.GetMacArray(address));
                 DCPBlockSignal setSignal = new DCPBlockSignal();
                 setIPRequest.addDCPBlock(1, setSignal.GetBytes());
 

@@ -316,7 +316,7 @@ namespace MotionControlInterface
 
         private void txtCommandPrompt_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Return | e.KeyCode == Keys.Return)
+            if (e.KeyCode == Keys.Return)
             {
                 string input = txtCommandPrompt.Text.Trim();
                 // The prompt is removed only when the text still begins with it; otherwise the
