@@ -45,7 +45,7 @@ namespace MotionControlInterface.Drive.Functions.MotionTasks
         /// Cycle rate for both profiles. At 8000 Hz one cycle is 125 µs.
         /// </summary>
         public const int PROFILEPOSMNG_MAX_FREQUENCY = 8000;
-        public const int ROFILEPOSMNG_COUNTS_NO_MOTION = 10;
+        public const int PROFILEPOSMNG_COUNTS_NO_MOTION = 10;
         /// <summary>
         /// Equals 2^30 and must stay paired with PROFILEPOSMNG_TIME_SHIFT_DOWN = 30, so that
         /// value·t &gt;&gt; 30 gives value times seconds.
@@ -184,7 +184,7 @@ namespace MotionControlInterface.Drive.Functions.MotionTasks
             }           
             
             // do not move if profile is to short (no motion required)
-            if (parac.dltPos < ROFILEPOSMNG_COUNTS_NO_MOTION)
+            if (parac.dltPos < PROFILEPOSMNG_COUNTS_NO_MOTION)
             {
                 parac.state = TRAJECTORY_States.TRAJECTORY_STATE_FINISHED;                                                              // switch directly to finished state
                 return DriveErrors.DRIVEERRORS_All.ERROR_WARNING_NO;
@@ -376,7 +376,7 @@ namespace MotionControlInterface.Drive.Functions.MotionTasks
             }
 
             // do not move if profile is to short (no motion required)
-            if (parajl.dltPos < ROFILEPOSMNG_COUNTS_NO_MOTION)
+            if (parajl.dltPos < PROFILEPOSMNG_COUNTS_NO_MOTION)
             {
                 parajl.state = TRAJECTORY_States.TRAJECTORY_STATE_FINISHED;                       // switch directly to finished state
                 return DriveErrors.DRIVEERRORS_All.ERROR_WARNING_NO;

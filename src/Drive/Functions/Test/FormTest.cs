@@ -749,9 +749,9 @@ namespace MotionControlInterface.Drive.Functions.Test
                     // overwrites any earlier result.
                     xmlDoc.Save(this.resultFile + @"\EEPROMTests.xml");
                 }
-                catch (Exception exxx)
+                catch (Exception ex)
                 {
-                    showMessage(exxx.Message + "\n" + exxx.StackTrace, "Error",
+                    showMessage(ex.Message + "\n" + ex.StackTrace, "Error",
                         MessageBoxButtons.OK, MessageBoxIcon.Error);
                     addText("Error when saving result file...\n");
                     addText("Test Aborted\n");
@@ -1685,12 +1685,11 @@ namespace MotionControlInterface.Drive.Functions.Test
         /// </summary>
         private void enableDrive(int id)
         {
-            int sid = 2;
             // The second byte is the node addressed by the NMT command. It is truncated to a byte,
             // so node ids above 255 would wrap.
             byte[] data = { 1, (byte)driveParam.CANopenID, 0, 0, 0,
                                         0, 0, 0 };
-            commDriver.write(0, sid, data);
+            commDriver.write(0, 2, data);
             commDriver.write(id, 0x2B, 0x60400000, Controlword.CONTROLWORD_SHUTDOWN_CMD);
             commDriver.write(id, 0x2B, 0x60400000, Controlword.CONTROLWORD_SWITCH_ON_CMD);
             commDriver.write(id, 0x2B, 0x60400000, Controlword.CONTROLWORD_ENABLE_OPERATION_CMD);
@@ -2318,11 +2317,11 @@ namespace MotionControlInterface.Drive.Functions.Test
         /// </summary>
         private void buttonBrowse_Click(object sender, EventArgs e)
         {
-            FolderBrowserDialog ddd = new FolderBrowserDialog();
-            ddd.SelectedPath = @"C:\Data";
-            DialogResult res = ddd.ShowDialog();
+            FolderBrowserDialog folderDialog = new FolderBrowserDialog();
+            folderDialog.SelectedPath = @"C:\Data";
+            DialogResult res = folderDialog.ShowDialog();
             if (res == DialogResult.OK)
-                this.textBoxResultFile.Text = this.resultFile = ddd.SelectedPath;
+                this.textBoxResultFile.Text = this.resultFile = folderDialog.SelectedPath;
         }
 
         private CANopenObjectDictionary GetObjectDictionary()

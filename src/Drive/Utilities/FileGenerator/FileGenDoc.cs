@@ -258,12 +258,12 @@ namespace MotionControlInterface.Drive.Utilities.FileGenerator
                         }
 
                         // does sequence exist?
-                        bool flagNew = false;
+                        bool sequenceExists = false;
                         foreach (MessageSequence curSeq in seqList)
                         {
                             if (curSeq.name == newMessage.seqName)
                             {
-                                flagNew = true;
+                                sequenceExists = true;
                                 bool flagMatch = false;
                                 foreach (MessageEntry curMsg in curSeq.messageList)
                                 {
@@ -301,7 +301,7 @@ namespace MotionControlInterface.Drive.Utilities.FileGenerator
                         }
 
                         // add new sequence
-                        if (!flagNew)
+                        if (!sequenceExists)
                         {
                             MessageSequence newSeq = new MessageSequence();
                             newSeq.name = newMessage.seqName;

@@ -22,7 +22,7 @@ namespace MotionControlInterface.Drive.Functions.Communication.Drivers.Ethernet.
         byte[] PType = new byte[2] { 0x88, 0x92 };
 
         byte[] FrameID = new byte[2] {0xFE, 0xFE };
-        byte ServieID = 5;
+        byte ServiceID = 5;
         byte ServiceType = 0x00;
         byte[] Xid = new byte[4];
 
@@ -61,14 +61,14 @@ namespace MotionControlInterface.Drive.Functions.Communication.Drivers.Ethernet.
             ms.Write(Priority, 0, Priority.Length);
             ms.Write(PType, 0, PType.Length);
             ms.Write(FrameID, 0, FrameID.Length);
-            ms.WriteByte(ServieID);
+            ms.WriteByte(ServiceID);
             ms.WriteByte(ServiceType);
             ms.Write(Xid, 0, Xid.Length);
             ms.Write(ResponseDelay, 0, ResponseDelay.Length);
             ms.Write(DCPDataLength, 0, DCPDataLength.Length);
             ms.WriteByte(Option);
             ms.WriteByte(SubOption);
-            ms.Write(DCPBlockLength, 0, DCPDataLength.Length);
+            ms.Write(DCPBlockLength, 0, DCPBlockLength.Length);
 
             // The zero bytes lie outside the announced DCP length; 18 + 12 + 4 + 26 gives a
             // 60-byte frame.

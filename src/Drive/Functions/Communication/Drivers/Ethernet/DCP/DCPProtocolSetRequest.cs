@@ -24,7 +24,7 @@ namespace MotionControlInterface.Drive.Functions.Communication.Drivers.Ethernet.
         /// Frame ID and service ID 4 differ from the identify request, which uses 0xFEFE and 5.
         /// </summary>
         byte[] FrameID = new byte[2] { 0xFE, 0xFD };
-        byte ServieID = 4;
+        byte ServiceID = 4;
         byte ServiceType = 0x00;
         byte[] Xid = new byte[4] { 0x00, 0x00, 0x00, 0x08 };
 
@@ -50,7 +50,7 @@ namespace MotionControlInterface.Drive.Functions.Communication.Drivers.Ethernet.
             ms.Write(Priority, 0, Priority.Length);
             ms.Write(PType, 0, PType.Length);
             ms.Write(FrameID, 0, FrameID.Length);
-            ms.WriteByte(ServieID);
+            ms.WriteByte(ServiceID);
             ms.WriteByte(ServiceType);
             ms.Write(Xid, 0, Xid.Length);
             ms.Write(Reserved, 0, Reserved.Length);
@@ -108,7 +108,7 @@ namespace MotionControlInterface.Drive.Functions.Communication.Drivers.Ethernet.
     class DCPBlockSetIP
     {
         byte Option = 0x01;
-        byte Subotion = 0x02;
+        byte SubOption = 0x02;
         byte[] DCPBlockLength = new byte[] { 0x00, 0x0E };
         byte[] DCPBlockQualifier = new byte[] { 0x00, 0x01 };
         byte[] IpAddress = new byte[4];
@@ -125,7 +125,7 @@ namespace MotionControlInterface.Drive.Functions.Communication.Drivers.Ethernet.
         {
             MemoryStream ms = new MemoryStream();
             ms.WriteByte(Option);
-            ms.WriteByte(Subotion);
+            ms.WriteByte(SubOption);
             ms.Write(DCPBlockLength, 0, DCPBlockLength.Length);
             ms.Write(DCPBlockQualifier, 0, DCPBlockQualifier.Length);
             ms.Write(IpAddress, 0, IpAddress.Length);
@@ -139,7 +139,7 @@ namespace MotionControlInterface.Drive.Functions.Communication.Drivers.Ethernet.
     class DCPBlockEndTransaction
     {
         byte Option = 0x05;
-        byte Subotion = 0x02;
+        byte SubOption = 0x02;
         /// <summary>
         /// Length 2 covers only the qualifier, giving a 6-byte block.
         /// </summary>
@@ -154,7 +154,7 @@ namespace MotionControlInterface.Drive.Functions.Communication.Drivers.Ethernet.
         {
             MemoryStream ms = new MemoryStream();
             ms.WriteByte(Option);
-            ms.WriteByte(Subotion);
+            ms.WriteByte(SubOption);
             ms.Write(DCPBlockLength, 0, DCPBlockLength.Length);
             ms.Write(DCPBlockQualifier, 0, DCPBlockQualifier.Length);
             return ms.ToArray();
@@ -165,7 +165,7 @@ namespace MotionControlInterface.Drive.Functions.Communication.Drivers.Ethernet.
     {
         byte[] Name;
         byte Option = 0x02;
-        byte Subotion = 0x02;
+        byte SubOption = 0x02;
         byte[] DCPBlockLength = new byte[] { 0x00, 0x0E };
         byte[] DCPBlockQualifier = new byte[] { 0x00, 0x01 };
 
@@ -181,7 +181,7 @@ namespace MotionControlInterface.Drive.Functions.Communication.Drivers.Ethernet.
         {
             MemoryStream ms = new MemoryStream();
             ms.WriteByte(Option);
-            ms.WriteByte(Subotion);
+            ms.WriteByte(SubOption);
             ms.Write(DCPBlockLength, 0, DCPBlockLength.Length);
             ms.Write(DCPBlockQualifier, 0, DCPBlockQualifier.Length);
             ms.Write(Name, 0, Name.Length);
@@ -194,7 +194,7 @@ namespace MotionControlInterface.Drive.Functions.Communication.Drivers.Ethernet.
     class DCPBlockSignal
     {
         byte Option = 0x05;
-        byte Subotion = 0x03;
+        byte SubOption = 0x03;
         /// <summary>
         /// Length 4 covers the qualifier and the two data bytes, 8 bytes in all.
         /// </summary>
@@ -210,7 +210,7 @@ namespace MotionControlInterface.Drive.Functions.Communication.Drivers.Ethernet.
         {
             MemoryStream ms = new MemoryStream();
             ms.WriteByte(Option);
-            ms.WriteByte(Subotion);
+            ms.WriteByte(SubOption);
             ms.Write(DCPBlockLength, 0, DCPBlockLength.Length);
             ms.Write(DCPBlockQualifier, 0, DCPBlockQualifier.Length);
             ms.Write(UndecodedData, 0, UndecodedData.Length);
