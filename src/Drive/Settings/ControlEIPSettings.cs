@@ -89,15 +89,15 @@ namespace MotionControlInterface.Drive.Settings
             // receiveMessage, keyed by the same number that is sent here. The order of these
             // requests does not decide which label is filled, because each reply is handled by its
             // key alone.
-            commDriver.write(0, 0x40, 0x3F040000, (int)0);
-            commDriver.write(0, 0x40, 0x3F050000, (int)0);
-            commDriver.write(0, 0x40, 0x3F060000, (int)0);
+            commDriver.write(0, 0x40, 0x3F040000, 0);
+            commDriver.write(0, 0x40, 0x3F050000, 0);
+            commDriver.write(0, 0x40, 0x3F060000, 0);
             // This request returns the combined block of MAC, domain and station name, which is
             // split by offset in receiveMessage.
-            commDriver.write(0, 0x40, 0x00000001, (int)0);
-            commDriver.write(0, 0x40, 0x3F090000, (int)0);
-            commDriver.write(0, 0x40, 0x3F0A0000, (int)0);
-            commDriver.write(0, 0x40, 0x3F010000, (int)0);
+            commDriver.write(0, 0x40, 0x00000001, 0);
+            commDriver.write(0, 0x40, 0x3F090000, 0);
+            commDriver.write(0, 0x40, 0x3F0A0000, 0);
+            commDriver.write(0, 0x40, 0x3F010000, 0);
         }
 
         /// <summary>
@@ -267,13 +267,13 @@ namespace MotionControlInterface.Drive.Settings
         {
             // Sends the same seven requests as start, so the labels reload with current values
             // from the drive.
-            commDriver.write(0, 0x40, 0x3F040000, (int)0);
-            commDriver.write(0, 0x40, 0x3F050000, (int)0);
-            commDriver.write(0, 0x40, 0x3F060000, (int)0);
-            commDriver.write(0, 0x40, 0x00000001, (int)0);
-            commDriver.write(0, 0x40, 0x3F090000, (int)0);
-            commDriver.write(0, 0x40, 0x3F0A0000, (int)0);
-            commDriver.write(0, 0x40, 0x3F010000, (int)0);
+            commDriver.write(0, 0x40, 0x3F040000, 0);
+            commDriver.write(0, 0x40, 0x3F050000, 0);
+            commDriver.write(0, 0x40, 0x3F060000, 0);
+            commDriver.write(0, 0x40, 0x00000001, 0);
+            commDriver.write(0, 0x40, 0x3F090000, 0);
+            commDriver.write(0, 0x40, 0x3F0A0000, 0);
+            commDriver.write(0, 0x40, 0x3F010000, 0);
         }
         protected override void Dispose(bool disposing)
         {

@@ -395,7 +395,7 @@ namespace MotionControlInterface.Drive.Settings
             {
                 // The task index is its position in RuntimeMeasurement. Reordering that array
                 // changes which task the drive measures.
-                int selected = System.Convert.ToInt32(this.comboBoxRuntimeMeasurementSelect.SelectedIndex);
+                int selected = this.comboBoxRuntimeMeasurementSelect.SelectedIndex;
                 commDriver.write(driveParam.getCANopenSDOID(0), (int) CanMsgType.MSG_WRITE, (int) CanParIDType.ID_CUR_RUNTIME_IRQ_MEAS, selected);
             }
         }
@@ -477,9 +477,7 @@ namespace MotionControlInterface.Drive.Settings
 
             //format DateTime
             //from http://www.dotnetperls.com/datetime-format
-            string result = epoch.ToShortDateString() + " " + epoch.ToLongTimeString();
-
-            return result; //value converted
+            return epoch.ToShortDateString() + " " + epoch.ToLongTimeString();
         }
 
         /// <summary> 

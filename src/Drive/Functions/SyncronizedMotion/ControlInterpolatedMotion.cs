@@ -115,8 +115,6 @@ namespace MotionControlInterface.Drive.Functions.SyncronizedMotion
 
 		public override void start()
 		{
-			int driveId = driveParam.getCANopenSDOID(0);
-
 			// Removing the handler before adding it keeps a single handler when start is called
 			// more than once.
 			buttonBack.Click -= backButtonClick;
@@ -165,7 +163,7 @@ namespace MotionControlInterface.Drive.Functions.SyncronizedMotion
 			int pdoIdTransmitPDO2 = PDOManager.getCANopenTransmitPDOID(RPDO.RPDO3_ID, driveParam.CANopenID, true);
 			commDriver.write(driveId, (int)Commands.WriteSingleWord, (int)ObjectList.PROFILE_RECEIVE_PDO2, pdoIdTransmitPDO2);
 
-			commDriver.write(driveId, (int)Commands.WriteByte, (int)ObjectList.PROFILE_RECEIVE_PDO2_TYPE, (int)PDOManager.TRANSMIT_PDO_TYPE_SYNC_CYCLIC);
+			commDriver.write(driveId, (int)Commands.WriteByte, (int)ObjectList.PROFILE_RECEIVE_PDO2_TYPE, PDOManager.TRANSMIT_PDO_TYPE_SYNC_CYCLIC);
 			commDriver.write(driveId, (int)Commands.WriteDoubleWord, 0x60860000, 0);
 			commDriver.write(driveId, (int)Commands.WriteSingleWord, 0x60830000, 50000000);
 			commDriver.write(driveId, (int)Commands.WriteSingleWord, 0x60840000, 50000000);

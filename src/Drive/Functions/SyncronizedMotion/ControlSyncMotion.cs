@@ -92,7 +92,6 @@ namespace MotionControlInterface.Drive.Functions.SyncronizedMotion
 
 		public override void start()		
 		{
-			int nodeID = driveParam.getCANopenSDOID(0);
 			// Add event listener to the back button (triggered if the user clicks on the back button)
 			buttonBack.Click -= new System.EventHandler(backButtonClick);
 			buttonBack.Click += new System.EventHandler(backButtonClick);

@@ -402,7 +402,7 @@ namespace MotionControlInterface.Drive.Functions.Communication.Drivers.Ethernet
           }
 
           //calculate free time from main setpoint frame transmission cycle time
-          System.Threading.Thread.Sleep(7);
+          System.Threading.Thread.Sleep(CYCLE_TIME_MS);
 
           if(client.Client.Available > 0)
           {
@@ -510,8 +510,8 @@ namespace MotionControlInterface.Drive.Functions.Communication.Drivers.Ethernet
                       commMsg = new CommMessage();
                       commMsg.id = 0;
                       commMsg.command = 0x40;  //sdo upload;
-                      commMsg.index = (int)(key >> 16) & 0xffff;
-                      commMsg.subindex = (int)(key & 0xffff);
+                      commMsg.index = (key >> 16) & 0xffff;
+                      commMsg.subindex = key & 0xffff;
                       commMsg.key = key;
                       commMsg.bytes = new List<byte>();
                       byte[] buffer = received.ToArray();
@@ -526,8 +526,8 @@ namespace MotionControlInterface.Drive.Functions.Communication.Drivers.Ethernet
                       commMsg = new CommMessage();
                       commMsg.id = 0;
                       commMsg.command = 0x40;  //sdo upload;
-                      commMsg.index = (int)(key >> 16) & 0xffff;
-                      commMsg.subindex = (int)(key & 0xffff);
+                      commMsg.index = (key >> 16) & 0xffff;
+                      commMsg.subindex = key & 0xffff;
                       commMsg.key = key;
                       commMsg.bytes = new List<byte>();
                       byte[] buffer = new byte[4];
@@ -559,7 +559,7 @@ namespace MotionControlInterface.Drive.Functions.Communication.Drivers.Ethernet
 
         else
         {
-          System.Threading.Thread.Sleep(7);
+          System.Threading.Thread.Sleep(CYCLE_TIME_MS);
         }
 
       }

@@ -32,41 +32,35 @@ namespace MotionControlInterface.Drive.Functions.Communication.Drivers.Ethernet.
 
         public string GetDeviceNameString()
         {
-            string temp = Encoding.ASCII.GetString(DeviceName);
-            return temp;
+            return Encoding.ASCII.GetString(DeviceName);
         }
 
         public string GetDeviceTypeString()
         {
-            string temp = Encoding.ASCII.GetString(DeviceType);
-            return temp;
+            return Encoding.ASCII.GetString(DeviceType);
         }
 
         public string GetIpAddressString()
         {
             // Expects at least four bytes; each byte is printed in decimal, e.g. 192.168.0.10.
-            string temp = DeviceIpAddress[0] + "." + DeviceIpAddress[1] + "." + DeviceIpAddress[2] + "." + DeviceIpAddress[3];
-            return temp;
+            return DeviceIpAddress[0] + "." + DeviceIpAddress[1] + "." + DeviceIpAddress[2] + "." + DeviceIpAddress[3];
         }
 
         public string GetSubnetMaskString()
         {
-            string temp = DeviceSubnetmask[0] + "." + DeviceSubnetmask[1] + "." + DeviceSubnetmask[2] + "." + DeviceSubnetmask[3];
-            return temp;
+            return DeviceSubnetmask[0] + "." + DeviceSubnetmask[1] + "." + DeviceSubnetmask[2] + "." + DeviceSubnetmask[3];
         }
 
         public string GetStandardGatewayString()
         {
-            string temp = DeviceStandardGateway[0] + "." + DeviceStandardGateway[1] + "." + DeviceStandardGateway[2] + "." + DeviceStandardGateway[3];
-            return temp;
+            return DeviceStandardGateway[0] + "." + DeviceStandardGateway[1] + "." + DeviceStandardGateway[2] + "." + DeviceStandardGateway[3];
         }
 
         public string GetDeviceMacString()
         {
 
             // Gives dash-separated hex such as 00-1B-1B-22-33-44, which GetMacArray parses back.
-            string temp = BitConverter.ToString(this.DeviceMAC);
-            return temp;
+            return BitConverter.ToString(this.DeviceMAC);
         }
 
         public void SetDeviceNameString(string Name)

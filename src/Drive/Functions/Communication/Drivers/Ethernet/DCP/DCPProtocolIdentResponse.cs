@@ -30,22 +30,16 @@ namespace MotionControlInterface.Drive.Functions.Communication.Drivers.Ethernet.
         {
             int startIndex = 0;
             int length = 0;
-            string type = string.Empty;
 
             // Option 2, suboption 2 is the same name block that DCPBlockSetName writes.
             searchBlockStartIndex(2, 2, ref startIndex, ref length);
-            byte[] ret = new byte[length];
-
-            ret = Message.Skip(startIndex).Take(length).ToArray();
-
-            return ret;
+            return Message.Skip(startIndex).Take(length).ToArray();
         }
 
         public byte[] GetIpAddress()
         {
             int startIndex = 0;
             int length = 0;
-            string type = string.Empty;
 
             searchBlockStartIndex(1, 2, ref startIndex, ref length);
             // The IP block holds address, mask and gateway, 4 bytes each; a shorter block leaves
@@ -63,7 +57,6 @@ namespace MotionControlInterface.Drive.Functions.Communication.Drivers.Ethernet.
         {
             int startIndex = 0;
             int length = 0;
-            string type = string.Empty;
 
             searchBlockStartIndex(1, 2, ref startIndex, ref length);
             // The mask follows the 4-byte address.
@@ -81,7 +74,6 @@ namespace MotionControlInterface.Drive.Functions.Communication.Drivers.Ethernet.
         {
             int startIndex = 0;
             int length = 0;
-            string type = string.Empty;
             searchBlockStartIndex(1, 2, ref startIndex, ref length);
             // The gateway follows address and mask, 8 bytes in.
             startIndex += 8;
@@ -103,14 +95,9 @@ namespace MotionControlInterface.Drive.Functions.Communication.Drivers.Ethernet.
         {
             int startIndex = 0;
             int length = 0;
-            string type = string.Empty;
             //search for device type
             searchBlockStartIndex(2, 1, ref startIndex, ref length);
-            byte[] ret = new byte[length];
-
-            ret = Message.Skip(startIndex).Take(length).ToArray();
-
-            return ret;
+            return Message.Skip(startIndex).Take(length).ToArray();
 
         }
 
