@@ -676,12 +676,12 @@ namespace MotionControlInterface.Drive.Functions.MotionTasks
 
                         // calculate values for next time bin
 
-                        int t0 = (int)(((long)parac.v0 * (long)parac.t) >> PROFILEPOSMNG_TIME_SHIFT_DOWN);
+                        int t0 = (int)(((long)parac.v0 * parac.t) >> PROFILEPOSMNG_TIME_SHIFT_DOWN);
                         
                         // posAct = p0 + v0·t + a0·t²/2. Every product is shifted down by 30 to
                         // remove the 2^30 time scale, and t2 reuses t1 = a0·t.
-                        int t1 = (int)(((long)parac.a0 * (long)parac.t) >> PROFILEPOSMNG_TIME_SHIFT_DOWN);
-                        int t2 = (int)(((long)t1 * (long)parac.t) >> PROFILEPOSMNG_TIME_SHIFT_DOWN);
+                        int t1 = (int)(((long)parac.a0 * parac.t) >> PROFILEPOSMNG_TIME_SHIFT_DOWN);
+                        int t2 = (int)(((long)t1 * parac.t) >> PROFILEPOSMNG_TIME_SHIFT_DOWN);
 
                         parac.posAct = parac.p0 + t0 + (t2 >> 1);
                         parac.velAct = parac.v0 + t1;
@@ -727,9 +727,9 @@ namespace MotionControlInterface.Drive.Functions.MotionTasks
                     {
                         // calculate values for next time bin
 
-                        int t0 = (int)(((long)parac.v0 * (long)parac.t) >> PROFILEPOSMNG_TIME_SHIFT_DOWN);
-                        int t1 = (int)(((long)parac.a0 * (long)parac.t) >> PROFILEPOSMNG_TIME_SHIFT_DOWN);
-                        int t2 = (int)(((long)t1 * (long)parac.t) >> PROFILEPOSMNG_TIME_SHIFT_DOWN);
+                        int t0 = (int)(((long)parac.v0 * parac.t) >> PROFILEPOSMNG_TIME_SHIFT_DOWN);
+                        int t1 = (int)(((long)parac.a0 * parac.t) >> PROFILEPOSMNG_TIME_SHIFT_DOWN);
+                        int t2 = (int)(((long)t1 * parac.t) >> PROFILEPOSMNG_TIME_SHIFT_DOWN);
 
                         parac.posAct = parac.p0 + t0 + (t2 >> 1);
                         parac.velAct = parac.v0 + t1;
@@ -934,17 +934,17 @@ namespace MotionControlInterface.Drive.Functions.MotionTasks
 
                         // calculate values for next time bin
 
-                        int t0 = (int)(((long)parajl.v0 * (long)parajl.t) >> PROFILEPOSMNG_TIME_SHIFT_DOWN);
+                        int t0 = (int)(((long)parajl.v0 * parajl.t) >> PROFILEPOSMNG_TIME_SHIFT_DOWN);
                         
-                        int t1 = (int)(((long)parajl.a0 * (long)parajl.t) >> PROFILEPOSMNG_TIME_SHIFT_DOWN);
-                        int t2 = (int)(((long)t1 * (long)parajl.t) >> PROFILEPOSMNG_TIME_SHIFT_DOWN);
+                        int t1 = (int)(((long)parajl.a0 * parajl.t) >> PROFILEPOSMNG_TIME_SHIFT_DOWN);
+                        int t2 = (int)(((long)t1 * parajl.t) >> PROFILEPOSMNG_TIME_SHIFT_DOWN);
 
                         // The jerk terms add j0·t to acceleration, j0·t²/2 to velocity and j0·t³/6
                         // to position. t3, t4 and t5 build these powers with a shift after each
                         // product.
-                        int t3 = (int)(((long)parajl.j0 * (long)parajl.t) >> PROFILEPOSMNG_TIME_SHIFT_DOWN);
-                        int t4 = (int)(((long)t3 * (long)parajl.t) >> PROFILEPOSMNG_TIME_SHIFT_DOWN);
-                        int t5 = (int)(((long)t4 * (long)parajl.t) >> PROFILEPOSMNG_TIME_SHIFT_DOWN);
+                        int t3 = (int)((parajl.j0 * parajl.t) >> PROFILEPOSMNG_TIME_SHIFT_DOWN);
+                        int t4 = (int)(((long)t3 * parajl.t) >> PROFILEPOSMNG_TIME_SHIFT_DOWN);
+                        int t5 = (int)(((long)t4 * parajl.t) >> PROFILEPOSMNG_TIME_SHIFT_DOWN);
 
                         parajl.posAct = parajl.p0 + t0 + (t2 >> 1) + t5 / 6;
                         parajl.velAct = parajl.v0 + t1 + (t4 >> 1);
@@ -988,14 +988,14 @@ namespace MotionControlInterface.Drive.Functions.MotionTasks
                     {
                         // calculate values for next time bin
 
-                        int t0 = (int)(((long)parajl.v0 * (long)parajl.t) >> PROFILEPOSMNG_TIME_SHIFT_DOWN);
+                        int t0 = (int)(((long)parajl.v0 * parajl.t) >> PROFILEPOSMNG_TIME_SHIFT_DOWN);
                         
-                        int t1 = (int)(((long)parajl.a0 * (long)parajl.t) >> PROFILEPOSMNG_TIME_SHIFT_DOWN);
-                        int t2 = (int)(((long)t1 * (long)parajl.t) >> PROFILEPOSMNG_TIME_SHIFT_DOWN);
+                        int t1 = (int)(((long)parajl.a0 * parajl.t) >> PROFILEPOSMNG_TIME_SHIFT_DOWN);
+                        int t2 = (int)(((long)t1 * parajl.t) >> PROFILEPOSMNG_TIME_SHIFT_DOWN);
 
-                        int t3 = (int)(((long)parajl.j0 * (long)parajl.t) >> PROFILEPOSMNG_TIME_SHIFT_DOWN);
-                        int t4 = (int)(((long)t3 * (long)parajl.t) >> PROFILEPOSMNG_TIME_SHIFT_DOWN);
-                        int t5 = (int)(((long)t4 * (long)parajl.t) >> PROFILEPOSMNG_TIME_SHIFT_DOWN);
+                        int t3 = (int)((parajl.j0 * parajl.t) >> PROFILEPOSMNG_TIME_SHIFT_DOWN);
+                        int t4 = (int)(((long)t3 * parajl.t) >> PROFILEPOSMNG_TIME_SHIFT_DOWN);
+                        int t5 = (int)(((long)t4 * parajl.t) >> PROFILEPOSMNG_TIME_SHIFT_DOWN);
 
                         parajl.posAct = parajl.p0 + t0 + (t2 >> 1) + t5 / 6;
                         parajl.velAct = parajl.v0 + t1 + (t4 >> 1);
