@@ -2538,7 +2538,7 @@ namespace MotionControlInterface
                 }
 
                 toolStripStatusLabelBytesToTransmit.Text = "tx: " + state.bytesToTransmit;
-                toolStripStatusLabelBytesToReceive.Text = "rx: " + state.bytestToReceive;
+                toolStripStatusLabelBytesToReceive.Text = "rx: " + state.bytesToReceive;
 
                 int id = driveParameter.getCANopenSDOID(0);
 

@@ -333,7 +333,7 @@ namespace MotionControlInterface
                 if (this.running)
                 {
                     state.bytesToTransmit = this.serialPort.BytesToWrite;
-                    state.bytestToReceive  = this.serialPort.BytesToRead;
+                    state.bytesToReceive  = this.serialPort.BytesToRead;
                 
                     // Averages all ten slots, including ones not yet filled: after a single 30 ms
                     // reply this reports 3.
@@ -348,7 +348,7 @@ namespace MotionControlInterface
                 else
                 {
                     state.bytesToTransmit = 0;
-                    state.bytestToReceive = 0;
+                    state.bytesToReceive = 0;
                     return false;
                 }
             }

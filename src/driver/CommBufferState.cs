@@ -7,7 +7,7 @@ namespace MotionControlInterface.driver
     public class CommBufferState
     {
         public int bytesToTransmit;
-        public int bytestToReceive;
+        public int bytesToReceive;
         public int replyTime;
         public int replyPending;
     }

@@ -372,7 +372,7 @@ namespace MotionControlInterface.driver.ads
             int avgReplyTime = 0;
 
             state.bytesToTransmit = sendQueue.size();
-            state.bytestToReceive = 0;
+            state.bytesToReceive = 0;
 
             for (int i = 0; i < 10; i++)
             {

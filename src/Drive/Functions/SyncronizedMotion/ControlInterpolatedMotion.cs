@@ -34,7 +34,7 @@ namespace MotionControlInterface.Drive.Functions.SyncronizedMotion
 		private System.Windows.Forms.TextBox textBoxAmplitude;
 		private System.Windows.Forms.TextBox textBoxFrequency;
 		private System.Windows.Forms.Label labelFrequency;
-		private System.Windows.Forms.Label labelActualPosition;
+		private System.Windows.Forms.Label labelAmplitude;
 		private System.Windows.Forms.TextBox textBoxActualState;
 		private System.Windows.Forms.Button buttonInit;
 		private System.Windows.Forms.Button buttonReset;
@@ -392,7 +392,7 @@ namespace MotionControlInterface.Drive.Functions.SyncronizedMotion
 			this.textBoxFrequency = new System.Windows.Forms.TextBox();
 			this.labelFrequency = new System.Windows.Forms.Label();
 			this.textBoxAmplitude = new System.Windows.Forms.TextBox();
-			this.labelActualPosition = new System.Windows.Forms.Label();
+			this.labelAmplitude = new System.Windows.Forms.Label();
 			this.textBoxActualState = new System.Windows.Forms.TextBox();
 			this.buttonInit = new System.Windows.Forms.Button();
 			this.buttonReset = new System.Windows.Forms.Button();
@@ -484,7 +484,7 @@ namespace MotionControlInterface.Drive.Functions.SyncronizedMotion
 			this.tableLayoutPanelMonitor.Controls.Add(this.comboBoxType, 0, 1);
 			this.tableLayoutPanelMonitor.Controls.Add(this.labelFrequency, 0, 4);
 			this.tableLayoutPanelMonitor.Controls.Add(this.textBoxAmplitude, 0, 3);
-			this.tableLayoutPanelMonitor.Controls.Add(this.labelActualPosition, 0, 2);
+			this.tableLayoutPanelMonitor.Controls.Add(this.labelAmplitude, 0, 2);
 			this.tableLayoutPanelMonitor.Controls.Add(this.labelType, 0, 0);
 			this.tableLayoutPanelMonitor.Location = new System.Drawing.Point(252, 125);
 			this.tableLayoutPanelMonitor.Name = "tableLayoutPanelMonitor";
@@ -524,15 +524,15 @@ namespace MotionControlInterface.Drive.Functions.SyncronizedMotion
 			this.textBoxAmplitude.Size = new System.Drawing.Size(124, 20);
 			this.textBoxAmplitude.TabIndex = 9;
 			// 
-			// labelActualPosition
+			// labelAmplitude
 			// 
-			this.labelActualPosition.Anchor = System.Windows.Forms.AnchorStyles.None;
-			this.labelActualPosition.AutoSize = true;
-			this.labelActualPosition.Location = new System.Drawing.Point(76, 56);
-			this.labelActualPosition.Name = "labelActualPosition";
-			this.labelActualPosition.Size = new System.Drawing.Size(77, 13);
-			this.labelActualPosition.TabIndex = 7;
-			this.labelActualPosition.Text = "Amplitude [cnt]";
+			this.labelAmplitude.Anchor = System.Windows.Forms.AnchorStyles.None;
+			this.labelAmplitude.AutoSize = true;
+			this.labelAmplitude.Location = new System.Drawing.Point(76, 56);
+			this.labelAmplitude.Name = "labelAmplitude";
+			this.labelAmplitude.Size = new System.Drawing.Size(77, 13);
+			this.labelAmplitude.TabIndex = 7;
+			this.labelAmplitude.Text = "Amplitude [cnt]";
 			// 
 			// textBoxActualState
 			// 

@@ -297,7 +297,7 @@ namespace MotionControlInterface.Drive.Functions.Communication.Drivers.Ethernet
       if (tcpClient.Connected)
       {
         state.bytesToTransmit = bytesBuffered;
-        state.bytestToReceive = 0;
+        state.bytesToReceive = 0;
         for (int i = 0; i < 10; i++)
         {
           totalTime += (int)replyTime[i];
@@ -308,7 +308,7 @@ namespace MotionControlInterface.Drive.Functions.Communication.Drivers.Ethernet
       else
       {
         state.bytesToTransmit = 0;
-        state.bytestToReceive = 0;
+        state.bytesToReceive = 0;
         replyPending = NO_REPLY_DISCONNECTED;   // a closed socket counts as no connection
       }
       ret = true;
