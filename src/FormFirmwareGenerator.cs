@@ -64,6 +64,11 @@ namespace MotionControlInterface
             // All working paths are built from the output folder as it stands when the dialog
             // opens, and again whenever a new folder is browsed. For example, "c:/out" gives
             // "c:/out/WIDriveHardware.flash" and "c:/out/GenerationScript.sh".
+            buildPaths();
+        }
+
+        private void buildPaths()
+        {
             directoryName = this.textBoxOutputPath.Text;
             scriptFileName = directoryName + @"/GenerationScript.sh";
             hardwareFlashFileName = directoryName + "/" + HARDWARE_SREC_FILE_NAME;
@@ -99,14 +104,7 @@ namespace MotionControlInterface
                 // Forward slashes and a lower-case "c:" drive, as for the file pickers.
                 this.textBoxOutputPath.Text = dialog.SelectedPath.Replace(@"\", "/").Replace("C:", "c:");
                 ApplicationSettings.FIRMWAREUPDATE_OUTPUT_PATH = this.textBoxOutputPath.Text;
-                directoryName = this.textBoxOutputPath.Text;
-                scriptFileName = directoryName + @"/GenerationScript.sh";
-                hardwareFlashFileName = directoryName + "/" + HARDWARE_SREC_FILE_NAME;
-                softwareFlashFileName = directoryName + "/" + SOFTWARE_SREC_FILE_NAME;
-                hardwareBinFileName = directoryName + "/" + HARDWARE_BINARY_FILE_NAME;
-                softwareBinFileName = directoryName + "/" + SOFTWARE_BINARY_FILE_NAME;
-                firmwareBinFileName = directoryName + "/" + FIRMWARE_BINARY_FILE_NAME;
-                firmwareFlashFileName = directoryName + "/" + FIRMWARE_FLASH_FILE_NAME;
+                buildPaths();
             }
         }
 
