@@ -21,6 +21,7 @@ using MotionControlInterface.driver.can;
 using MotionControlInterface.GlobalResources.LocalizedText;
 using MotionControlInterface.utils.canopen;
 using MotionControlInterface.utils;
+using MotionControlInterface.Units;
 
 namespace MotionControlInterface
 {
@@ -701,6 +702,12 @@ namespace MotionControlInterface
                         break;
                     // The status-word control receives the 0x60610000 value through setText and
                     // the 0x60410000 value through set.
+                    case 0x39100000: // motor spindle pitch
+                        UnitManager.LinearSpindlePitch = msg.data;
+                        break;
+                    case 0x39110000: // motor maximum stroke
+                        UnitManager.LinearMaximumStroke = msg.data;
+                        break;
                     case 0x60610000:
                         controlStatusword.setText(msg.data);
                         break;

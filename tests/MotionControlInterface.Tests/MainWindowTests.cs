@@ -172,10 +172,22 @@ namespace MotionControlInterface.Tests
         [Fact]
         public void RestartDriveDropsTheLinkAndConnectBringsItBack()
         {
+            // the motor spindle pitch (5 mm) is read on connect: 65535 counts, one turn, are 5 mm
+            CommInterface driver = (CommInterface)MainWindow.Get(main.Form, "commDriver");
+            driver.write(1, 0x22, 0x39100000, 5);
             main.Form.buttonRestartDrive_Click(null, EventArgs.Empty);
             MainWindow.WaitFor(() => !FormMain.CommConnectionActive && main.Text("buttonConnect") == "Connect", "link down");
             main.Connect();
             Assert.True(FormMain.CommConnectionActive);
+            try
+            {
+                MainWindow.WaitFor(() => Units.UnitManager.ConvertDriveToTargetUnits(65535, Units.UnitType.Position, (int)Units.PositionUnits.Millimeter) == 5, "the spindle pitch");
+            }
+            finally
+            {
+                driver.write(1, 0x22, 0x39100000, 0);
+                Units.UnitManager.LinearSpindlePitch = 0;
+            }
         }
 
         [Fact]

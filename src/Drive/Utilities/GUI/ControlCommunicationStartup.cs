@@ -5,6 +5,7 @@ using MotionControlInterface.driver;
 using MotionControlInterface.driver.can;
 using MotionControlInterface.utils.canopen;
 using MotionControlInterface.GlobalResources.LocalizedText;
+using MotionControlInterface.Units;
 
 namespace MotionControlInterface.Drive.Utilities.GUI
 {
@@ -12,7 +13,8 @@ namespace MotionControlInterface.Drive.Utilities.GUI
     /// What the CANopen, serial and ADS start-up screens share with the TCP/IP one: the link's
     /// parameter fields (added by each screen), Connect / Disconnect, the status messages, and
     /// the first reads after connecting (device communication type 0x3E000000, software version
-    /// 0x100A0000) handled on the update timer.
+    /// 0x100A0000, motor spindle pitch 0x39100000 and maximum stroke 0x39110000)
+    /// handled on the update timer.
     /// </summary>
     public abstract class ControlCommunicationStartup : ControlTemplate, CANListenerItf
     {
@@ -140,6 +142,8 @@ namespace MotionControlInterface.Drive.Utilities.GUI
                 buttonDisconnect.Enabled = true;
                 commDriver.write(0, 0x40, 0x3E000000, 0);
                 commDriver.write(0, 0x40, 0x100A0000, 0);
+                commDriver.write(0, 0x40, 0x39100000, 0);
+                commDriver.write(0, 0x40, 0x39110000, 0);
                 SetParametersEditable(false);
             }
             SaveParameters();
@@ -174,6 +178,12 @@ namespace MotionControlInterface.Drive.Utilities.GUI
                     case 0x100A0000: // software version
                         if (!SoftwareVersion.CheckSoftwareCompatibility(System.Text.Encoding.ASCII.GetString(msg.bytes.ToArray())))
                             MessageBox.Show(LocalizedText.MsgBox_Software_Not_Compatible, LocalizedText.MsgBox_Caption_Warning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        break;
+                    case 0x39100000: // motor spindle pitch
+                        UnitManager.LinearSpindlePitch = msg.data;
+                        break;
+                    case 0x39110000: // motor maximum stroke
+                        UnitManager.LinearMaximumStroke = msg.data;
                         break;
                     default:
                         break;
