@@ -61,6 +61,14 @@ namespace MotionControlInterface
             get { return "CANopen:" + comboBoxBaudrate.SelectedItem + " Node:" + numericUpDownNodeID.Value; }
         }
 
+        /// <summary>
+        /// The first reads go to the drive's SDO request id, 0x600 plus the node id.
+        /// </summary>
+        protected override int RequestId
+        {
+            get { return driveParameter.getCANopenSDOID(0); }
+        }
+
         protected override void SaveParameters()
         {
             ApplicationSettings.CANBaudrate = (string)comboBoxBaudrate.SelectedItem;

@@ -82,6 +82,14 @@ namespace MotionControlInterface.Drive.Utilities.GUI
         protected abstract string ConnectionDescription { get; }
 
         /// <summary>
+        /// The recipient id of the first reads: 0, which the text and ADS links ignore.
+        /// </summary>
+        protected virtual int RequestId
+        {
+            get { return 0; }
+        }
+
+        /// <summary>
         /// Stores the fields into ApplicationSettings (done after every connect attempt).
         /// </summary>
         protected abstract void SaveParameters();
@@ -140,10 +148,10 @@ namespace MotionControlInterface.Drive.Utilities.GUI
                 FormMain.connectionData = ConnectionDescription;
                 textBoxStatusMessages.AppendText("Connected: " + ConnectionDescription + "\r\n");
                 buttonDisconnect.Enabled = true;
-                commDriver.write(0, 0x40, 0x3E000000, 0);
-                commDriver.write(0, 0x40, 0x100A0000, 0);
-                commDriver.write(0, 0x40, 0x39100000, 0);
-                commDriver.write(0, 0x40, 0x39110000, 0);
+                commDriver.write(RequestId, 0x40, 0x3E000000, 0);
+                commDriver.write(RequestId, 0x40, 0x100A0000, 0);
+                commDriver.write(RequestId, 0x40, 0x39100000, 0);
+                commDriver.write(RequestId, 0x40, 0x39110000, 0);
                 SetParametersEditable(false);
             }
             SaveParameters();
