@@ -700,14 +700,14 @@ namespace MotionControlInterface
                         if (!SoftwareVersion.CheckSoftwareCompatibility(System.Text.Encoding.ASCII.GetString(msg.bytes.ToArray())))
                             MessageBox.Show(LocalizedText.MsgBox_Software_Not_Compatible, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         break;
-                    // The status-word control receives the 0x60610000 value through setText and
-                    // the 0x60410000 value through set.
                     case 0x39100000: // motor spindle pitch
                         UnitManager.LinearSpindlePitch = msg.data;
                         break;
                     case 0x39110000: // motor maximum stroke
                         UnitManager.LinearMaximumStroke = msg.data;
                         break;
+                    // The status-word control receives the 0x60610000 value through setText and
+                    // the 0x60410000 value through set.
                     case 0x60610000:
                         controlStatusword.setText(msg.data);
                         break;
