@@ -2010,8 +2010,9 @@ namespace MotionControlInterface
             int rxBase = PDOManager.getCANopenReceivePDOID(0, driveParameter.CANopenID, true);
 
             // The branch depends on the localised button text, so a language switch must
-            // re-localise the button; Localize does this from its colour.
-            if (buttonDriveEnable.Text == LocalizedText.Button_Txt_FormMain_DriveEnabled)
+            // re-localise the button; Localize does this from its colour. The green quick stop
+            // caption disables as well.
+            if (buttonDriveEnable.Text == LocalizedText.Button_Txt_FormMain_DriveEnabled || buttonDriveEnable.Text == "Quick Stop")
             {
                 // With ADS, queued messages are cleared first so the enable or disable command is
                 // not delayed behind pending requests.
@@ -2332,10 +2333,8 @@ namespace MotionControlInterface
                         {
                             if (ApplicationSettings.DeviceCommType == ApplicationSettings.DEVICE_COMM_TYPE.DEVICE_COMMTYPE_PNET)
                             {
-                                // This tests the previous mode, not the newly reported one, so the
-                                // choice of torque or velocity follows the mode the drive was
-                                // leaving.
-                                if (currentOpMode == (int)OperationModes.PDOperationModes.PD_OPMODE_TORQUE_MODE)
+                                // The newly reported PROFIdrive mode chooses torque or velocity.
+                                if (opMode == (int)OperationModes.PDOperationModes.PD_OPMODE_TORQUE_MODE)
                                 {
                                     controlServiceMotion.RefreshServiceMotionMode(OperationModes.OpModes.PROFILE_TORQUE);
                                 }

@@ -86,6 +86,12 @@ namespace MotionControlInterface.Tests
             try
             {
                 Assert.Equal(2, CANopenDictionaryHandler.readFromXMLFile(xdd, dict, false));
+                // both readers close their file, so it can be written again at once
+                string version = null;
+                CANopenDictionaryHandler.writeToParameterFile(xdd, dict);
+                CANopenDictionaryHandler.readFromParameterFile(xdd, dict, ref version);
+                CANopenDictionaryHandler.writeToParameterFile(xdd, dict);
+                Assert.Equal(MotionControlInterface.Drive.SoftwareVersion.VERSION_STRING, version);
             }
             finally
             {

@@ -191,17 +191,19 @@ namespace MotionControlInterface.Tests
         /// <summary>
         /// The EEPROM test takes an unsigned object's reply as its 32 bits: 0x80000001 (a scope
         /// source after a recording) is written back as 0x80000002 and found stored after the
-        /// restart. The test's questions are answered as a user would (connect: yes, connection:
-        /// OK, the closing box: OK).
+        /// restart. A string object gets the test string written to it. The test's questions are
+        /// answered as a user would (connect: yes, connection: OK, the closing box: OK).
         /// </summary>
         [Fact]
         public void EepromTestWritesAnUnsignedValueWithBit31BackOneHigher()
         {
-            const int key = 0x3C040002;
+            const int key = 0x3C040002, text = 0x3F0A0000;
             RecordingDriver comm = new RecordingDriver();
-            comm.Answer = k => RecordingDriver.Message(k, k == 0x3B030002 ? 0x22 : k != key ? 0 : comm.Writes(key).DefaultIfEmpty(unchecked((int)0x80000001)).Last());
+            comm.Answer = k => k == text ? RecordingDriver.Message(k, 0, comm.Writes(text).Any() ? comm.Data.ToArray() : new byte[] { 0x2D })
+                : RecordingDriver.Message(k, k == 0x3B030002 ? 0x22 : k != key ? 0 : comm.Writes(key).DefaultIfEmpty(unchecked((int)0x80000001)).Last());
             CANopenObjectDictionary dict = new CANopenObjectDictionary();
             dict.add(key, Dictionary().list[key]);
+            dict.add(text, Dictionary().list[text]);
             string dir = Path.Combine(Path.GetTempPath(), "mci_eeprom_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             FormMain.CommConnectionActive = false;
@@ -225,6 +227,7 @@ namespace MotionControlInterface.Tests
                 Assert.Contains(unchecked((int)0x80000002), comm.Writes(key));
                 string log = Get<TextBox>(form, "textBoxTest").Text;
                 Assert.Contains("New Value: 2147483650, Actual Value: -2147483646, Stored in EEPROM: Yes", log);
+                Assert.Contains("New Value: TestString, Actual Value: 10, Stored in EEPROM: Yes", log);
                 Assert.Contains("Test successfully completed", log);
                 Assert.Contains("NewValue=\"2147483650\"", File.ReadAllText(Path.Combine(dir, "EEPROMTests.xml")));
             }
@@ -268,6 +271,17 @@ namespace MotionControlInterface.Tests
                     type.SelectedIndex = 0;
                     Click(form, "buttonStartTest_Click");
                     Assert.True(Pump(() => log.Text.Contains("test value timeout")), log.Text);
+                    Click(form, "buttonStopTest_Click");
+                    Assert.True(Pump(() => !Get<Thread>(form, "testThread").IsAlive));
+
+                    // the limit switch test waits for the drive's position, not the current of 0
+                    // left from the test before
+                    eth.write(param.getCANopenSDOID(0), 0x22, 0x60640000, 5000);
+                    type.SelectedIndex = 4;
+                    Click(form, "buttonStartTest_Click");
+                    Assert.False(Pump(() => log.Text.Contains("negative direction"), 1500), log.Text);
+                    eth.write(param.getCANopenSDOID(0), 0x22, 0x60640000, 0);
+                    Assert.True(Pump(() => log.Text.Contains("negative direction")), log.Text);
                     Click(form, "buttonStopTest_Click");
                     Assert.True(Pump(() => !Get<Thread>(form, "testThread").IsAlive));
 

@@ -112,7 +112,9 @@ namespace MotionControlInterface.Tests
                 "<CANopenObject index=\"1018\" name=\"Identity object\" objectType=\"9\" subNumber=\"2\">\n" +
                 " <CANopenSubObject subIndex=\"00\" name=\"Number of entries\" objectType=\"7\" dataType=\"0005\" accessType=\"const\" defaultValue=\"1\" lowLimit=\"0\" highLimit=\"4\"/>\n" +
                 " <CANopenSubObject subIndex=\"01\" name=\"Vendor-ID\" objectType=\"7\" dataType=\"0007\" accessType=\"ro\" defaultValue=\"0x1A2\" lowLimit=\"0\" highLimit=\"0xFFFFFFFF\"/>\n" +
-                "</CANopenObject>\n</ObjectList></ISO15745ProfileContainer>\n");
+                "</CANopenObject>\n" +
+                "<CANopenObject index=\"8000\" name=\"Device name\" objectType=\"7\" dataType=\"0009\" accessType=\"ro\" defaultValue=\"-\" lowLimit=\"0\" highLimit=\"0\"/>\n" +
+                "</ObjectList></ISO15745ProfileContainer>\n");
 
             // The run ends with an information box: close it once it shows.
             var timer = new Timer { Interval = 200 };
@@ -121,13 +123,14 @@ namespace MotionControlInterface.Tests
             int n = CANopenDictionaryHandler.readFromXMLFile("dict.xdd", null, true);
             timer.Dispose();
 
-            Assert.Equal(2, n);
+            Assert.Equal(3, n);
             string h = Gen("ObjDictMacros.h");
             Assert.Contains("#define OD_STATUSWORD (0x60410000)", h);
             Assert.Contains("#define OD_IDENTITY_OBJECT_VENDOR_ID (0x10180001)", h);
             Assert.EndsWith("#endif" + Environment.NewLine, h);
             string cs = Gen("ObjDictMacros.cs");
             Assert.Contains("        public const int OD_IDENTITY_OBJECT_NUMBER_OF_ENTRIES = 0x10180000;", cs);
+            Assert.Contains("        public const int OD_DEVICE_NAME = unchecked((int)0x80000000);", cs);
             Assert.EndsWith("    }" + Environment.NewLine + "}" + Environment.NewLine, cs);
             Assert.Equal("old", Gen("ObjDictMacros.cs.bak"));
             string get = Gen("GenericCommMngGet.c");

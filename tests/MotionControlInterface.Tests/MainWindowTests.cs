@@ -132,6 +132,27 @@ namespace MotionControlInterface.Tests
             Assert.Equal(modeOne, main.Text("textBoxActualOpMode"));
             driver.write(1, 0x2F, 0x60600000, 1);
             MainWindow.WaitFor(() => Equals(dict.list[0x60610000].value, 1), "actual mode 1 again");
+
+            // on PROFINET the new torque mode leaves the service motion's velocities locked; the
+            // stand-in keeps 0x6061 to a byte, so the mode comes in as the driver hands it on,
+            // again until a tick has just taken it (the drive's own reply of 1 follows it)
+            CommMessage torque = new CommMessage { key = 0x60610000, data = (int)OperationModes.PDOperationModes.PD_OPMODE_TORQUE_MODE };
+            TextBox velocity = (TextBox)MainWindow.Get(MainWindow.Get(MainWindow.Get(main.Form, "controlServiceMotion"), "rowVelocity1"), "TextBox");
+            ApplicationSettings.DEVICE_COMM_TYPE commType = ApplicationSettings.DeviceCommType;
+            ApplicationSettings.DeviceCommType = ApplicationSettings.DEVICE_COMM_TYPE.DEVICE_COMMTYPE_PNET;
+            try
+            {
+                MainWindow.WaitFor(() =>
+                {
+                    main.Form.receiveMessage(torque);
+                    return Equals(dict.list[0x60610000].value, torque.data) && !velocity.Enabled;
+                }, "velocities locked in torque mode");
+            }
+            finally
+            {
+                ApplicationSettings.DeviceCommType = commType;
+            }
+            MainWindow.WaitFor(() => Equals(dict.list[0x60610000].value, 1), "actual mode 1 again");
         }
 
         [Fact]
@@ -149,8 +170,7 @@ namespace MotionControlInterface.Tests
             MainWindow.Call(main.Form, "buttonDriveStop_Click", null, EventArgs.Empty);
             MainWindow.WaitFor(() => main.Text("buttonDriveEnable") == "Quick Stop", "quick stop");
 
-            MainWindow.Call(main.Form, "buttonDriveEnable_Click", null, EventArgs.Empty);
-            MainWindow.WaitFor(() => main.Text("buttonDriveEnable") == "Enabled", "enabled again");
+            // the green quick stop button disables the drive, as the enabled one does
             MainWindow.Call(main.Form, "buttonDriveEnable_Click", null, EventArgs.Empty);
             MainWindow.WaitFor(() => main.Text("statusLabelDriveState").Trim() == "Switch on disabled", "disabled");
         }

@@ -204,10 +204,11 @@ namespace MotionControlInterface.utils.canopen
                             objName = objName.ToUpper();
 
                             // A plain object gets key index<<16 with subindex 0, for example
-                            // 0x6040 gives 0x60400000.
+                            // 0x6040 gives 0x60400000. From index 0x8000 on the key is no int
+                            // literal, so the C# constant casts it unchecked.
                             int indexWhole = index << 16;
                             hFileWriter.WriteLine("#define OD_" + objName + " (0x" + indexWhole.ToString("X") + ")");
-                            csFileWriter.WriteLine("        public const int OD_" + objName + " = 0x" + indexWhole.ToString("X") + ";");
+                            csFileWriter.WriteLine("        public const int OD_" + objName + " = " + (indexWhole < 0 ? "unchecked((int)0x" + indexWhole.ToString("X") + ")" : "0x" + indexWhole.ToString("X")) + ";");
 
                             // String and domain objects get a macro but no get/set case.
                             if (entry.dataType != (int)CANopenObjectDictionary.ObjectDataType.DATATYPE_STRING &&
@@ -310,7 +311,7 @@ namespace MotionControlInterface.utils.canopen
                                 // Example: index 0x1400, subindex 1 gives 0x14000001.
                                 int indexWhole = index << 16 | subindex;
                                 hFileWriter.WriteLine("#define OD_" + objName + " (0x" + indexWhole.ToString("X") + ")");
-                                csFileWriter.WriteLine("        public const int OD_" + objName + " = 0x" + indexWhole.ToString("X") + ";");
+                                csFileWriter.WriteLine("        public const int OD_" + objName + " = " + (indexWhole < 0 ? "unchecked((int)0x" + indexWhole.ToString("X") + ")" : "0x" + indexWhole.ToString("X")) + ";");
 
                                 SourceFileGenerator.writeGetSet(cGetFileWriter, cSetFileWriter, globalResourcesList[entryCounter], subEntry, index, subindex);
                             }
@@ -321,6 +322,7 @@ namespace MotionControlInterface.utils.canopen
                     // into the extern name list.
                     entryCounter++;
                 }
+                xmlReader.Close();
 
                 if (updateGenFiles)
                 {
@@ -460,6 +462,7 @@ namespace MotionControlInterface.utils.canopen
                         }
                     }
                 }
+                xmlReader.Close();
             }
             catch (System.Xml.XmlException ex)
             {

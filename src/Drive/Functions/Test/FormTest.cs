@@ -121,13 +121,13 @@ namespace MotionControlInterface.Drive.Functions.Test
             public bool valueReceived;
 
             /// <summary>
-            /// Resets timerTicks so every step gets its full timeout. It does not touch
-            /// actualValue, so a value from the previous key may be compared until the first reply
-            /// for the new key arrives.
+            /// Resets timerTicks so every step gets its full timeout. It clears valueReceived, so
+            /// testValueLoop compares nothing until the first reply for the new key arrives.
             /// </summary>
             public void set(int key, int cmp, int tol, int tout, int type)
             {
                 requestKey = key;
+                valueReceived = false;
                 compareValue = cmp;
                 compareValueTolerance = tol;
                 timerTicks = 0;
@@ -565,7 +565,7 @@ namespace MotionControlInterface.Drive.Functions.Test
 
                         string sNew = "TestString";
 
-                        commDriver.write(driveId, 33,
+                        commDriver.write(driveId, 33, (int)entry.Key,
                             System.Text.Encoding.UTF8.GetBytes(sNew));
 
 
@@ -1657,8 +1657,9 @@ namespace MotionControlInterface.Drive.Functions.Test
                     value = testData.actualValue16Bit;
 
                 // Both bounds are exclusive, so a tolerance of 1 accepts only the exact
-                // compareValue.
-                if ((value < testData.compareValue + testData.compareValueTolerance) &&
+                // compareValue. A value left from the previous key is not compared.
+                if (testData.valueReceived &&
+                    (value < testData.compareValue + testData.compareValueTolerance) &&
                     (value > testData.compareValue - testData.compareValueTolerance))
                 {
                     ret = TestReturnValues.TEST_RETURNVALUE_IN_TOL;

@@ -276,7 +276,7 @@ namespace MotionControlInterface.Drive.Communication.Drivers.CAN
         /// </summary>
         /// <param name="msg"> The complete incoming message.</param>
         /// <param name="expedited"> The "expedited" field.</param>
-        /// <param name="dataSetSizeIndicated"> The "size not indcated" field.</param>
+        /// <param name="dataSetSizeIndicated"> The "size indicated" field.</param>
         /// <param name="numberOfBytes">The number of bytes that will be transmitted.</param>
         public static void getParaInitSDODownloadInd(TPCANMsg msg, ref bool expedited, ref bool dataSetSizeIndicated, ref int numberOfBytes)
         {
@@ -308,7 +308,7 @@ namespace MotionControlInterface.Drive.Communication.Drivers.CAN
         /// <param name="msg"> The complete incoming message.</param>
         /// <param name="expedited"> The "expedited" field.</param>
         /// <param name="dataLength"> The data length of an expedited transfer.</param>
-        /// <param name="dataSetSizeIndicated"> The "size not indcated" field.</param>
+        /// <param name="dataSetSizeIndicated"> The "size indicated" field.</param>
         /// <param name="numberOfBytes"> The number of bytes that will be transmitted.</param>
         public static void getParaInitSDOUploadResponse(TPCANMsg msg, ref bool expedited, ref int dataLength, ref bool dataSetSizeIndicated, ref int numberOfBytes)
         {
